@@ -1,0 +1,120 @@
+using UnityEngine;
+
+/// <summary>
+/// Camp-소비 티라이트 보상
+/// </summary>
+namespace GameAsset {
+	/// <summary>
+	/// One spending milestone. _need_value is the amount of premium currency that must be consumed
+	/// to reach this row. It has a single reward slot, unlike the three slots of the ranking table.
+	/// </summary>
+	public class T_Camp_Consume_Gem_Reward : IAssetData {
+		/// <summary>
+		/// ID(고유번호)
+		/// </summary>
+		public int ID;
+		/// <summary>
+		/// Index(index)
+		/// </summary>
+		public int _index;
+		/// <summary>
+		/// StrID(문자화고유번호)
+		/// </summary>
+		public string _strID;
+		/// <summary>
+		/// Need Value(필요 소비량)
+		/// </summary>
+		public int _need_value;
+		/// <summary>
+		/// Reward Type(보상 종류)
+		/// </summary>
+		public string _reward_type;
+		/// <summary>
+		/// Reward StrID(보상 아이템 문자화고유번호)
+		/// </summary>
+		public string _reward_strID;
+		/// <summary>
+		/// Reward Value(보상 값)
+		/// </summary>
+		public int _reward_value;
+		
+		/// <summary>
+		/// 기본 생성자
+		/// </summary>
+		public T_Camp_Consume_Gem_Reward () {
+			this.ID = 0;
+			this._index = 0;
+			this._strID = string.Empty;
+			this._need_value = 0;
+			this._reward_type = string.Empty;
+			this._reward_strID = string.Empty;
+			this._reward_value = 0;
+		}
+		
+		/// <summary>
+		///  매개변수 생성자
+		/// </summary>
+		/// <param name='ID'>
+		/// ID(고유번호)
+		/// </param>
+		/// <param name='_index'>
+		/// Index(index)
+		/// </param>
+		/// <param name='_strID'>
+		/// StrID(문자화고유번호)
+		/// </param>
+		/// <param name='_need_value'>
+		/// Need Value(필요 소비량)
+		/// </param>
+		/// <param name='_reward_type'>
+		/// Reward Type(보상 종류)
+		/// </param>
+		/// <param name='_reward_strID'>
+		/// Reward StrID(보상 아이템 문자화고유번호)
+		/// </param>
+		/// <param name='_reward_value'>
+		/// Reward Value(보상 값)
+		/// </param>
+		public T_Camp_Consume_Gem_Reward(int ID, int _index, string _strID, int _need_value, string _reward_type, string _reward_strID, int _reward_value) {
+			// Values are stored as given. The three string arguments can be swapped with no
+			// compile error, so keep them in declared order.
+			this.ID = ID;
+			this._index = _index;
+			this._strID = _strID;
+			this._need_value = _need_value;
+			this._reward_type = _reward_type;
+			this._reward_strID = _reward_strID;
+			this._reward_value = _reward_value;
+		}
+
+		/// <summary>
+		/// 에셋 ID를 반환한다.
+		/// </summary>
+		/// <returns>The asset ID.</returns>
+		public int GetAssetID ()
+		{
+			return ID;
+		}
+
+		/// <summary>
+		/// ID가 아닌 다른 키를 기반으로 한 에셋 데이터라면,
+		/// 키 값 또한 덤프로 반환해야 한다.
+		/// </summary>
+		/// <returns>The code.</returns>
+		public int GetCode ()
+		{
+			// Always 0, because rows are registered by ID alone.
+			return 0;
+		}
+
+		/// <summary>
+		/// 해당 에셋의 인덱스을 반환한다.
+		/// </summary>
+		/// <returns>index.</returns>
+		public int GetIndex ()
+		{
+			// _index orders the milestones, and in the default data it rises with _need_value.
+			return _index;
+		}
+	}
+}

@@ -1,0 +1,1238 @@
+namespace GameAsset
+{
+	/// <summary>
+	/// Item box table. Each T_Item_Box row ties a box name (_str_ID) to one item it can yield
+	/// (_item_ID) and to that item's weight (_pdf). Rows sharing a _str_ID make up one box, whether
+	/// or not they sit next to each other. Rows come from RegistryDefaultData and can be read or
+	/// written as JSON through IAssetHelper.
+	/// </summary>
+	public class T_Item_Box_Helper : AssetHelper<T_Item_Box>, IAssetHelper
+	{
+		public T_Item_Box_Helper()
+		{
+			
+		}
+		
+		/// <summary>
+		/// Builds one row and stores it through base.Add, and returns Add's result. ID and _index
+		/// go both into the row and to Add, so the row's own fields always match the values it is
+		/// stored under.
+		/// </summary>
+		public bool RegistData
+		(
+			int    ID,
+			int    _index,
+			string _str_ID,
+			int    _pdf,
+			int    _item_ID
+		)
+		{
+			T_Item_Box temp = new T_Item_Box
+			(
+				ID,
+				_index,
+				_str_ID,
+				_pdf,
+				_item_ID			
+			);
+			
+			// The second argument to Add is 0 for every row this class registers.
+			return base.Add(ID, 0, _index, temp);
+		}	
+		
+		/// <summary>
+		/// Built-in table, one call per row. Every row keeps ID = 215000 + index, e.g. 215001 with
+		/// 1, 216000 with 1000, and 216089 with 1089. Indices run from 1 to 1089 with no gap and no
+		/// repeat. Both values go to base.Add, so a new row needs an ID and index that follow the
+		/// same pairing and are not already in use. Rows sharing a _str_ID form one box; _pdf is
+		/// the row's weight within that box and _item_ID is what the row yields.
+		/// </summary>
+		public override void RegistryDefaultData()
+		{
+			// POTION has 20 rows at 100 each, 2000 in all, so each item is 5%. Items run
+			// 203001–203015, then 203020–203024; 203016 to 203019 are not in this box. Box totals
+			// differ (2000 here, 7761 for TOTAL_1, 10000 for the rest), so a weight only means
+			// something against its own box's sum.
+			RegistData( 215001, 1, "ITEM_BOX_POTION", 100, 203001);
+			RegistData( 215002, 2, "ITEM_BOX_POTION", 100, 203002);
+			RegistData( 215003, 3, "ITEM_BOX_POTION", 100, 203003);
+			RegistData( 215004, 4, "ITEM_BOX_POTION", 100, 203004);
+			RegistData( 215005, 5, "ITEM_BOX_POTION", 100, 203005);
+			RegistData( 215006, 6, "ITEM_BOX_POTION", 100, 203006);
+			RegistData( 215007, 7, "ITEM_BOX_POTION", 100, 203007);
+			RegistData( 215008, 8, "ITEM_BOX_POTION", 100, 203008);
+			RegistData( 215009, 9, "ITEM_BOX_POTION", 100, 203009);
+			RegistData( 215010, 10, "ITEM_BOX_POTION", 100, 203010);
+			RegistData( 215011, 11, "ITEM_BOX_POTION", 100, 203011);
+			RegistData( 215012, 12, "ITEM_BOX_POTION", 100, 203012);
+			RegistData( 215013, 13, "ITEM_BOX_POTION", 100, 203013);
+			RegistData( 215014, 14, "ITEM_BOX_POTION", 100, 203014);
+			RegistData( 215015, 15, "ITEM_BOX_POTION", 100, 203015);
+			RegistData( 215016, 16, "ITEM_BOX_POTION", 100, 203020);
+			RegistData( 215017, 17, "ITEM_BOX_POTION", 100, 203021);
+			RegistData( 215018, 18, "ITEM_BOX_POTION", 100, 203022);
+			RegistData( 215019, 19, "ITEM_BOX_POTION", 100, 203023);
+			RegistData( 215020, 20, "ITEM_BOX_POTION", 100, 203024);
+			// A full STAGE box holds 203001 2500, 203006 1940, 203011 2000, 203012 600, 203013
+			// 300, 203014 150, 203015 50, 203020 600, 203027 1500, 203019 100, and 26 items at 10.
+			// That sums to 10000, so 203001 takes 25% and 203027 takes 15%. Six of those rows are
+			// here, the 26 small ones follow, and four more sit in the block starting at index
+			// 969.
+			RegistData( 215021, 21, "ITEM_BOX_STAGE_1", 2500, 203001);
+			RegistData( 215022, 22, "ITEM_BOX_STAGE_1", 1940, 203006);
+			// 1940 is what keeps the stage total round: with 2000 here, each STAGE box would sum
+			// to 10060.
+			RegistData( 215023, 23, "ITEM_BOX_STAGE_1", 2000, 203011);
+			RegistData( 215024, 24, "ITEM_BOX_STAGE_1", 600, 203020);
+			RegistData( 215025, 25, "ITEM_BOX_STAGE_1", 1500, 203027);
+			RegistData( 215026, 26, "ITEM_BOX_STAGE_1", 100, 203019);
+			// These 26 items, 203035 to 203060, weigh 10 each: 0.1% apiece out of 10000 and 2.6%
+			// together. The same run appears in every STAGE box and in DARKNESS_2. It also appears
+			// in WANDERER_1 at 50 and in TOTAL_1 at 163.
+			RegistData( 215027, 27, "ITEM_BOX_STAGE_1", 10, 203035);
+			RegistData( 215028, 28, "ITEM_BOX_STAGE_1", 10, 203036);
+			RegistData( 215029, 29, "ITEM_BOX_STAGE_1", 10, 203037);
+			RegistData( 215030, 30, "ITEM_BOX_STAGE_1", 10, 203038);
+			RegistData( 215031, 31, "ITEM_BOX_STAGE_1", 10, 203039);
+			RegistData( 215032, 32, "ITEM_BOX_STAGE_1", 10, 203040);
+			RegistData( 215033, 33, "ITEM_BOX_STAGE_1", 10, 203041);
+			RegistData( 215034, 34, "ITEM_BOX_STAGE_1", 10, 203042);
+			RegistData( 215035, 35, "ITEM_BOX_STAGE_1", 10, 203043);
+			RegistData( 215036, 36, "ITEM_BOX_STAGE_1", 10, 203044);
+			RegistData( 215037, 37, "ITEM_BOX_STAGE_1", 10, 203045);
+			RegistData( 215038, 38, "ITEM_BOX_STAGE_1", 10, 203046);
+			RegistData( 215039, 39, "ITEM_BOX_STAGE_1", 10, 203047);
+			RegistData( 215040, 40, "ITEM_BOX_STAGE_1", 10, 203048);
+			RegistData( 215041, 41, "ITEM_BOX_STAGE_1", 10, 203049);
+			RegistData( 215042, 42, "ITEM_BOX_STAGE_1", 10, 203050);
+			RegistData( 215043, 43, "ITEM_BOX_STAGE_1", 10, 203051);
+			RegistData( 215044, 44, "ITEM_BOX_STAGE_1", 10, 203052);
+			RegistData( 215045, 45, "ITEM_BOX_STAGE_1", 10, 203053);
+			RegistData( 215046, 46, "ITEM_BOX_STAGE_1", 10, 203054);
+			RegistData( 215047, 47, "ITEM_BOX_STAGE_1", 10, 203055);
+			RegistData( 215048, 48, "ITEM_BOX_STAGE_1", 10, 203056);
+			RegistData( 215049, 49, "ITEM_BOX_STAGE_1", 10, 203057);
+			RegistData( 215050, 50, "ITEM_BOX_STAGE_1", 10, 203058);
+			RegistData( 215051, 51, "ITEM_BOX_STAGE_1", 10, 203059);
+			RegistData( 215052, 52, "ITEM_BOX_STAGE_1", 10, 203060);
+			// STAGE blocks run in text order of _str_ID: 1, then 10 through 19, then 2, then 20,
+			// then 3 through 9. The stage number can't be read off the index. Block k (counting
+			// from 0) covers indices 21 + 32k to 52 + 32k. STAGE_10 is k = 1 (indices 53–84) and
+			// STAGE_2 is k = 11 (indices 373–404).
+			RegistData( 215053, 53, "ITEM_BOX_STAGE_10", 2500, 203001);
+			RegistData( 215054, 54, "ITEM_BOX_STAGE_10", 1940, 203006);
+			RegistData( 215055, 55, "ITEM_BOX_STAGE_10", 2000, 203011);
+			RegistData( 215056, 56, "ITEM_BOX_STAGE_10", 600, 203020);
+			RegistData( 215057, 57, "ITEM_BOX_STAGE_10", 1500, 203027);
+			RegistData( 215058, 58, "ITEM_BOX_STAGE_10", 100, 203019);
+			RegistData( 215059, 59, "ITEM_BOX_STAGE_10", 10, 203035);
+			RegistData( 215060, 60, "ITEM_BOX_STAGE_10", 10, 203036);
+			RegistData( 215061, 61, "ITEM_BOX_STAGE_10", 10, 203037);
+			RegistData( 215062, 62, "ITEM_BOX_STAGE_10", 10, 203038);
+			RegistData( 215063, 63, "ITEM_BOX_STAGE_10", 10, 203039);
+			RegistData( 215064, 64, "ITEM_BOX_STAGE_10", 10, 203040);
+			RegistData( 215065, 65, "ITEM_BOX_STAGE_10", 10, 203041);
+			RegistData( 215066, 66, "ITEM_BOX_STAGE_10", 10, 203042);
+			RegistData( 215067, 67, "ITEM_BOX_STAGE_10", 10, 203043);
+			RegistData( 215068, 68, "ITEM_BOX_STAGE_10", 10, 203044);
+			RegistData( 215069, 69, "ITEM_BOX_STAGE_10", 10, 203045);
+			RegistData( 215070, 70, "ITEM_BOX_STAGE_10", 10, 203046);
+			RegistData( 215071, 71, "ITEM_BOX_STAGE_10", 10, 203047);
+			RegistData( 215072, 72, "ITEM_BOX_STAGE_10", 10, 203048);
+			RegistData( 215073, 73, "ITEM_BOX_STAGE_10", 10, 203049);
+			RegistData( 215074, 74, "ITEM_BOX_STAGE_10", 10, 203050);
+			RegistData( 215075, 75, "ITEM_BOX_STAGE_10", 10, 203051);
+			RegistData( 215076, 76, "ITEM_BOX_STAGE_10", 10, 203052);
+			RegistData( 215077, 77, "ITEM_BOX_STAGE_10", 10, 203053);
+			RegistData( 215078, 78, "ITEM_BOX_STAGE_10", 10, 203054);
+			RegistData( 215079, 79, "ITEM_BOX_STAGE_10", 10, 203055);
+			RegistData( 215080, 80, "ITEM_BOX_STAGE_10", 10, 203056);
+			RegistData( 215081, 81, "ITEM_BOX_STAGE_10", 10, 203057);
+			RegistData( 215082, 82, "ITEM_BOX_STAGE_10", 10, 203058);
+			RegistData( 215083, 83, "ITEM_BOX_STAGE_10", 10, 203059);
+			RegistData( 215084, 84, "ITEM_BOX_STAGE_10", 10, 203060);
+			RegistData( 215085, 85, "ITEM_BOX_STAGE_11", 2500, 203001);
+			RegistData( 215086, 86, "ITEM_BOX_STAGE_11", 1940, 203006);
+			RegistData( 215087, 87, "ITEM_BOX_STAGE_11", 2000, 203011);
+			RegistData( 215088, 88, "ITEM_BOX_STAGE_11", 600, 203020);
+			RegistData( 215089, 89, "ITEM_BOX_STAGE_11", 1500, 203027);
+			RegistData( 215090, 90, "ITEM_BOX_STAGE_11", 100, 203019);
+			RegistData( 215091, 91, "ITEM_BOX_STAGE_11", 10, 203035);
+			RegistData( 215092, 92, "ITEM_BOX_STAGE_11", 10, 203036);
+			RegistData( 215093, 93, "ITEM_BOX_STAGE_11", 10, 203037);
+			RegistData( 215094, 94, "ITEM_BOX_STAGE_11", 10, 203038);
+			RegistData( 215095, 95, "ITEM_BOX_STAGE_11", 10, 203039);
+			RegistData( 215096, 96, "ITEM_BOX_STAGE_11", 10, 203040);
+			RegistData( 215097, 97, "ITEM_BOX_STAGE_11", 10, 203041);
+			RegistData( 215098, 98, "ITEM_BOX_STAGE_11", 10, 203042);
+			RegistData( 215099, 99, "ITEM_BOX_STAGE_11", 10, 203043);
+			RegistData( 215100, 100, "ITEM_BOX_STAGE_11", 10, 203044);
+			RegistData( 215101, 101, "ITEM_BOX_STAGE_11", 10, 203045);
+			RegistData( 215102, 102, "ITEM_BOX_STAGE_11", 10, 203046);
+			RegistData( 215103, 103, "ITEM_BOX_STAGE_11", 10, 203047);
+			RegistData( 215104, 104, "ITEM_BOX_STAGE_11", 10, 203048);
+			RegistData( 215105, 105, "ITEM_BOX_STAGE_11", 10, 203049);
+			RegistData( 215106, 106, "ITEM_BOX_STAGE_11", 10, 203050);
+			RegistData( 215107, 107, "ITEM_BOX_STAGE_11", 10, 203051);
+			RegistData( 215108, 108, "ITEM_BOX_STAGE_11", 10, 203052);
+			RegistData( 215109, 109, "ITEM_BOX_STAGE_11", 10, 203053);
+			RegistData( 215110, 110, "ITEM_BOX_STAGE_11", 10, 203054);
+			RegistData( 215111, 111, "ITEM_BOX_STAGE_11", 10, 203055);
+			RegistData( 215112, 112, "ITEM_BOX_STAGE_11", 10, 203056);
+			RegistData( 215113, 113, "ITEM_BOX_STAGE_11", 10, 203057);
+			RegistData( 215114, 114, "ITEM_BOX_STAGE_11", 10, 203058);
+			RegistData( 215115, 115, "ITEM_BOX_STAGE_11", 10, 203059);
+			RegistData( 215116, 116, "ITEM_BOX_STAGE_11", 10, 203060);
+			RegistData( 215117, 117, "ITEM_BOX_STAGE_12", 2500, 203001);
+			RegistData( 215118, 118, "ITEM_BOX_STAGE_12", 1940, 203006);
+			RegistData( 215119, 119, "ITEM_BOX_STAGE_12", 2000, 203011);
+			RegistData( 215120, 120, "ITEM_BOX_STAGE_12", 600, 203020);
+			RegistData( 215121, 121, "ITEM_BOX_STAGE_12", 1500, 203027);
+			RegistData( 215122, 122, "ITEM_BOX_STAGE_12", 100, 203019);
+			RegistData( 215123, 123, "ITEM_BOX_STAGE_12", 10, 203035);
+			RegistData( 215124, 124, "ITEM_BOX_STAGE_12", 10, 203036);
+			RegistData( 215125, 125, "ITEM_BOX_STAGE_12", 10, 203037);
+			RegistData( 215126, 126, "ITEM_BOX_STAGE_12", 10, 203038);
+			RegistData( 215127, 127, "ITEM_BOX_STAGE_12", 10, 203039);
+			RegistData( 215128, 128, "ITEM_BOX_STAGE_12", 10, 203040);
+			RegistData( 215129, 129, "ITEM_BOX_STAGE_12", 10, 203041);
+			RegistData( 215130, 130, "ITEM_BOX_STAGE_12", 10, 203042);
+			RegistData( 215131, 131, "ITEM_BOX_STAGE_12", 10, 203043);
+			RegistData( 215132, 132, "ITEM_BOX_STAGE_12", 10, 203044);
+			RegistData( 215133, 133, "ITEM_BOX_STAGE_12", 10, 203045);
+			RegistData( 215134, 134, "ITEM_BOX_STAGE_12", 10, 203046);
+			RegistData( 215135, 135, "ITEM_BOX_STAGE_12", 10, 203047);
+			RegistData( 215136, 136, "ITEM_BOX_STAGE_12", 10, 203048);
+			RegistData( 215137, 137, "ITEM_BOX_STAGE_12", 10, 203049);
+			RegistData( 215138, 138, "ITEM_BOX_STAGE_12", 10, 203050);
+			RegistData( 215139, 139, "ITEM_BOX_STAGE_12", 10, 203051);
+			RegistData( 215140, 140, "ITEM_BOX_STAGE_12", 10, 203052);
+			RegistData( 215141, 141, "ITEM_BOX_STAGE_12", 10, 203053);
+			RegistData( 215142, 142, "ITEM_BOX_STAGE_12", 10, 203054);
+			RegistData( 215143, 143, "ITEM_BOX_STAGE_12", 10, 203055);
+			RegistData( 215144, 144, "ITEM_BOX_STAGE_12", 10, 203056);
+			RegistData( 215145, 145, "ITEM_BOX_STAGE_12", 10, 203057);
+			RegistData( 215146, 146, "ITEM_BOX_STAGE_12", 10, 203058);
+			RegistData( 215147, 147, "ITEM_BOX_STAGE_12", 10, 203059);
+			RegistData( 215148, 148, "ITEM_BOX_STAGE_12", 10, 203060);
+			RegistData( 215149, 149, "ITEM_BOX_STAGE_13", 2500, 203001);
+			RegistData( 215150, 150, "ITEM_BOX_STAGE_13", 1940, 203006);
+			RegistData( 215151, 151, "ITEM_BOX_STAGE_13", 2000, 203011);
+			RegistData( 215152, 152, "ITEM_BOX_STAGE_13", 600, 203020);
+			RegistData( 215153, 153, "ITEM_BOX_STAGE_13", 1500, 203027);
+			RegistData( 215154, 154, "ITEM_BOX_STAGE_13", 100, 203019);
+			RegistData( 215155, 155, "ITEM_BOX_STAGE_13", 10, 203035);
+			RegistData( 215156, 156, "ITEM_BOX_STAGE_13", 10, 203036);
+			RegistData( 215157, 157, "ITEM_BOX_STAGE_13", 10, 203037);
+			RegistData( 215158, 158, "ITEM_BOX_STAGE_13", 10, 203038);
+			RegistData( 215159, 159, "ITEM_BOX_STAGE_13", 10, 203039);
+			RegistData( 215160, 160, "ITEM_BOX_STAGE_13", 10, 203040);
+			RegistData( 215161, 161, "ITEM_BOX_STAGE_13", 10, 203041);
+			RegistData( 215162, 162, "ITEM_BOX_STAGE_13", 10, 203042);
+			RegistData( 215163, 163, "ITEM_BOX_STAGE_13", 10, 203043);
+			RegistData( 215164, 164, "ITEM_BOX_STAGE_13", 10, 203044);
+			RegistData( 215165, 165, "ITEM_BOX_STAGE_13", 10, 203045);
+			RegistData( 215166, 166, "ITEM_BOX_STAGE_13", 10, 203046);
+			RegistData( 215167, 167, "ITEM_BOX_STAGE_13", 10, 203047);
+			RegistData( 215168, 168, "ITEM_BOX_STAGE_13", 10, 203048);
+			RegistData( 215169, 169, "ITEM_BOX_STAGE_13", 10, 203049);
+			RegistData( 215170, 170, "ITEM_BOX_STAGE_13", 10, 203050);
+			RegistData( 215171, 171, "ITEM_BOX_STAGE_13", 10, 203051);
+			RegistData( 215172, 172, "ITEM_BOX_STAGE_13", 10, 203052);
+			RegistData( 215173, 173, "ITEM_BOX_STAGE_13", 10, 203053);
+			RegistData( 215174, 174, "ITEM_BOX_STAGE_13", 10, 203054);
+			RegistData( 215175, 175, "ITEM_BOX_STAGE_13", 10, 203055);
+			RegistData( 215176, 176, "ITEM_BOX_STAGE_13", 10, 203056);
+			RegistData( 215177, 177, "ITEM_BOX_STAGE_13", 10, 203057);
+			RegistData( 215178, 178, "ITEM_BOX_STAGE_13", 10, 203058);
+			RegistData( 215179, 179, "ITEM_BOX_STAGE_13", 10, 203059);
+			RegistData( 215180, 180, "ITEM_BOX_STAGE_13", 10, 203060);
+			RegistData( 215181, 181, "ITEM_BOX_STAGE_14", 2500, 203001);
+			RegistData( 215182, 182, "ITEM_BOX_STAGE_14", 1940, 203006);
+			RegistData( 215183, 183, "ITEM_BOX_STAGE_14", 2000, 203011);
+			RegistData( 215184, 184, "ITEM_BOX_STAGE_14", 600, 203020);
+			RegistData( 215185, 185, "ITEM_BOX_STAGE_14", 1500, 203027);
+			RegistData( 215186, 186, "ITEM_BOX_STAGE_14", 100, 203019);
+			RegistData( 215187, 187, "ITEM_BOX_STAGE_14", 10, 203035);
+			RegistData( 215188, 188, "ITEM_BOX_STAGE_14", 10, 203036);
+			RegistData( 215189, 189, "ITEM_BOX_STAGE_14", 10, 203037);
+			RegistData( 215190, 190, "ITEM_BOX_STAGE_14", 10, 203038);
+			RegistData( 215191, 191, "ITEM_BOX_STAGE_14", 10, 203039);
+			RegistData( 215192, 192, "ITEM_BOX_STAGE_14", 10, 203040);
+			RegistData( 215193, 193, "ITEM_BOX_STAGE_14", 10, 203041);
+			RegistData( 215194, 194, "ITEM_BOX_STAGE_14", 10, 203042);
+			RegistData( 215195, 195, "ITEM_BOX_STAGE_14", 10, 203043);
+			RegistData( 215196, 196, "ITEM_BOX_STAGE_14", 10, 203044);
+			RegistData( 215197, 197, "ITEM_BOX_STAGE_14", 10, 203045);
+			RegistData( 215198, 198, "ITEM_BOX_STAGE_14", 10, 203046);
+			RegistData( 215199, 199, "ITEM_BOX_STAGE_14", 10, 203047);
+			RegistData( 215200, 200, "ITEM_BOX_STAGE_14", 10, 203048);
+			RegistData( 215201, 201, "ITEM_BOX_STAGE_14", 10, 203049);
+			RegistData( 215202, 202, "ITEM_BOX_STAGE_14", 10, 203050);
+			RegistData( 215203, 203, "ITEM_BOX_STAGE_14", 10, 203051);
+			RegistData( 215204, 204, "ITEM_BOX_STAGE_14", 10, 203052);
+			RegistData( 215205, 205, "ITEM_BOX_STAGE_14", 10, 203053);
+			RegistData( 215206, 206, "ITEM_BOX_STAGE_14", 10, 203054);
+			RegistData( 215207, 207, "ITEM_BOX_STAGE_14", 10, 203055);
+			RegistData( 215208, 208, "ITEM_BOX_STAGE_14", 10, 203056);
+			RegistData( 215209, 209, "ITEM_BOX_STAGE_14", 10, 203057);
+			RegistData( 215210, 210, "ITEM_BOX_STAGE_14", 10, 203058);
+			RegistData( 215211, 211, "ITEM_BOX_STAGE_14", 10, 203059);
+			RegistData( 215212, 212, "ITEM_BOX_STAGE_14", 10, 203060);
+			RegistData( 215213, 213, "ITEM_BOX_STAGE_15", 2500, 203001);
+			RegistData( 215214, 214, "ITEM_BOX_STAGE_15", 1940, 203006);
+			RegistData( 215215, 215, "ITEM_BOX_STAGE_15", 2000, 203011);
+			RegistData( 215216, 216, "ITEM_BOX_STAGE_15", 600, 203020);
+			RegistData( 215217, 217, "ITEM_BOX_STAGE_15", 1500, 203027);
+			RegistData( 215218, 218, "ITEM_BOX_STAGE_15", 100, 203019);
+			RegistData( 215219, 219, "ITEM_BOX_STAGE_15", 10, 203035);
+			RegistData( 215220, 220, "ITEM_BOX_STAGE_15", 10, 203036);
+			RegistData( 215221, 221, "ITEM_BOX_STAGE_15", 10, 203037);
+			RegistData( 215222, 222, "ITEM_BOX_STAGE_15", 10, 203038);
+			RegistData( 215223, 223, "ITEM_BOX_STAGE_15", 10, 203039);
+			RegistData( 215224, 224, "ITEM_BOX_STAGE_15", 10, 203040);
+			RegistData( 215225, 225, "ITEM_BOX_STAGE_15", 10, 203041);
+			RegistData( 215226, 226, "ITEM_BOX_STAGE_15", 10, 203042);
+			RegistData( 215227, 227, "ITEM_BOX_STAGE_15", 10, 203043);
+			RegistData( 215228, 228, "ITEM_BOX_STAGE_15", 10, 203044);
+			RegistData( 215229, 229, "ITEM_BOX_STAGE_15", 10, 203045);
+			RegistData( 215230, 230, "ITEM_BOX_STAGE_15", 10, 203046);
+			RegistData( 215231, 231, "ITEM_BOX_STAGE_15", 10, 203047);
+			RegistData( 215232, 232, "ITEM_BOX_STAGE_15", 10, 203048);
+			RegistData( 215233, 233, "ITEM_BOX_STAGE_15", 10, 203049);
+			RegistData( 215234, 234, "ITEM_BOX_STAGE_15", 10, 203050);
+			RegistData( 215235, 235, "ITEM_BOX_STAGE_15", 10, 203051);
+			RegistData( 215236, 236, "ITEM_BOX_STAGE_15", 10, 203052);
+			RegistData( 215237, 237, "ITEM_BOX_STAGE_15", 10, 203053);
+			RegistData( 215238, 238, "ITEM_BOX_STAGE_15", 10, 203054);
+			RegistData( 215239, 239, "ITEM_BOX_STAGE_15", 10, 203055);
+			RegistData( 215240, 240, "ITEM_BOX_STAGE_15", 10, 203056);
+			RegistData( 215241, 241, "ITEM_BOX_STAGE_15", 10, 203057);
+			RegistData( 215242, 242, "ITEM_BOX_STAGE_15", 10, 203058);
+			RegistData( 215243, 243, "ITEM_BOX_STAGE_15", 10, 203059);
+			RegistData( 215244, 244, "ITEM_BOX_STAGE_15", 10, 203060);
+			RegistData( 215245, 245, "ITEM_BOX_STAGE_16", 2500, 203001);
+			RegistData( 215246, 246, "ITEM_BOX_STAGE_16", 1940, 203006);
+			RegistData( 215247, 247, "ITEM_BOX_STAGE_16", 2000, 203011);
+			RegistData( 215248, 248, "ITEM_BOX_STAGE_16", 600, 203020);
+			RegistData( 215249, 249, "ITEM_BOX_STAGE_16", 1500, 203027);
+			RegistData( 215250, 250, "ITEM_BOX_STAGE_16", 100, 203019);
+			RegistData( 215251, 251, "ITEM_BOX_STAGE_16", 10, 203035);
+			RegistData( 215252, 252, "ITEM_BOX_STAGE_16", 10, 203036);
+			RegistData( 215253, 253, "ITEM_BOX_STAGE_16", 10, 203037);
+			RegistData( 215254, 254, "ITEM_BOX_STAGE_16", 10, 203038);
+			RegistData( 215255, 255, "ITEM_BOX_STAGE_16", 10, 203039);
+			RegistData( 215256, 256, "ITEM_BOX_STAGE_16", 10, 203040);
+			RegistData( 215257, 257, "ITEM_BOX_STAGE_16", 10, 203041);
+			RegistData( 215258, 258, "ITEM_BOX_STAGE_16", 10, 203042);
+			RegistData( 215259, 259, "ITEM_BOX_STAGE_16", 10, 203043);
+			RegistData( 215260, 260, "ITEM_BOX_STAGE_16", 10, 203044);
+			RegistData( 215261, 261, "ITEM_BOX_STAGE_16", 10, 203045);
+			RegistData( 215262, 262, "ITEM_BOX_STAGE_16", 10, 203046);
+			RegistData( 215263, 263, "ITEM_BOX_STAGE_16", 10, 203047);
+			RegistData( 215264, 264, "ITEM_BOX_STAGE_16", 10, 203048);
+			RegistData( 215265, 265, "ITEM_BOX_STAGE_16", 10, 203049);
+			RegistData( 215266, 266, "ITEM_BOX_STAGE_16", 10, 203050);
+			RegistData( 215267, 267, "ITEM_BOX_STAGE_16", 10, 203051);
+			RegistData( 215268, 268, "ITEM_BOX_STAGE_16", 10, 203052);
+			RegistData( 215269, 269, "ITEM_BOX_STAGE_16", 10, 203053);
+			RegistData( 215270, 270, "ITEM_BOX_STAGE_16", 10, 203054);
+			RegistData( 215271, 271, "ITEM_BOX_STAGE_16", 10, 203055);
+			RegistData( 215272, 272, "ITEM_BOX_STAGE_16", 10, 203056);
+			RegistData( 215273, 273, "ITEM_BOX_STAGE_16", 10, 203057);
+			RegistData( 215274, 274, "ITEM_BOX_STAGE_16", 10, 203058);
+			RegistData( 215275, 275, "ITEM_BOX_STAGE_16", 10, 203059);
+			RegistData( 215276, 276, "ITEM_BOX_STAGE_16", 10, 203060);
+			RegistData( 215277, 277, "ITEM_BOX_STAGE_17", 2500, 203001);
+			RegistData( 215278, 278, "ITEM_BOX_STAGE_17", 1940, 203006);
+			RegistData( 215279, 279, "ITEM_BOX_STAGE_17", 2000, 203011);
+			RegistData( 215280, 280, "ITEM_BOX_STAGE_17", 600, 203020);
+			RegistData( 215281, 281, "ITEM_BOX_STAGE_17", 1500, 203027);
+			RegistData( 215282, 282, "ITEM_BOX_STAGE_17", 100, 203019);
+			RegistData( 215283, 283, "ITEM_BOX_STAGE_17", 10, 203035);
+			RegistData( 215284, 284, "ITEM_BOX_STAGE_17", 10, 203036);
+			RegistData( 215285, 285, "ITEM_BOX_STAGE_17", 10, 203037);
+			RegistData( 215286, 286, "ITEM_BOX_STAGE_17", 10, 203038);
+			RegistData( 215287, 287, "ITEM_BOX_STAGE_17", 10, 203039);
+			RegistData( 215288, 288, "ITEM_BOX_STAGE_17", 10, 203040);
+			RegistData( 215289, 289, "ITEM_BOX_STAGE_17", 10, 203041);
+			RegistData( 215290, 290, "ITEM_BOX_STAGE_17", 10, 203042);
+			RegistData( 215291, 291, "ITEM_BOX_STAGE_17", 10, 203043);
+			RegistData( 215292, 292, "ITEM_BOX_STAGE_17", 10, 203044);
+			RegistData( 215293, 293, "ITEM_BOX_STAGE_17", 10, 203045);
+			RegistData( 215294, 294, "ITEM_BOX_STAGE_17", 10, 203046);
+			RegistData( 215295, 295, "ITEM_BOX_STAGE_17", 10, 203047);
+			RegistData( 215296, 296, "ITEM_BOX_STAGE_17", 10, 203048);
+			RegistData( 215297, 297, "ITEM_BOX_STAGE_17", 10, 203049);
+			RegistData( 215298, 298, "ITEM_BOX_STAGE_17", 10, 203050);
+			RegistData( 215299, 299, "ITEM_BOX_STAGE_17", 10, 203051);
+			RegistData( 215300, 300, "ITEM_BOX_STAGE_17", 10, 203052);
+			RegistData( 215301, 301, "ITEM_BOX_STAGE_17", 10, 203053);
+			RegistData( 215302, 302, "ITEM_BOX_STAGE_17", 10, 203054);
+			RegistData( 215303, 303, "ITEM_BOX_STAGE_17", 10, 203055);
+			RegistData( 215304, 304, "ITEM_BOX_STAGE_17", 10, 203056);
+			RegistData( 215305, 305, "ITEM_BOX_STAGE_17", 10, 203057);
+			RegistData( 215306, 306, "ITEM_BOX_STAGE_17", 10, 203058);
+			RegistData( 215307, 307, "ITEM_BOX_STAGE_17", 10, 203059);
+			RegistData( 215308, 308, "ITEM_BOX_STAGE_17", 10, 203060);
+			RegistData( 215309, 309, "ITEM_BOX_STAGE_18", 2500, 203001);
+			RegistData( 215310, 310, "ITEM_BOX_STAGE_18", 1940, 203006);
+			RegistData( 215311, 311, "ITEM_BOX_STAGE_18", 2000, 203011);
+			RegistData( 215312, 312, "ITEM_BOX_STAGE_18", 600, 203020);
+			RegistData( 215313, 313, "ITEM_BOX_STAGE_18", 1500, 203027);
+			RegistData( 215314, 314, "ITEM_BOX_STAGE_18", 100, 203019);
+			RegistData( 215315, 315, "ITEM_BOX_STAGE_18", 10, 203035);
+			RegistData( 215316, 316, "ITEM_BOX_STAGE_18", 10, 203036);
+			RegistData( 215317, 317, "ITEM_BOX_STAGE_18", 10, 203037);
+			RegistData( 215318, 318, "ITEM_BOX_STAGE_18", 10, 203038);
+			RegistData( 215319, 319, "ITEM_BOX_STAGE_18", 10, 203039);
+			RegistData( 215320, 320, "ITEM_BOX_STAGE_18", 10, 203040);
+			RegistData( 215321, 321, "ITEM_BOX_STAGE_18", 10, 203041);
+			RegistData( 215322, 322, "ITEM_BOX_STAGE_18", 10, 203042);
+			RegistData( 215323, 323, "ITEM_BOX_STAGE_18", 10, 203043);
+			RegistData( 215324, 324, "ITEM_BOX_STAGE_18", 10, 203044);
+			RegistData( 215325, 325, "ITEM_BOX_STAGE_18", 10, 203045);
+			RegistData( 215326, 326, "ITEM_BOX_STAGE_18", 10, 203046);
+			RegistData( 215327, 327, "ITEM_BOX_STAGE_18", 10, 203047);
+			RegistData( 215328, 328, "ITEM_BOX_STAGE_18", 10, 203048);
+			RegistData( 215329, 329, "ITEM_BOX_STAGE_18", 10, 203049);
+			RegistData( 215330, 330, "ITEM_BOX_STAGE_18", 10, 203050);
+			RegistData( 215331, 331, "ITEM_BOX_STAGE_18", 10, 203051);
+			RegistData( 215332, 332, "ITEM_BOX_STAGE_18", 10, 203052);
+			RegistData( 215333, 333, "ITEM_BOX_STAGE_18", 10, 203053);
+			RegistData( 215334, 334, "ITEM_BOX_STAGE_18", 10, 203054);
+			RegistData( 215335, 335, "ITEM_BOX_STAGE_18", 10, 203055);
+			RegistData( 215336, 336, "ITEM_BOX_STAGE_18", 10, 203056);
+			RegistData( 215337, 337, "ITEM_BOX_STAGE_18", 10, 203057);
+			RegistData( 215338, 338, "ITEM_BOX_STAGE_18", 10, 203058);
+			RegistData( 215339, 339, "ITEM_BOX_STAGE_18", 10, 203059);
+			RegistData( 215340, 340, "ITEM_BOX_STAGE_18", 10, 203060);
+			RegistData( 215341, 341, "ITEM_BOX_STAGE_19", 2500, 203001);
+			RegistData( 215342, 342, "ITEM_BOX_STAGE_19", 1940, 203006);
+			RegistData( 215343, 343, "ITEM_BOX_STAGE_19", 2000, 203011);
+			RegistData( 215344, 344, "ITEM_BOX_STAGE_19", 600, 203020);
+			RegistData( 215345, 345, "ITEM_BOX_STAGE_19", 1500, 203027);
+			RegistData( 215346, 346, "ITEM_BOX_STAGE_19", 100, 203019);
+			RegistData( 215347, 347, "ITEM_BOX_STAGE_19", 10, 203035);
+			RegistData( 215348, 348, "ITEM_BOX_STAGE_19", 10, 203036);
+			RegistData( 215349, 349, "ITEM_BOX_STAGE_19", 10, 203037);
+			RegistData( 215350, 350, "ITEM_BOX_STAGE_19", 10, 203038);
+			RegistData( 215351, 351, "ITEM_BOX_STAGE_19", 10, 203039);
+			RegistData( 215352, 352, "ITEM_BOX_STAGE_19", 10, 203040);
+			RegistData( 215353, 353, "ITEM_BOX_STAGE_19", 10, 203041);
+			RegistData( 215354, 354, "ITEM_BOX_STAGE_19", 10, 203042);
+			RegistData( 215355, 355, "ITEM_BOX_STAGE_19", 10, 203043);
+			RegistData( 215356, 356, "ITEM_BOX_STAGE_19", 10, 203044);
+			RegistData( 215357, 357, "ITEM_BOX_STAGE_19", 10, 203045);
+			RegistData( 215358, 358, "ITEM_BOX_STAGE_19", 10, 203046);
+			RegistData( 215359, 359, "ITEM_BOX_STAGE_19", 10, 203047);
+			RegistData( 215360, 360, "ITEM_BOX_STAGE_19", 10, 203048);
+			RegistData( 215361, 361, "ITEM_BOX_STAGE_19", 10, 203049);
+			RegistData( 215362, 362, "ITEM_BOX_STAGE_19", 10, 203050);
+			RegistData( 215363, 363, "ITEM_BOX_STAGE_19", 10, 203051);
+			RegistData( 215364, 364, "ITEM_BOX_STAGE_19", 10, 203052);
+			RegistData( 215365, 365, "ITEM_BOX_STAGE_19", 10, 203053);
+			RegistData( 215366, 366, "ITEM_BOX_STAGE_19", 10, 203054);
+			RegistData( 215367, 367, "ITEM_BOX_STAGE_19", 10, 203055);
+			RegistData( 215368, 368, "ITEM_BOX_STAGE_19", 10, 203056);
+			RegistData( 215369, 369, "ITEM_BOX_STAGE_19", 10, 203057);
+			RegistData( 215370, 370, "ITEM_BOX_STAGE_19", 10, 203058);
+			RegistData( 215371, 371, "ITEM_BOX_STAGE_19", 10, 203059);
+			RegistData( 215372, 372, "ITEM_BOX_STAGE_19", 10, 203060);
+			RegistData( 215373, 373, "ITEM_BOX_STAGE_2", 2500, 203001);
+			RegistData( 215374, 374, "ITEM_BOX_STAGE_2", 1940, 203006);
+			RegistData( 215375, 375, "ITEM_BOX_STAGE_2", 2000, 203011);
+			RegistData( 215376, 376, "ITEM_BOX_STAGE_2", 600, 203020);
+			RegistData( 215377, 377, "ITEM_BOX_STAGE_2", 1500, 203027);
+			RegistData( 215378, 378, "ITEM_BOX_STAGE_2", 100, 203019);
+			RegistData( 215379, 379, "ITEM_BOX_STAGE_2", 10, 203035);
+			RegistData( 215380, 380, "ITEM_BOX_STAGE_2", 10, 203036);
+			RegistData( 215381, 381, "ITEM_BOX_STAGE_2", 10, 203037);
+			RegistData( 215382, 382, "ITEM_BOX_STAGE_2", 10, 203038);
+			RegistData( 215383, 383, "ITEM_BOX_STAGE_2", 10, 203039);
+			RegistData( 215384, 384, "ITEM_BOX_STAGE_2", 10, 203040);
+			RegistData( 215385, 385, "ITEM_BOX_STAGE_2", 10, 203041);
+			RegistData( 215386, 386, "ITEM_BOX_STAGE_2", 10, 203042);
+			RegistData( 215387, 387, "ITEM_BOX_STAGE_2", 10, 203043);
+			RegistData( 215388, 388, "ITEM_BOX_STAGE_2", 10, 203044);
+			RegistData( 215389, 389, "ITEM_BOX_STAGE_2", 10, 203045);
+			RegistData( 215390, 390, "ITEM_BOX_STAGE_2", 10, 203046);
+			RegistData( 215391, 391, "ITEM_BOX_STAGE_2", 10, 203047);
+			RegistData( 215392, 392, "ITEM_BOX_STAGE_2", 10, 203048);
+			RegistData( 215393, 393, "ITEM_BOX_STAGE_2", 10, 203049);
+			RegistData( 215394, 394, "ITEM_BOX_STAGE_2", 10, 203050);
+			RegistData( 215395, 395, "ITEM_BOX_STAGE_2", 10, 203051);
+			RegistData( 215396, 396, "ITEM_BOX_STAGE_2", 10, 203052);
+			RegistData( 215397, 397, "ITEM_BOX_STAGE_2", 10, 203053);
+			RegistData( 215398, 398, "ITEM_BOX_STAGE_2", 10, 203054);
+			RegistData( 215399, 399, "ITEM_BOX_STAGE_2", 10, 203055);
+			RegistData( 215400, 400, "ITEM_BOX_STAGE_2", 10, 203056);
+			RegistData( 215401, 401, "ITEM_BOX_STAGE_2", 10, 203057);
+			RegistData( 215402, 402, "ITEM_BOX_STAGE_2", 10, 203058);
+			RegistData( 215403, 403, "ITEM_BOX_STAGE_2", 10, 203059);
+			RegistData( 215404, 404, "ITEM_BOX_STAGE_2", 10, 203060);
+			RegistData( 215405, 405, "ITEM_BOX_STAGE_20", 2500, 203001);
+			RegistData( 215406, 406, "ITEM_BOX_STAGE_20", 1940, 203006);
+			RegistData( 215407, 407, "ITEM_BOX_STAGE_20", 2000, 203011);
+			RegistData( 215408, 408, "ITEM_BOX_STAGE_20", 600, 203020);
+			RegistData( 215409, 409, "ITEM_BOX_STAGE_20", 1500, 203027);
+			RegistData( 215410, 410, "ITEM_BOX_STAGE_20", 100, 203019);
+			RegistData( 215411, 411, "ITEM_BOX_STAGE_20", 10, 203035);
+			RegistData( 215412, 412, "ITEM_BOX_STAGE_20", 10, 203036);
+			RegistData( 215413, 413, "ITEM_BOX_STAGE_20", 10, 203037);
+			RegistData( 215414, 414, "ITEM_BOX_STAGE_20", 10, 203038);
+			RegistData( 215415, 415, "ITEM_BOX_STAGE_20", 10, 203039);
+			RegistData( 215416, 416, "ITEM_BOX_STAGE_20", 10, 203040);
+			RegistData( 215417, 417, "ITEM_BOX_STAGE_20", 10, 203041);
+			RegistData( 215418, 418, "ITEM_BOX_STAGE_20", 10, 203042);
+			RegistData( 215419, 419, "ITEM_BOX_STAGE_20", 10, 203043);
+			RegistData( 215420, 420, "ITEM_BOX_STAGE_20", 10, 203044);
+			RegistData( 215421, 421, "ITEM_BOX_STAGE_20", 10, 203045);
+			RegistData( 215422, 422, "ITEM_BOX_STAGE_20", 10, 203046);
+			RegistData( 215423, 423, "ITEM_BOX_STAGE_20", 10, 203047);
+			RegistData( 215424, 424, "ITEM_BOX_STAGE_20", 10, 203048);
+			RegistData( 215425, 425, "ITEM_BOX_STAGE_20", 10, 203049);
+			RegistData( 215426, 426, "ITEM_BOX_STAGE_20", 10, 203050);
+			RegistData( 215427, 427, "ITEM_BOX_STAGE_20", 10, 203051);
+			RegistData( 215428, 428, "ITEM_BOX_STAGE_20", 10, 203052);
+			RegistData( 215429, 429, "ITEM_BOX_STAGE_20", 10, 203053);
+			RegistData( 215430, 430, "ITEM_BOX_STAGE_20", 10, 203054);
+			RegistData( 215431, 431, "ITEM_BOX_STAGE_20", 10, 203055);
+			RegistData( 215432, 432, "ITEM_BOX_STAGE_20", 10, 203056);
+			RegistData( 215433, 433, "ITEM_BOX_STAGE_20", 10, 203057);
+			RegistData( 215434, 434, "ITEM_BOX_STAGE_20", 10, 203058);
+			RegistData( 215435, 435, "ITEM_BOX_STAGE_20", 10, 203059);
+			RegistData( 215436, 436, "ITEM_BOX_STAGE_20", 10, 203060);
+			RegistData( 215437, 437, "ITEM_BOX_STAGE_3", 2500, 203001);
+			RegistData( 215438, 438, "ITEM_BOX_STAGE_3", 1940, 203006);
+			RegistData( 215439, 439, "ITEM_BOX_STAGE_3", 2000, 203011);
+			RegistData( 215440, 440, "ITEM_BOX_STAGE_3", 600, 203020);
+			RegistData( 215441, 441, "ITEM_BOX_STAGE_3", 1500, 203027);
+			RegistData( 215442, 442, "ITEM_BOX_STAGE_3", 100, 203019);
+			RegistData( 215443, 443, "ITEM_BOX_STAGE_3", 10, 203035);
+			RegistData( 215444, 444, "ITEM_BOX_STAGE_3", 10, 203036);
+			RegistData( 215445, 445, "ITEM_BOX_STAGE_3", 10, 203037);
+			RegistData( 215446, 446, "ITEM_BOX_STAGE_3", 10, 203038);
+			RegistData( 215447, 447, "ITEM_BOX_STAGE_3", 10, 203039);
+			RegistData( 215448, 448, "ITEM_BOX_STAGE_3", 10, 203040);
+			RegistData( 215449, 449, "ITEM_BOX_STAGE_3", 10, 203041);
+			RegistData( 215450, 450, "ITEM_BOX_STAGE_3", 10, 203042);
+			RegistData( 215451, 451, "ITEM_BOX_STAGE_3", 10, 203043);
+			RegistData( 215452, 452, "ITEM_BOX_STAGE_3", 10, 203044);
+			RegistData( 215453, 453, "ITEM_BOX_STAGE_3", 10, 203045);
+			RegistData( 215454, 454, "ITEM_BOX_STAGE_3", 10, 203046);
+			RegistData( 215455, 455, "ITEM_BOX_STAGE_3", 10, 203047);
+			RegistData( 215456, 456, "ITEM_BOX_STAGE_3", 10, 203048);
+			RegistData( 215457, 457, "ITEM_BOX_STAGE_3", 10, 203049);
+			RegistData( 215458, 458, "ITEM_BOX_STAGE_3", 10, 203050);
+			RegistData( 215459, 459, "ITEM_BOX_STAGE_3", 10, 203051);
+			RegistData( 215460, 460, "ITEM_BOX_STAGE_3", 10, 203052);
+			RegistData( 215461, 461, "ITEM_BOX_STAGE_3", 10, 203053);
+			RegistData( 215462, 462, "ITEM_BOX_STAGE_3", 10, 203054);
+			RegistData( 215463, 463, "ITEM_BOX_STAGE_3", 10, 203055);
+			RegistData( 215464, 464, "ITEM_BOX_STAGE_3", 10, 203056);
+			RegistData( 215465, 465, "ITEM_BOX_STAGE_3", 10, 203057);
+			RegistData( 215466, 466, "ITEM_BOX_STAGE_3", 10, 203058);
+			RegistData( 215467, 467, "ITEM_BOX_STAGE_3", 10, 203059);
+			RegistData( 215468, 468, "ITEM_BOX_STAGE_3", 10, 203060);
+			RegistData( 215469, 469, "ITEM_BOX_STAGE_4", 2500, 203001);
+			RegistData( 215470, 470, "ITEM_BOX_STAGE_4", 1940, 203006);
+			RegistData( 215471, 471, "ITEM_BOX_STAGE_4", 2000, 203011);
+			RegistData( 215472, 472, "ITEM_BOX_STAGE_4", 600, 203020);
+			RegistData( 215473, 473, "ITEM_BOX_STAGE_4", 1500, 203027);
+			RegistData( 215474, 474, "ITEM_BOX_STAGE_4", 100, 203019);
+			RegistData( 215475, 475, "ITEM_BOX_STAGE_4", 10, 203035);
+			RegistData( 215476, 476, "ITEM_BOX_STAGE_4", 10, 203036);
+			RegistData( 215477, 477, "ITEM_BOX_STAGE_4", 10, 203037);
+			RegistData( 215478, 478, "ITEM_BOX_STAGE_4", 10, 203038);
+			RegistData( 215479, 479, "ITEM_BOX_STAGE_4", 10, 203039);
+			RegistData( 215480, 480, "ITEM_BOX_STAGE_4", 10, 203040);
+			RegistData( 215481, 481, "ITEM_BOX_STAGE_4", 10, 203041);
+			RegistData( 215482, 482, "ITEM_BOX_STAGE_4", 10, 203042);
+			RegistData( 215483, 483, "ITEM_BOX_STAGE_4", 10, 203043);
+			RegistData( 215484, 484, "ITEM_BOX_STAGE_4", 10, 203044);
+			RegistData( 215485, 485, "ITEM_BOX_STAGE_4", 10, 203045);
+			RegistData( 215486, 486, "ITEM_BOX_STAGE_4", 10, 203046);
+			RegistData( 215487, 487, "ITEM_BOX_STAGE_4", 10, 203047);
+			RegistData( 215488, 488, "ITEM_BOX_STAGE_4", 10, 203048);
+			RegistData( 215489, 489, "ITEM_BOX_STAGE_4", 10, 203049);
+			RegistData( 215490, 490, "ITEM_BOX_STAGE_4", 10, 203050);
+			RegistData( 215491, 491, "ITEM_BOX_STAGE_4", 10, 203051);
+			RegistData( 215492, 492, "ITEM_BOX_STAGE_4", 10, 203052);
+			RegistData( 215493, 493, "ITEM_BOX_STAGE_4", 10, 203053);
+			RegistData( 215494, 494, "ITEM_BOX_STAGE_4", 10, 203054);
+			RegistData( 215495, 495, "ITEM_BOX_STAGE_4", 10, 203055);
+			RegistData( 215496, 496, "ITEM_BOX_STAGE_4", 10, 203056);
+			RegistData( 215497, 497, "ITEM_BOX_STAGE_4", 10, 203057);
+			RegistData( 215498, 498, "ITEM_BOX_STAGE_4", 10, 203058);
+			RegistData( 215499, 499, "ITEM_BOX_STAGE_4", 10, 203059);
+			RegistData( 215500, 500, "ITEM_BOX_STAGE_4", 10, 203060);
+			RegistData( 215501, 501, "ITEM_BOX_STAGE_5", 2500, 203001);
+			RegistData( 215502, 502, "ITEM_BOX_STAGE_5", 1940, 203006);
+			RegistData( 215503, 503, "ITEM_BOX_STAGE_5", 2000, 203011);
+			RegistData( 215504, 504, "ITEM_BOX_STAGE_5", 600, 203020);
+			RegistData( 215505, 505, "ITEM_BOX_STAGE_5", 1500, 203027);
+			RegistData( 215506, 506, "ITEM_BOX_STAGE_5", 100, 203019);
+			RegistData( 215507, 507, "ITEM_BOX_STAGE_5", 10, 203035);
+			RegistData( 215508, 508, "ITEM_BOX_STAGE_5", 10, 203036);
+			RegistData( 215509, 509, "ITEM_BOX_STAGE_5", 10, 203037);
+			RegistData( 215510, 510, "ITEM_BOX_STAGE_5", 10, 203038);
+			RegistData( 215511, 511, "ITEM_BOX_STAGE_5", 10, 203039);
+			RegistData( 215512, 512, "ITEM_BOX_STAGE_5", 10, 203040);
+			RegistData( 215513, 513, "ITEM_BOX_STAGE_5", 10, 203041);
+			RegistData( 215514, 514, "ITEM_BOX_STAGE_5", 10, 203042);
+			RegistData( 215515, 515, "ITEM_BOX_STAGE_5", 10, 203043);
+			RegistData( 215516, 516, "ITEM_BOX_STAGE_5", 10, 203044);
+			RegistData( 215517, 517, "ITEM_BOX_STAGE_5", 10, 203045);
+			RegistData( 215518, 518, "ITEM_BOX_STAGE_5", 10, 203046);
+			RegistData( 215519, 519, "ITEM_BOX_STAGE_5", 10, 203047);
+			RegistData( 215520, 520, "ITEM_BOX_STAGE_5", 10, 203048);
+			RegistData( 215521, 521, "ITEM_BOX_STAGE_5", 10, 203049);
+			RegistData( 215522, 522, "ITEM_BOX_STAGE_5", 10, 203050);
+			RegistData( 215523, 523, "ITEM_BOX_STAGE_5", 10, 203051);
+			RegistData( 215524, 524, "ITEM_BOX_STAGE_5", 10, 203052);
+			RegistData( 215525, 525, "ITEM_BOX_STAGE_5", 10, 203053);
+			RegistData( 215526, 526, "ITEM_BOX_STAGE_5", 10, 203054);
+			RegistData( 215527, 527, "ITEM_BOX_STAGE_5", 10, 203055);
+			RegistData( 215528, 528, "ITEM_BOX_STAGE_5", 10, 203056);
+			RegistData( 215529, 529, "ITEM_BOX_STAGE_5", 10, 203057);
+			RegistData( 215530, 530, "ITEM_BOX_STAGE_5", 10, 203058);
+			RegistData( 215531, 531, "ITEM_BOX_STAGE_5", 10, 203059);
+			RegistData( 215532, 532, "ITEM_BOX_STAGE_5", 10, 203060);
+			RegistData( 215533, 533, "ITEM_BOX_STAGE_6", 2500, 203001);
+			RegistData( 215534, 534, "ITEM_BOX_STAGE_6", 1940, 203006);
+			RegistData( 215535, 535, "ITEM_BOX_STAGE_6", 2000, 203011);
+			RegistData( 215536, 536, "ITEM_BOX_STAGE_6", 600, 203020);
+			RegistData( 215537, 537, "ITEM_BOX_STAGE_6", 1500, 203027);
+			RegistData( 215538, 538, "ITEM_BOX_STAGE_6", 100, 203019);
+			RegistData( 215539, 539, "ITEM_BOX_STAGE_6", 10, 203035);
+			RegistData( 215540, 540, "ITEM_BOX_STAGE_6", 10, 203036);
+			RegistData( 215541, 541, "ITEM_BOX_STAGE_6", 10, 203037);
+			RegistData( 215542, 542, "ITEM_BOX_STAGE_6", 10, 203038);
+			RegistData( 215543, 543, "ITEM_BOX_STAGE_6", 10, 203039);
+			RegistData( 215544, 544, "ITEM_BOX_STAGE_6", 10, 203040);
+			RegistData( 215545, 545, "ITEM_BOX_STAGE_6", 10, 203041);
+			RegistData( 215546, 546, "ITEM_BOX_STAGE_6", 10, 203042);
+			RegistData( 215547, 547, "ITEM_BOX_STAGE_6", 10, 203043);
+			RegistData( 215548, 548, "ITEM_BOX_STAGE_6", 10, 203044);
+			RegistData( 215549, 549, "ITEM_BOX_STAGE_6", 10, 203045);
+			RegistData( 215550, 550, "ITEM_BOX_STAGE_6", 10, 203046);
+			RegistData( 215551, 551, "ITEM_BOX_STAGE_6", 10, 203047);
+			RegistData( 215552, 552, "ITEM_BOX_STAGE_6", 10, 203048);
+			RegistData( 215553, 553, "ITEM_BOX_STAGE_6", 10, 203049);
+			RegistData( 215554, 554, "ITEM_BOX_STAGE_6", 10, 203050);
+			RegistData( 215555, 555, "ITEM_BOX_STAGE_6", 10, 203051);
+			RegistData( 215556, 556, "ITEM_BOX_STAGE_6", 10, 203052);
+			RegistData( 215557, 557, "ITEM_BOX_STAGE_6", 10, 203053);
+			RegistData( 215558, 558, "ITEM_BOX_STAGE_6", 10, 203054);
+			RegistData( 215559, 559, "ITEM_BOX_STAGE_6", 10, 203055);
+			RegistData( 215560, 560, "ITEM_BOX_STAGE_6", 10, 203056);
+			RegistData( 215561, 561, "ITEM_BOX_STAGE_6", 10, 203057);
+			RegistData( 215562, 562, "ITEM_BOX_STAGE_6", 10, 203058);
+			RegistData( 215563, 563, "ITEM_BOX_STAGE_6", 10, 203059);
+			RegistData( 215564, 564, "ITEM_BOX_STAGE_6", 10, 203060);
+			RegistData( 215565, 565, "ITEM_BOX_STAGE_7", 2500, 203001);
+			RegistData( 215566, 566, "ITEM_BOX_STAGE_7", 1940, 203006);
+			RegistData( 215567, 567, "ITEM_BOX_STAGE_7", 2000, 203011);
+			RegistData( 215568, 568, "ITEM_BOX_STAGE_7", 600, 203020);
+			RegistData( 215569, 569, "ITEM_BOX_STAGE_7", 1500, 203027);
+			RegistData( 215570, 570, "ITEM_BOX_STAGE_7", 100, 203019);
+			RegistData( 215571, 571, "ITEM_BOX_STAGE_7", 10, 203035);
+			RegistData( 215572, 572, "ITEM_BOX_STAGE_7", 10, 203036);
+			RegistData( 215573, 573, "ITEM_BOX_STAGE_7", 10, 203037);
+			RegistData( 215574, 574, "ITEM_BOX_STAGE_7", 10, 203038);
+			RegistData( 215575, 575, "ITEM_BOX_STAGE_7", 10, 203039);
+			RegistData( 215576, 576, "ITEM_BOX_STAGE_7", 10, 203040);
+			RegistData( 215577, 577, "ITEM_BOX_STAGE_7", 10, 203041);
+			RegistData( 215578, 578, "ITEM_BOX_STAGE_7", 10, 203042);
+			RegistData( 215579, 579, "ITEM_BOX_STAGE_7", 10, 203043);
+			RegistData( 215580, 580, "ITEM_BOX_STAGE_7", 10, 203044);
+			RegistData( 215581, 581, "ITEM_BOX_STAGE_7", 10, 203045);
+			RegistData( 215582, 582, "ITEM_BOX_STAGE_7", 10, 203046);
+			RegistData( 215583, 583, "ITEM_BOX_STAGE_7", 10, 203047);
+			RegistData( 215584, 584, "ITEM_BOX_STAGE_7", 10, 203048);
+			RegistData( 215585, 585, "ITEM_BOX_STAGE_7", 10, 203049);
+			RegistData( 215586, 586, "ITEM_BOX_STAGE_7", 10, 203050);
+			RegistData( 215587, 587, "ITEM_BOX_STAGE_7", 10, 203051);
+			RegistData( 215588, 588, "ITEM_BOX_STAGE_7", 10, 203052);
+			RegistData( 215589, 589, "ITEM_BOX_STAGE_7", 10, 203053);
+			RegistData( 215590, 590, "ITEM_BOX_STAGE_7", 10, 203054);
+			RegistData( 215591, 591, "ITEM_BOX_STAGE_7", 10, 203055);
+			RegistData( 215592, 592, "ITEM_BOX_STAGE_7", 10, 203056);
+			RegistData( 215593, 593, "ITEM_BOX_STAGE_7", 10, 203057);
+			RegistData( 215594, 594, "ITEM_BOX_STAGE_7", 10, 203058);
+			RegistData( 215595, 595, "ITEM_BOX_STAGE_7", 10, 203059);
+			RegistData( 215596, 596, "ITEM_BOX_STAGE_7", 10, 203060);
+			RegistData( 215597, 597, "ITEM_BOX_STAGE_8", 2500, 203001);
+			RegistData( 215598, 598, "ITEM_BOX_STAGE_8", 1940, 203006);
+			RegistData( 215599, 599, "ITEM_BOX_STAGE_8", 2000, 203011);
+			RegistData( 215600, 600, "ITEM_BOX_STAGE_8", 600, 203020);
+			RegistData( 215601, 601, "ITEM_BOX_STAGE_8", 1500, 203027);
+			RegistData( 215602, 602, "ITEM_BOX_STAGE_8", 100, 203019);
+			RegistData( 215603, 603, "ITEM_BOX_STAGE_8", 10, 203035);
+			RegistData( 215604, 604, "ITEM_BOX_STAGE_8", 10, 203036);
+			RegistData( 215605, 605, "ITEM_BOX_STAGE_8", 10, 203037);
+			RegistData( 215606, 606, "ITEM_BOX_STAGE_8", 10, 203038);
+			RegistData( 215607, 607, "ITEM_BOX_STAGE_8", 10, 203039);
+			RegistData( 215608, 608, "ITEM_BOX_STAGE_8", 10, 203040);
+			RegistData( 215609, 609, "ITEM_BOX_STAGE_8", 10, 203041);
+			RegistData( 215610, 610, "ITEM_BOX_STAGE_8", 10, 203042);
+			RegistData( 215611, 611, "ITEM_BOX_STAGE_8", 10, 203043);
+			RegistData( 215612, 612, "ITEM_BOX_STAGE_8", 10, 203044);
+			RegistData( 215613, 613, "ITEM_BOX_STAGE_8", 10, 203045);
+			RegistData( 215614, 614, "ITEM_BOX_STAGE_8", 10, 203046);
+			RegistData( 215615, 615, "ITEM_BOX_STAGE_8", 10, 203047);
+			RegistData( 215616, 616, "ITEM_BOX_STAGE_8", 10, 203048);
+			RegistData( 215617, 617, "ITEM_BOX_STAGE_8", 10, 203049);
+			RegistData( 215618, 618, "ITEM_BOX_STAGE_8", 10, 203050);
+			RegistData( 215619, 619, "ITEM_BOX_STAGE_8", 10, 203051);
+			RegistData( 215620, 620, "ITEM_BOX_STAGE_8", 10, 203052);
+			RegistData( 215621, 621, "ITEM_BOX_STAGE_8", 10, 203053);
+			RegistData( 215622, 622, "ITEM_BOX_STAGE_8", 10, 203054);
+			RegistData( 215623, 623, "ITEM_BOX_STAGE_8", 10, 203055);
+			RegistData( 215624, 624, "ITEM_BOX_STAGE_8", 10, 203056);
+			RegistData( 215625, 625, "ITEM_BOX_STAGE_8", 10, 203057);
+			RegistData( 215626, 626, "ITEM_BOX_STAGE_8", 10, 203058);
+			RegistData( 215627, 627, "ITEM_BOX_STAGE_8", 10, 203059);
+			RegistData( 215628, 628, "ITEM_BOX_STAGE_8", 10, 203060);
+			RegistData( 215629, 629, "ITEM_BOX_STAGE_9", 2500, 203001);
+			RegistData( 215630, 630, "ITEM_BOX_STAGE_9", 1940, 203006);
+			RegistData( 215631, 631, "ITEM_BOX_STAGE_9", 2000, 203011);
+			RegistData( 215632, 632, "ITEM_BOX_STAGE_9", 600, 203020);
+			RegistData( 215633, 633, "ITEM_BOX_STAGE_9", 1500, 203027);
+			RegistData( 215634, 634, "ITEM_BOX_STAGE_9", 100, 203019);
+			RegistData( 215635, 635, "ITEM_BOX_STAGE_9", 10, 203035);
+			RegistData( 215636, 636, "ITEM_BOX_STAGE_9", 10, 203036);
+			RegistData( 215637, 637, "ITEM_BOX_STAGE_9", 10, 203037);
+			RegistData( 215638, 638, "ITEM_BOX_STAGE_9", 10, 203038);
+			RegistData( 215639, 639, "ITEM_BOX_STAGE_9", 10, 203039);
+			RegistData( 215640, 640, "ITEM_BOX_STAGE_9", 10, 203040);
+			RegistData( 215641, 641, "ITEM_BOX_STAGE_9", 10, 203041);
+			RegistData( 215642, 642, "ITEM_BOX_STAGE_9", 10, 203042);
+			RegistData( 215643, 643, "ITEM_BOX_STAGE_9", 10, 203043);
+			RegistData( 215644, 644, "ITEM_BOX_STAGE_9", 10, 203044);
+			RegistData( 215645, 645, "ITEM_BOX_STAGE_9", 10, 203045);
+			RegistData( 215646, 646, "ITEM_BOX_STAGE_9", 10, 203046);
+			RegistData( 215647, 647, "ITEM_BOX_STAGE_9", 10, 203047);
+			RegistData( 215648, 648, "ITEM_BOX_STAGE_9", 10, 203048);
+			RegistData( 215649, 649, "ITEM_BOX_STAGE_9", 10, 203049);
+			RegistData( 215650, 650, "ITEM_BOX_STAGE_9", 10, 203050);
+			RegistData( 215651, 651, "ITEM_BOX_STAGE_9", 10, 203051);
+			RegistData( 215652, 652, "ITEM_BOX_STAGE_9", 10, 203052);
+			RegistData( 215653, 653, "ITEM_BOX_STAGE_9", 10, 203053);
+			RegistData( 215654, 654, "ITEM_BOX_STAGE_9", 10, 203054);
+			RegistData( 215655, 655, "ITEM_BOX_STAGE_9", 10, 203055);
+			RegistData( 215656, 656, "ITEM_BOX_STAGE_9", 10, 203056);
+			RegistData( 215657, 657, "ITEM_BOX_STAGE_9", 10, 203057);
+			RegistData( 215658, 658, "ITEM_BOX_STAGE_9", 10, 203058);
+			RegistData( 215659, 659, "ITEM_BOX_STAGE_9", 10, 203059);
+			RegistData( 215660, 660, "ITEM_BOX_STAGE_9", 10, 203060);
+			// TOTAL_1 has 61 rows, indices 661–721, listing items 203001 to 203060 in order with
+			// one repeat. Forty-seven rows weigh 163, one weighs 100 and thirteen weigh 0: 47 ×
+			// 163 + 100 = 7761. A 163 row is thus about 2.1% of the box, unlike the 10000-based
+			// boxes.
+			RegistData( 215661, 661, "ITEM_BOX_TOTAL_1", 163, 203001);
+			RegistData( 215662, 662, "ITEM_BOX_TOTAL_1", 163, 203002);
+			RegistData( 215663, 663, "ITEM_BOX_TOTAL_1", 163, 203003);
+			RegistData( 215664, 664, "ITEM_BOX_TOTAL_1", 163, 203004);
+			RegistData( 215665, 665, "ITEM_BOX_TOTAL_1", 163, 203005);
+			RegistData( 215666, 666, "ITEM_BOX_TOTAL_1", 163, 203006);
+			RegistData( 215667, 667, "ITEM_BOX_TOTAL_1", 163, 203007);
+			RegistData( 215668, 668, "ITEM_BOX_TOTAL_1", 163, 203008);
+			RegistData( 215669, 669, "ITEM_BOX_TOTAL_1", 163, 203009);
+			RegistData( 215670, 670, "ITEM_BOX_TOTAL_1", 163, 203010);
+			RegistData( 215671, 671, "ITEM_BOX_TOTAL_1", 163, 203011);
+			RegistData( 215672, 672, "ITEM_BOX_TOTAL_1", 163, 203012);
+			RegistData( 215673, 673, "ITEM_BOX_TOTAL_1", 163, 203013);
+			RegistData( 215674, 674, "ITEM_BOX_TOTAL_1", 163, 203014);
+			RegistData( 215675, 675, "ITEM_BOX_TOTAL_1", 163, 203015);
+			// Weight-0 rows add nothing to the 7761 total, so as relative weights they get no
+			// share. Raising any of them lowers every other row's share in TOTAL_1.
+			RegistData( 215676, 676, "ITEM_BOX_TOTAL_1", 0, 203016);
+			RegistData( 215677, 677, "ITEM_BOX_TOTAL_1", 0, 203017);
+			RegistData( 215678, 678, "ITEM_BOX_TOTAL_1", 0, 203018);
+			// Item 203016 appears again here; it is already at index 676. Both rows weigh 0.
+			// Giving both a weight would count that item twice in the box.
+			RegistData( 215679, 679, "ITEM_BOX_TOTAL_1", 0, 203016);
+			// 203019 has weight 100 here, as it does in the STAGE boxes and DARKNESS_2. Against
+			// 7761 that is about 1.3% rather than 1%.
+			RegistData( 215680, 680, "ITEM_BOX_TOTAL_1", 100, 203019);
+			RegistData( 215681, 681, "ITEM_BOX_TOTAL_1", 163, 203020);
+			RegistData( 215682, 682, "ITEM_BOX_TOTAL_1", 163, 203021);
+			RegistData( 215683, 683, "ITEM_BOX_TOTAL_1", 163, 203022);
+			RegistData( 215684, 684, "ITEM_BOX_TOTAL_1", 163, 203023);
+			RegistData( 215685, 685, "ITEM_BOX_TOTAL_1", 163, 203024);
+			RegistData( 215686, 686, "ITEM_BOX_TOTAL_1", 0, 203025);
+			RegistData( 215687, 687, "ITEM_BOX_TOTAL_1", 0, 203026);
+			RegistData( 215688, 688, "ITEM_BOX_TOTAL_1", 163, 203027);
+			RegistData( 215689, 689, "ITEM_BOX_TOTAL_1", 0, 203028);
+			RegistData( 215690, 690, "ITEM_BOX_TOTAL_1", 0, 203029);
+			RegistData( 215691, 691, "ITEM_BOX_TOTAL_1", 0, 203030);
+			RegistData( 215692, 692, "ITEM_BOX_TOTAL_1", 0, 203031);
+			RegistData( 215693, 693, "ITEM_BOX_TOTAL_1", 0, 203032);
+			RegistData( 215694, 694, "ITEM_BOX_TOTAL_1", 0, 203033);
+			RegistData( 215695, 695, "ITEM_BOX_TOTAL_1", 0, 203034);
+			RegistData( 215696, 696, "ITEM_BOX_TOTAL_1", 163, 203035);
+			RegistData( 215697, 697, "ITEM_BOX_TOTAL_1", 163, 203036);
+			RegistData( 215698, 698, "ITEM_BOX_TOTAL_1", 163, 203037);
+			RegistData( 215699, 699, "ITEM_BOX_TOTAL_1", 163, 203038);
+			RegistData( 215700, 700, "ITEM_BOX_TOTAL_1", 163, 203039);
+			RegistData( 215701, 701, "ITEM_BOX_TOTAL_1", 163, 203040);
+			RegistData( 215702, 702, "ITEM_BOX_TOTAL_1", 163, 203041);
+			RegistData( 215703, 703, "ITEM_BOX_TOTAL_1", 163, 203042);
+			RegistData( 215704, 704, "ITEM_BOX_TOTAL_1", 163, 203043);
+			RegistData( 215705, 705, "ITEM_BOX_TOTAL_1", 163, 203044);
+			RegistData( 215706, 706, "ITEM_BOX_TOTAL_1", 163, 203045);
+			RegistData( 215707, 707, "ITEM_BOX_TOTAL_1", 163, 203046);
+			RegistData( 215708, 708, "ITEM_BOX_TOTAL_1", 163, 203047);
+			RegistData( 215709, 709, "ITEM_BOX_TOTAL_1", 163, 203048);
+			RegistData( 215710, 710, "ITEM_BOX_TOTAL_1", 163, 203049);
+			RegistData( 215711, 711, "ITEM_BOX_TOTAL_1", 163, 203050);
+			RegistData( 215712, 712, "ITEM_BOX_TOTAL_1", 163, 203051);
+			RegistData( 215713, 713, "ITEM_BOX_TOTAL_1", 163, 203052);
+			RegistData( 215714, 714, "ITEM_BOX_TOTAL_1", 163, 203053);
+			RegistData( 215715, 715, "ITEM_BOX_TOTAL_1", 163, 203054);
+			RegistData( 215716, 716, "ITEM_BOX_TOTAL_1", 163, 203055);
+			RegistData( 215717, 717, "ITEM_BOX_TOTAL_1", 163, 203056);
+			RegistData( 215718, 718, "ITEM_BOX_TOTAL_1", 163, 203057);
+			RegistData( 215719, 719, "ITEM_BOX_TOTAL_1", 163, 203058);
+			RegistData( 215720, 720, "ITEM_BOX_TOTAL_1", 163, 203059);
+			RegistData( 215721, 721, "ITEM_BOX_TOTAL_1", 163, 203060);
+			// WANDERER_1 has 47 rows, indices 722–768, and lists the high-numbered items first.
+			// Its total is 10000: 26 × 50 = 1300, 10 × 570 = 5700, two runs of 300 + 250 + 200 +
+			// 150 + 100 = 1000 each, and 203027 at 1000. The 26 items here take 13% together, 0.5%
+			// each.
+			RegistData( 215722, 722, "ITEM_BOX_WANDERER_1", 50, 203035);
+			RegistData( 215723, 723, "ITEM_BOX_WANDERER_1", 50, 203036);
+			RegistData( 215724, 724, "ITEM_BOX_WANDERER_1", 50, 203037);
+			RegistData( 215725, 725, "ITEM_BOX_WANDERER_1", 50, 203038);
+			RegistData( 215726, 726, "ITEM_BOX_WANDERER_1", 50, 203039);
+			RegistData( 215727, 727, "ITEM_BOX_WANDERER_1", 50, 203040);
+			RegistData( 215728, 728, "ITEM_BOX_WANDERER_1", 50, 203041);
+			RegistData( 215729, 729, "ITEM_BOX_WANDERER_1", 50, 203042);
+			RegistData( 215730, 730, "ITEM_BOX_WANDERER_1", 50, 203043);
+			RegistData( 215731, 731, "ITEM_BOX_WANDERER_1", 50, 203044);
+			RegistData( 215732, 732, "ITEM_BOX_WANDERER_1", 50, 203045);
+			RegistData( 215733, 733, "ITEM_BOX_WANDERER_1", 50, 203046);
+			RegistData( 215734, 734, "ITEM_BOX_WANDERER_1", 50, 203047);
+			RegistData( 215735, 735, "ITEM_BOX_WANDERER_1", 50, 203048);
+			RegistData( 215736, 736, "ITEM_BOX_WANDERER_1", 50, 203049);
+			RegistData( 215737, 737, "ITEM_BOX_WANDERER_1", 50, 203050);
+			RegistData( 215738, 738, "ITEM_BOX_WANDERER_1", 50, 203051);
+			RegistData( 215739, 739, "ITEM_BOX_WANDERER_1", 50, 203052);
+			RegistData( 215740, 740, "ITEM_BOX_WANDERER_1", 50, 203053);
+			RegistData( 215741, 741, "ITEM_BOX_WANDERER_1", 50, 203054);
+			RegistData( 215742, 742, "ITEM_BOX_WANDERER_1", 50, 203055);
+			RegistData( 215743, 743, "ITEM_BOX_WANDERER_1", 50, 203056);
+			RegistData( 215744, 744, "ITEM_BOX_WANDERER_1", 50, 203057);
+			RegistData( 215745, 745, "ITEM_BOX_WANDERER_1", 50, 203058);
+			RegistData( 215746, 746, "ITEM_BOX_WANDERER_1", 50, 203059);
+			RegistData( 215747, 747, "ITEM_BOX_WANDERER_1", 50, 203060);
+			// 203001 to 203010 weigh 570 each: 5.7% apiece and 57% of the box together.
+			RegistData( 215748, 748, "ITEM_BOX_WANDERER_1", 570, 203001);
+			RegistData( 215749, 749, "ITEM_BOX_WANDERER_1", 570, 203002);
+			RegistData( 215750, 750, "ITEM_BOX_WANDERER_1", 570, 203003);
+			RegistData( 215751, 751, "ITEM_BOX_WANDERER_1", 570, 203004);
+			RegistData( 215752, 752, "ITEM_BOX_WANDERER_1", 570, 203005);
+			RegistData( 215753, 753, "ITEM_BOX_WANDERER_1", 570, 203006);
+			RegistData( 215754, 754, "ITEM_BOX_WANDERER_1", 570, 203007);
+			RegistData( 215755, 755, "ITEM_BOX_WANDERER_1", 570, 203008);
+			RegistData( 215756, 756, "ITEM_BOX_WANDERER_1", 570, 203009);
+			RegistData( 215757, 757, "ITEM_BOX_WANDERER_1", 570, 203010);
+			// Weights fall 300, 250, 200, 150, 100 across 203011–203015 and repeat for
+			// 203020–203024 below. Each run takes 10% of the box.
+			RegistData( 215758, 758, "ITEM_BOX_WANDERER_1", 300, 203011);
+			RegistData( 215759, 759, "ITEM_BOX_WANDERER_1", 250, 203012);
+			RegistData( 215760, 760, "ITEM_BOX_WANDERER_1", 200, 203013);
+			RegistData( 215761, 761, "ITEM_BOX_WANDERER_1", 150, 203014);
+			RegistData( 215762, 762, "ITEM_BOX_WANDERER_1", 100, 203015);
+			RegistData( 215763, 763, "ITEM_BOX_WANDERER_1", 300, 203020);
+			RegistData( 215764, 764, "ITEM_BOX_WANDERER_1", 250, 203021);
+			RegistData( 215765, 765, "ITEM_BOX_WANDERER_1", 200, 203022);
+			RegistData( 215766, 766, "ITEM_BOX_WANDERER_1", 150, 203023);
+			RegistData( 215767, 767, "ITEM_BOX_WANDERER_1", 100, 203024);
+			// 203027 alone takes 1000 of 10000, or 10%.
+			RegistData( 215768, 768, "ITEM_BOX_WANDERER_1", 1000, 203027);
+			// Each SC_ZONE box has 10 rows: 203011–203015, then 203020–203024, with the second
+			// five repeating the first five's weights. Each half sums to 5000, so each box sums to
+			// 10000. Zones run in numeric order, unlike STAGE: SC_ZONE_z starts at index 769 +
+			// 10(z − 1), so zone 20 starts at 959. In zones 1–5, 203011 and 203020 take 28% each.
+			RegistData( 215769, 769, "ITEM_BOX_SC_ZONE_1", 2800, 203011);
+			RegistData( 215770, 770, "ITEM_BOX_SC_ZONE_1", 1200, 203012);
+			RegistData( 215771, 771, "ITEM_BOX_SC_ZONE_1", 600, 203013);
+			RegistData( 215772, 772, "ITEM_BOX_SC_ZONE_1", 300, 203014);
+			RegistData( 215773, 773, "ITEM_BOX_SC_ZONE_1", 100, 203015);
+			RegistData( 215774, 774, "ITEM_BOX_SC_ZONE_1", 2800, 203020);
+			RegistData( 215775, 775, "ITEM_BOX_SC_ZONE_1", 1200, 203021);
+			RegistData( 215776, 776, "ITEM_BOX_SC_ZONE_1", 600, 203022);
+			RegistData( 215777, 777, "ITEM_BOX_SC_ZONE_1", 300, 203023);
+			RegistData( 215778, 778, "ITEM_BOX_SC_ZONE_1", 100, 203024);
+			RegistData( 215779, 779, "ITEM_BOX_SC_ZONE_2", 2800, 203011);
+			RegistData( 215780, 780, "ITEM_BOX_SC_ZONE_2", 1200, 203012);
+			RegistData( 215781, 781, "ITEM_BOX_SC_ZONE_2", 600, 203013);
+			RegistData( 215782, 782, "ITEM_BOX_SC_ZONE_2", 300, 203014);
+			RegistData( 215783, 783, "ITEM_BOX_SC_ZONE_2", 100, 203015);
+			RegistData( 215784, 784, "ITEM_BOX_SC_ZONE_2", 2800, 203020);
+			RegistData( 215785, 785, "ITEM_BOX_SC_ZONE_2", 1200, 203021);
+			RegistData( 215786, 786, "ITEM_BOX_SC_ZONE_2", 600, 203022);
+			RegistData( 215787, 787, "ITEM_BOX_SC_ZONE_2", 300, 203023);
+			RegistData( 215788, 788, "ITEM_BOX_SC_ZONE_2", 100, 203024);
+			RegistData( 215789, 789, "ITEM_BOX_SC_ZONE_3", 2800, 203011);
+			RegistData( 215790, 790, "ITEM_BOX_SC_ZONE_3", 1200, 203012);
+			RegistData( 215791, 791, "ITEM_BOX_SC_ZONE_3", 600, 203013);
+			RegistData( 215792, 792, "ITEM_BOX_SC_ZONE_3", 300, 203014);
+			RegistData( 215793, 793, "ITEM_BOX_SC_ZONE_3", 100, 203015);
+			RegistData( 215794, 794, "ITEM_BOX_SC_ZONE_3", 2800, 203020);
+			RegistData( 215795, 795, "ITEM_BOX_SC_ZONE_3", 1200, 203021);
+			RegistData( 215796, 796, "ITEM_BOX_SC_ZONE_3", 600, 203022);
+			RegistData( 215797, 797, "ITEM_BOX_SC_ZONE_3", 300, 203023);
+			RegistData( 215798, 798, "ITEM_BOX_SC_ZONE_3", 100, 203024);
+			RegistData( 215799, 799, "ITEM_BOX_SC_ZONE_4", 2800, 203011);
+			RegistData( 215800, 800, "ITEM_BOX_SC_ZONE_4", 1200, 203012);
+			RegistData( 215801, 801, "ITEM_BOX_SC_ZONE_4", 600, 203013);
+			RegistData( 215802, 802, "ITEM_BOX_SC_ZONE_4", 300, 203014);
+			RegistData( 215803, 803, "ITEM_BOX_SC_ZONE_4", 100, 203015);
+			RegistData( 215804, 804, "ITEM_BOX_SC_ZONE_4", 2800, 203020);
+			RegistData( 215805, 805, "ITEM_BOX_SC_ZONE_4", 1200, 203021);
+			RegistData( 215806, 806, "ITEM_BOX_SC_ZONE_4", 600, 203022);
+			RegistData( 215807, 807, "ITEM_BOX_SC_ZONE_4", 300, 203023);
+			RegistData( 215808, 808, "ITEM_BOX_SC_ZONE_4", 100, 203024);
+			RegistData( 215809, 809, "ITEM_BOX_SC_ZONE_5", 2800, 203011);
+			RegistData( 215810, 810, "ITEM_BOX_SC_ZONE_5", 1200, 203012);
+			RegistData( 215811, 811, "ITEM_BOX_SC_ZONE_5", 600, 203013);
+			RegistData( 215812, 812, "ITEM_BOX_SC_ZONE_5", 300, 203014);
+			RegistData( 215813, 813, "ITEM_BOX_SC_ZONE_5", 100, 203015);
+			RegistData( 215814, 814, "ITEM_BOX_SC_ZONE_5", 2800, 203020);
+			RegistData( 215815, 815, "ITEM_BOX_SC_ZONE_5", 1200, 203021);
+			RegistData( 215816, 816, "ITEM_BOX_SC_ZONE_5", 600, 203022);
+			RegistData( 215817, 817, "ITEM_BOX_SC_ZONE_5", 300, 203023);
+			RegistData( 215818, 818, "ITEM_BOX_SC_ZONE_5", 100, 203024);
+			// Zones 6–10 use 1750, 1500, 1000, 500, 250 per half, still 5000. This shifts weight
+			// from the first item of each run toward the later ones; 203015 rises from 1% to 2.5%.
+			RegistData( 215819, 819, "ITEM_BOX_SC_ZONE_6", 1750, 203011);
+			RegistData( 215820, 820, "ITEM_BOX_SC_ZONE_6", 1500, 203012);
+			RegistData( 215821, 821, "ITEM_BOX_SC_ZONE_6", 1000, 203013);
+			RegistData( 215822, 822, "ITEM_BOX_SC_ZONE_6", 500, 203014);
+			RegistData( 215823, 823, "ITEM_BOX_SC_ZONE_6", 250, 203015);
+			RegistData( 215824, 824, "ITEM_BOX_SC_ZONE_6", 1750, 203020);
+			RegistData( 215825, 825, "ITEM_BOX_SC_ZONE_6", 1500, 203021);
+			RegistData( 215826, 826, "ITEM_BOX_SC_ZONE_6", 1000, 203022);
+			RegistData( 215827, 827, "ITEM_BOX_SC_ZONE_6", 500, 203023);
+			RegistData( 215828, 828, "ITEM_BOX_SC_ZONE_6", 250, 203024);
+			RegistData( 215829, 829, "ITEM_BOX_SC_ZONE_7", 1750, 203011);
+			RegistData( 215830, 830, "ITEM_BOX_SC_ZONE_7", 1500, 203012);
+			RegistData( 215831, 831, "ITEM_BOX_SC_ZONE_7", 1000, 203013);
+			RegistData( 215832, 832, "ITEM_BOX_SC_ZONE_7", 500, 203014);
+			RegistData( 215833, 833, "ITEM_BOX_SC_ZONE_7", 250, 203015);
+			RegistData( 215834, 834, "ITEM_BOX_SC_ZONE_7", 1750, 203020);
+			RegistData( 215835, 835, "ITEM_BOX_SC_ZONE_7", 1500, 203021);
+			RegistData( 215836, 836, "ITEM_BOX_SC_ZONE_7", 1000, 203022);
+			RegistData( 215837, 837, "ITEM_BOX_SC_ZONE_7", 500, 203023);
+			RegistData( 215838, 838, "ITEM_BOX_SC_ZONE_7", 250, 203024);
+			RegistData( 215839, 839, "ITEM_BOX_SC_ZONE_8", 1750, 203011);
+			RegistData( 215840, 840, "ITEM_BOX_SC_ZONE_8", 1500, 203012);
+			RegistData( 215841, 841, "ITEM_BOX_SC_ZONE_8", 1000, 203013);
+			RegistData( 215842, 842, "ITEM_BOX_SC_ZONE_8", 500, 203014);
+			RegistData( 215843, 843, "ITEM_BOX_SC_ZONE_8", 250, 203015);
+			RegistData( 215844, 844, "ITEM_BOX_SC_ZONE_8", 1750, 203020);
+			RegistData( 215845, 845, "ITEM_BOX_SC_ZONE_8", 1500, 203021);
+			RegistData( 215846, 846, "ITEM_BOX_SC_ZONE_8", 1000, 203022);
+			RegistData( 215847, 847, "ITEM_BOX_SC_ZONE_8", 500, 203023);
+			RegistData( 215848, 848, "ITEM_BOX_SC_ZONE_8", 250, 203024);
+			RegistData( 215849, 849, "ITEM_BOX_SC_ZONE_9", 1750, 203011);
+			RegistData( 215850, 850, "ITEM_BOX_SC_ZONE_9", 1500, 203012);
+			RegistData( 215851, 851, "ITEM_BOX_SC_ZONE_9", 1000, 203013);
+			RegistData( 215852, 852, "ITEM_BOX_SC_ZONE_9", 500, 203014);
+			RegistData( 215853, 853, "ITEM_BOX_SC_ZONE_9", 250, 203015);
+			RegistData( 215854, 854, "ITEM_BOX_SC_ZONE_9", 1750, 203020);
+			RegistData( 215855, 855, "ITEM_BOX_SC_ZONE_9", 1500, 203021);
+			RegistData( 215856, 856, "ITEM_BOX_SC_ZONE_9", 1000, 203022);
+			RegistData( 215857, 857, "ITEM_BOX_SC_ZONE_9", 500, 203023);
+			RegistData( 215858, 858, "ITEM_BOX_SC_ZONE_9", 250, 203024);
+			RegistData( 215859, 859, "ITEM_BOX_SC_ZONE_10", 1750, 203011);
+			RegistData( 215860, 860, "ITEM_BOX_SC_ZONE_10", 1500, 203012);
+			RegistData( 215861, 861, "ITEM_BOX_SC_ZONE_10", 1000, 203013);
+			RegistData( 215862, 862, "ITEM_BOX_SC_ZONE_10", 500, 203014);
+			RegistData( 215863, 863, "ITEM_BOX_SC_ZONE_10", 250, 203015);
+			RegistData( 215864, 864, "ITEM_BOX_SC_ZONE_10", 1750, 203020);
+			RegistData( 215865, 865, "ITEM_BOX_SC_ZONE_10", 1500, 203021);
+			RegistData( 215866, 866, "ITEM_BOX_SC_ZONE_10", 1000, 203022);
+			RegistData( 215867, 867, "ITEM_BOX_SC_ZONE_10", 500, 203023);
+			RegistData( 215868, 868, "ITEM_BOX_SC_ZONE_10", 250, 203024);
+			// Zones 11–15 use 1000, 1000, 1500, 1000, 500, still 5000 per half. The third item of
+			// each run, 203013 or 203022, is now the largest at 15%.
+			RegistData( 215869, 869, "ITEM_BOX_SC_ZONE_11", 1000, 203011);
+			RegistData( 215870, 870, "ITEM_BOX_SC_ZONE_11", 1000, 203012);
+			RegistData( 215871, 871, "ITEM_BOX_SC_ZONE_11", 1500, 203013);
+			RegistData( 215872, 872, "ITEM_BOX_SC_ZONE_11", 1000, 203014);
+			RegistData( 215873, 873, "ITEM_BOX_SC_ZONE_11", 500, 203015);
+			RegistData( 215874, 874, "ITEM_BOX_SC_ZONE_11", 1000, 203020);
+			RegistData( 215875, 875, "ITEM_BOX_SC_ZONE_11", 1000, 203021);
+			RegistData( 215876, 876, "ITEM_BOX_SC_ZONE_11", 1500, 203022);
+			RegistData( 215877, 877, "ITEM_BOX_SC_ZONE_11", 1000, 203023);
+			RegistData( 215878, 878, "ITEM_BOX_SC_ZONE_11", 500, 203024);
+			RegistData( 215879, 879, "ITEM_BOX_SC_ZONE_12", 1000, 203011);
+			RegistData( 215880, 880, "ITEM_BOX_SC_ZONE_12", 1000, 203012);
+			RegistData( 215881, 881, "ITEM_BOX_SC_ZONE_12", 1500, 203013);
+			RegistData( 215882, 882, "ITEM_BOX_SC_ZONE_12", 1000, 203014);
+			RegistData( 215883, 883, "ITEM_BOX_SC_ZONE_12", 500, 203015);
+			RegistData( 215884, 884, "ITEM_BOX_SC_ZONE_12", 1000, 203020);
+			RegistData( 215885, 885, "ITEM_BOX_SC_ZONE_12", 1000, 203021);
+			RegistData( 215886, 886, "ITEM_BOX_SC_ZONE_12", 1500, 203022);
+			RegistData( 215887, 887, "ITEM_BOX_SC_ZONE_12", 1000, 203023);
+			RegistData( 215888, 888, "ITEM_BOX_SC_ZONE_12", 500, 203024);
+			RegistData( 215889, 889, "ITEM_BOX_SC_ZONE_13", 1000, 203011);
+			RegistData( 215890, 890, "ITEM_BOX_SC_ZONE_13", 1000, 203012);
+			RegistData( 215891, 891, "ITEM_BOX_SC_ZONE_13", 1500, 203013);
+			RegistData( 215892, 892, "ITEM_BOX_SC_ZONE_13", 1000, 203014);
+			RegistData( 215893, 893, "ITEM_BOX_SC_ZONE_13", 500, 203015);
+			RegistData( 215894, 894, "ITEM_BOX_SC_ZONE_13", 1000, 203020);
+			RegistData( 215895, 895, "ITEM_BOX_SC_ZONE_13", 1000, 203021);
+			RegistData( 215896, 896, "ITEM_BOX_SC_ZONE_13", 1500, 203022);
+			RegistData( 215897, 897, "ITEM_BOX_SC_ZONE_13", 1000, 203023);
+			RegistData( 215898, 898, "ITEM_BOX_SC_ZONE_13", 500, 203024);
+			RegistData( 215899, 899, "ITEM_BOX_SC_ZONE_14", 1000, 203011);
+			RegistData( 215900, 900, "ITEM_BOX_SC_ZONE_14", 1000, 203012);
+			RegistData( 215901, 901, "ITEM_BOX_SC_ZONE_14", 1500, 203013);
+			RegistData( 215902, 902, "ITEM_BOX_SC_ZONE_14", 1000, 203014);
+			RegistData( 215903, 903, "ITEM_BOX_SC_ZONE_14", 500, 203015);
+			RegistData( 215904, 904, "ITEM_BOX_SC_ZONE_14", 1000, 203020);
+			RegistData( 215905, 905, "ITEM_BOX_SC_ZONE_14", 1000, 203021);
+			RegistData( 215906, 906, "ITEM_BOX_SC_ZONE_14", 1500, 203022);
+			RegistData( 215907, 907, "ITEM_BOX_SC_ZONE_14", 1000, 203023);
+			RegistData( 215908, 908, "ITEM_BOX_SC_ZONE_14", 500, 203024);
+			RegistData( 215909, 909, "ITEM_BOX_SC_ZONE_15", 1000, 203011);
+			RegistData( 215910, 910, "ITEM_BOX_SC_ZONE_15", 1000, 203012);
+			RegistData( 215911, 911, "ITEM_BOX_SC_ZONE_15", 1500, 203013);
+			RegistData( 215912, 912, "ITEM_BOX_SC_ZONE_15", 1000, 203014);
+			RegistData( 215913, 913, "ITEM_BOX_SC_ZONE_15", 500, 203015);
+			RegistData( 215914, 914, "ITEM_BOX_SC_ZONE_15", 1000, 203020);
+			RegistData( 215915, 915, "ITEM_BOX_SC_ZONE_15", 1000, 203021);
+			RegistData( 215916, 916, "ITEM_BOX_SC_ZONE_15", 1500, 203022);
+			RegistData( 215917, 917, "ITEM_BOX_SC_ZONE_15", 1000, 203023);
+			RegistData( 215918, 918, "ITEM_BOX_SC_ZONE_15", 500, 203024);
+			// Zones 16–20 use 500, 1000, 1000, 1500, 1000, still 5000 per half. The peak moves to
+			// 203014 and 203023 at 15%; 203011 and 203020 drop to 5%.
+			RegistData( 215919, 919, "ITEM_BOX_SC_ZONE_16", 500, 203011);
+			RegistData( 215920, 920, "ITEM_BOX_SC_ZONE_16", 1000, 203012);
+			RegistData( 215921, 921, "ITEM_BOX_SC_ZONE_16", 1000, 203013);
+			RegistData( 215922, 922, "ITEM_BOX_SC_ZONE_16", 1500, 203014);
+			RegistData( 215923, 923, "ITEM_BOX_SC_ZONE_16", 1000, 203015);
+			RegistData( 215924, 924, "ITEM_BOX_SC_ZONE_16", 500, 203020);
+			RegistData( 215925, 925, "ITEM_BOX_SC_ZONE_16", 1000, 203021);
+			RegistData( 215926, 926, "ITEM_BOX_SC_ZONE_16", 1000, 203022);
+			RegistData( 215927, 927, "ITEM_BOX_SC_ZONE_16", 1500, 203023);
+			RegistData( 215928, 928, "ITEM_BOX_SC_ZONE_16", 1000, 203024);
+			RegistData( 215929, 929, "ITEM_BOX_SC_ZONE_17", 500, 203011);
+			RegistData( 215930, 930, "ITEM_BOX_SC_ZONE_17", 1000, 203012);
+			RegistData( 215931, 931, "ITEM_BOX_SC_ZONE_17", 1000, 203013);
+			RegistData( 215932, 932, "ITEM_BOX_SC_ZONE_17", 1500, 203014);
+			RegistData( 215933, 933, "ITEM_BOX_SC_ZONE_17", 1000, 203015);
+			RegistData( 215934, 934, "ITEM_BOX_SC_ZONE_17", 500, 203020);
+			RegistData( 215935, 935, "ITEM_BOX_SC_ZONE_17", 1000, 203021);
+			RegistData( 215936, 936, "ITEM_BOX_SC_ZONE_17", 1000, 203022);
+			RegistData( 215937, 937, "ITEM_BOX_SC_ZONE_17", 1500, 203023);
+			RegistData( 215938, 938, "ITEM_BOX_SC_ZONE_17", 1000, 203024);
+			RegistData( 215939, 939, "ITEM_BOX_SC_ZONE_18", 500, 203011);
+			RegistData( 215940, 940, "ITEM_BOX_SC_ZONE_18", 1000, 203012);
+			RegistData( 215941, 941, "ITEM_BOX_SC_ZONE_18", 1000, 203013);
+			RegistData( 215942, 942, "ITEM_BOX_SC_ZONE_18", 1500, 203014);
+			RegistData( 215943, 943, "ITEM_BOX_SC_ZONE_18", 1000, 203015);
+			RegistData( 215944, 944, "ITEM_BOX_SC_ZONE_18", 500, 203020);
+			RegistData( 215945, 945, "ITEM_BOX_SC_ZONE_18", 1000, 203021);
+			RegistData( 215946, 946, "ITEM_BOX_SC_ZONE_18", 1000, 203022);
+			RegistData( 215947, 947, "ITEM_BOX_SC_ZONE_18", 1500, 203023);
+			RegistData( 215948, 948, "ITEM_BOX_SC_ZONE_18", 1000, 203024);
+			RegistData( 215949, 949, "ITEM_BOX_SC_ZONE_19", 500, 203011);
+			RegistData( 215950, 950, "ITEM_BOX_SC_ZONE_19", 1000, 203012);
+			RegistData( 215951, 951, "ITEM_BOX_SC_ZONE_19", 1000, 203013);
+			RegistData( 215952, 952, "ITEM_BOX_SC_ZONE_19", 1500, 203014);
+			RegistData( 215953, 953, "ITEM_BOX_SC_ZONE_19", 1000, 203015);
+			RegistData( 215954, 954, "ITEM_BOX_SC_ZONE_19", 500, 203020);
+			RegistData( 215955, 955, "ITEM_BOX_SC_ZONE_19", 1000, 203021);
+			RegistData( 215956, 956, "ITEM_BOX_SC_ZONE_19", 1000, 203022);
+			RegistData( 215957, 957, "ITEM_BOX_SC_ZONE_19", 1500, 203023);
+			RegistData( 215958, 958, "ITEM_BOX_SC_ZONE_19", 1000, 203024);
+			RegistData( 215959, 959, "ITEM_BOX_SC_ZONE_20", 500, 203011);
+			RegistData( 215960, 960, "ITEM_BOX_SC_ZONE_20", 1000, 203012);
+			RegistData( 215961, 961, "ITEM_BOX_SC_ZONE_20", 1000, 203013);
+			RegistData( 215962, 962, "ITEM_BOX_SC_ZONE_20", 1500, 203014);
+			RegistData( 215963, 963, "ITEM_BOX_SC_ZONE_20", 1000, 203015);
+			RegistData( 215964, 964, "ITEM_BOX_SC_ZONE_20", 500, 203020);
+			RegistData( 215965, 965, "ITEM_BOX_SC_ZONE_20", 1000, 203021);
+			RegistData( 215966, 966, "ITEM_BOX_SC_ZONE_20", 1000, 203022);
+			RegistData( 215967, 967, "ITEM_BOX_SC_ZONE_20", 1500, 203023);
+			RegistData( 215968, 968, "ITEM_BOX_SC_ZONE_20", 1000, 203024);
+			// These rows add four more items to every STAGE box, far from that box's first 32
+			// rows. A box is every row sharing the same _str_ID, wherever the row sits. STAGE_1
+			// therefore weighs 8900 from indices 21–52 plus 600 + 300 + 150 + 50 = 1100 here,
+			// 10000 in all. Moving or dropping this block changes every stage box's total and
+			// every share in it.
+			RegistData( 215969, 969, "ITEM_BOX_STAGE_1", 600, 203012);
+			RegistData( 215970, 970, "ITEM_BOX_STAGE_1", 300, 203013);
+			RegistData( 215971, 971, "ITEM_BOX_STAGE_1", 150, 203014);
+			RegistData( 215972, 972, "ITEM_BOX_STAGE_1", 50, 203015);
+			RegistData( 215973, 973, "ITEM_BOX_STAGE_2", 600, 203012);
+			RegistData( 215974, 974, "ITEM_BOX_STAGE_2", 300, 203013);
+			RegistData( 215975, 975, "ITEM_BOX_STAGE_2", 150, 203014);
+			RegistData( 215976, 976, "ITEM_BOX_STAGE_2", 50, 203015);
+			RegistData( 215977, 977, "ITEM_BOX_STAGE_3", 600, 203012);
+			RegistData( 215978, 978, "ITEM_BOX_STAGE_3", 300, 203013);
+			RegistData( 215979, 979, "ITEM_BOX_STAGE_3", 150, 203014);
+			RegistData( 215980, 980, "ITEM_BOX_STAGE_3", 50, 203015);
+			RegistData( 215981, 981, "ITEM_BOX_STAGE_4", 600, 203012);
+			RegistData( 215982, 982, "ITEM_BOX_STAGE_4", 300, 203013);
+			RegistData( 215983, 983, "ITEM_BOX_STAGE_4", 150, 203014);
+			RegistData( 215984, 984, "ITEM_BOX_STAGE_4", 50, 203015);
+			RegistData( 215985, 985, "ITEM_BOX_STAGE_5", 600, 203012);
+			RegistData( 215986, 986, "ITEM_BOX_STAGE_5", 300, 203013);
+			RegistData( 215987, 987, "ITEM_BOX_STAGE_5", 150, 203014);
+			RegistData( 215988, 988, "ITEM_BOX_STAGE_5", 50, 203015);
+			RegistData( 215989, 989, "ITEM_BOX_STAGE_6", 600, 203012);
+			RegistData( 215990, 990, "ITEM_BOX_STAGE_6", 300, 203013);
+			RegistData( 215991, 991, "ITEM_BOX_STAGE_6", 150, 203014);
+			RegistData( 215992, 992, "ITEM_BOX_STAGE_6", 50, 203015);
+			RegistData( 215993, 993, "ITEM_BOX_STAGE_7", 600, 203012);
+			RegistData( 215994, 994, "ITEM_BOX_STAGE_7", 300, 203013);
+			RegistData( 215995, 995, "ITEM_BOX_STAGE_7", 150, 203014);
+			RegistData( 215996, 996, "ITEM_BOX_STAGE_7", 50, 203015);
+			RegistData( 215997, 997, "ITEM_BOX_STAGE_8", 600, 203012);
+			RegistData( 215998, 998, "ITEM_BOX_STAGE_8", 300, 203013);
+			RegistData( 215999, 999, "ITEM_BOX_STAGE_8", 150, 203014);
+			// From this row on the ID starts with 216. The 215000 offset still holds: 216000 −
+			// 1000 = 215000.
+			RegistData( 216000, 1000, "ITEM_BOX_STAGE_8", 50, 203015);
+			RegistData( 216001, 1001, "ITEM_BOX_STAGE_9", 600, 203012);
+			RegistData( 216002, 1002, "ITEM_BOX_STAGE_9", 300, 203013);
+			RegistData( 216003, 1003, "ITEM_BOX_STAGE_9", 150, 203014);
+			RegistData( 216004, 1004, "ITEM_BOX_STAGE_9", 50, 203015);
+			RegistData( 216005, 1005, "ITEM_BOX_STAGE_10", 600, 203012);
+			RegistData( 216006, 1006, "ITEM_BOX_STAGE_10", 300, 203013);
+			RegistData( 216007, 1007, "ITEM_BOX_STAGE_10", 150, 203014);
+			RegistData( 216008, 1008, "ITEM_BOX_STAGE_10", 50, 203015);
+			RegistData( 216009, 1009, "ITEM_BOX_STAGE_11", 600, 203012);
+			RegistData( 216010, 1010, "ITEM_BOX_STAGE_11", 300, 203013);
+			RegistData( 216011, 1011, "ITEM_BOX_STAGE_11", 150, 203014);
+			RegistData( 216012, 1012, "ITEM_BOX_STAGE_11", 50, 203015);
+			RegistData( 216013, 1013, "ITEM_BOX_STAGE_12", 600, 203012);
+			RegistData( 216014, 1014, "ITEM_BOX_STAGE_12", 300, 203013);
+			RegistData( 216015, 1015, "ITEM_BOX_STAGE_12", 150, 203014);
+			RegistData( 216016, 1016, "ITEM_BOX_STAGE_12", 50, 203015);
+			RegistData( 216017, 1017, "ITEM_BOX_STAGE_13", 600, 203012);
+			RegistData( 216018, 1018, "ITEM_BOX_STAGE_13", 300, 203013);
+			RegistData( 216019, 1019, "ITEM_BOX_STAGE_13", 150, 203014);
+			RegistData( 216020, 1020, "ITEM_BOX_STAGE_13", 50, 203015);
+			RegistData( 216021, 1021, "ITEM_BOX_STAGE_14", 600, 203012);
+			RegistData( 216022, 1022, "ITEM_BOX_STAGE_14", 300, 203013);
+			RegistData( 216023, 1023, "ITEM_BOX_STAGE_14", 150, 203014);
+			RegistData( 216024, 1024, "ITEM_BOX_STAGE_14", 50, 203015);
+			RegistData( 216025, 1025, "ITEM_BOX_STAGE_15", 600, 203012);
+			RegistData( 216026, 1026, "ITEM_BOX_STAGE_15", 300, 203013);
+			RegistData( 216027, 1027, "ITEM_BOX_STAGE_15", 150, 203014);
+			RegistData( 216028, 1028, "ITEM_BOX_STAGE_15", 50, 203015);
+			RegistData( 216029, 1029, "ITEM_BOX_STAGE_16", 600, 203012);
+			RegistData( 216030, 1030, "ITEM_BOX_STAGE_16", 300, 203013);
+			RegistData( 216031, 1031, "ITEM_BOX_STAGE_16", 150, 203014);
+			RegistData( 216032, 1032, "ITEM_BOX_STAGE_16", 50, 203015);
+			RegistData( 216033, 1033, "ITEM_BOX_STAGE_17", 600, 203012);
+			RegistData( 216034, 1034, "ITEM_BOX_STAGE_17", 300, 203013);
+			RegistData( 216035, 1035, "ITEM_BOX_STAGE_17", 150, 203014);
+			RegistData( 216036, 1036, "ITEM_BOX_STAGE_17", 50, 203015);
+			RegistData( 216037, 1037, "ITEM_BOX_STAGE_18", 600, 203012);
+			RegistData( 216038, 1038, "ITEM_BOX_STAGE_18", 300, 203013);
+			RegistData( 216039, 1039, "ITEM_BOX_STAGE_18", 150, 203014);
+			RegistData( 216040, 1040, "ITEM_BOX_STAGE_18", 50, 203015);
+			RegistData( 216041, 1041, "ITEM_BOX_STAGE_19", 600, 203012);
+			RegistData( 216042, 1042, "ITEM_BOX_STAGE_19", 300, 203013);
+			RegistData( 216043, 1043, "ITEM_BOX_STAGE_19", 150, 203014);
+			RegistData( 216044, 1044, "ITEM_BOX_STAGE_19", 50, 203015);
+			RegistData( 216045, 1045, "ITEM_BOX_STAGE_20", 600, 203012);
+			RegistData( 216046, 1046, "ITEM_BOX_STAGE_20", 300, 203013);
+			RegistData( 216047, 1047, "ITEM_BOX_STAGE_20", 150, 203014);
+			RegistData( 216048, 1048, "ITEM_BOX_STAGE_20", 50, 203015);
+			// DARKNESS_2 has 41 rows, indices 1049–1089. The twelve rows from here to 203027 sum
+			// to 9436. The 26 rows at 10 add 260, the two rows at 2 add 4, and the last row adds
+			// 300: 9436 + 260 + 4 + 300 = 10000.
+			RegistData( 216049, 1049, "ITEM_BOX_DARKNESS_2", 1300, 203004);
+			RegistData( 216050, 1050, "ITEM_BOX_DARKNESS_2", 1200, 203005);
+			RegistData( 216051, 1051, "ITEM_BOX_DARKNESS_2", 1000, 203009);
+			// 936 keeps this box at 10000; with 1000 here, DARKNESS_2 would sum to 10064.
+			RegistData( 216052, 1052, "ITEM_BOX_DARKNESS_2", 936, 203010);
+			RegistData( 216053, 1053, "ITEM_BOX_DARKNESS_2", 500, 203011);
+			RegistData( 216054, 1054, "ITEM_BOX_DARKNESS_2", 700, 203012);
+			RegistData( 216055, 1055, "ITEM_BOX_DARKNESS_2", 700, 203013);
+			RegistData( 216056, 1056, "ITEM_BOX_DARKNESS_2", 500, 203014);
+			RegistData( 216057, 1057, "ITEM_BOX_DARKNESS_2", 200, 203015);
+			RegistData( 216058, 1058, "ITEM_BOX_DARKNESS_2", 100, 203019);
+			RegistData( 216059, 1059, "ITEM_BOX_DARKNESS_2", 300, 203024);
+			RegistData( 216060, 1060, "ITEM_BOX_DARKNESS_2", 2000, 203027);
+			RegistData( 216061, 1061, "ITEM_BOX_DARKNESS_2", 10, 203035);
+			RegistData( 216062, 1062, "ITEM_BOX_DARKNESS_2", 10, 203036);
+			RegistData( 216063, 1063, "ITEM_BOX_DARKNESS_2", 10, 203037);
+			RegistData( 216064, 1064, "ITEM_BOX_DARKNESS_2", 10, 203038);
+			RegistData( 216065, 1065, "ITEM_BOX_DARKNESS_2", 10, 203039);
+			RegistData( 216066, 1066, "ITEM_BOX_DARKNESS_2", 10, 203040);
+			RegistData( 216067, 1067, "ITEM_BOX_DARKNESS_2", 10, 203041);
+			RegistData( 216068, 1068, "ITEM_BOX_DARKNESS_2", 10, 203042);
+			RegistData( 216069, 1069, "ITEM_BOX_DARKNESS_2", 10, 203043);
+			RegistData( 216070, 1070, "ITEM_BOX_DARKNESS_2", 10, 203044);
+			RegistData( 216071, 1071, "ITEM_BOX_DARKNESS_2", 10, 203045);
+			RegistData( 216072, 1072, "ITEM_BOX_DARKNESS_2", 10, 203046);
+			RegistData( 216073, 1073, "ITEM_BOX_DARKNESS_2", 10, 203047);
+			RegistData( 216074, 1074, "ITEM_BOX_DARKNESS_2", 10, 203048);
+			RegistData( 216075, 1075, "ITEM_BOX_DARKNESS_2", 10, 203049);
+			RegistData( 216076, 1076, "ITEM_BOX_DARKNESS_2", 10, 203050);
+			RegistData( 216077, 1077, "ITEM_BOX_DARKNESS_2", 10, 203051);
+			RegistData( 216078, 1078, "ITEM_BOX_DARKNESS_2", 10, 203052);
+			RegistData( 216079, 1079, "ITEM_BOX_DARKNESS_2", 10, 203053);
+			RegistData( 216080, 1080, "ITEM_BOX_DARKNESS_2", 10, 203054);
+			RegistData( 216081, 1081, "ITEM_BOX_DARKNESS_2", 10, 203055);
+			RegistData( 216082, 1082, "ITEM_BOX_DARKNESS_2", 10, 203056);
+			RegistData( 216083, 1083, "ITEM_BOX_DARKNESS_2", 10, 203057);
+			RegistData( 216084, 1084, "ITEM_BOX_DARKNESS_2", 10, 203058);
+			RegistData( 216085, 1085, "ITEM_BOX_DARKNESS_2", 10, 203059);
+			RegistData( 216086, 1086, "ITEM_BOX_DARKNESS_2", 10, 203060);
+			// 203086 and 203087 are the only items in this table outside 203001–203060. At 2 each
+			// they are 0.02% of the box apiece.
+			RegistData( 216087, 1087, "ITEM_BOX_DARKNESS_2", 2, 203086);
+			RegistData( 216088, 1088, "ITEM_BOX_DARKNESS_2", 2, 203087);
+			// The last row, 203023 at 300, comes after the rest and out of item order. It brings
+			// DARKNESS_2 from 9700 to 10000. Rows are grouped by _str_ID, not by their place in
+			// this list.
+			RegistData( 216089, 1089, "ITEM_BOX_DARKNESS_2", 300, 203023);
+		}
+		
+		//BaseAssetHelper IF
+		#region BaseAssetHelper
+
+		string IAssetHelper.GetJsonData(int assetID)
+		{
+			// Explicit interface members can't be called by simple name inside the class. This
+			// call therefore binds to the GetJsonData inherited from AssetHelper and does not call
+			// itself.
+			return GetJsonData(assetID);
+		}
+
+		string IAssetHelper.GetJsonList()
+		{
+			// As above, this binds to the inherited GetJsonList, not to this interface member.
+			return GetJsonList();
+		}
+
+		bool IAssetHelper.SetJsonData (string jsonData)
+		{
+			// Passes the JSON text on unchanged; the bool comes from the inherited SetJsonData.
+			return SetJsonData(jsonData);
+		}
+
+		int IAssetHelper.SetJsonList (string jsonListData)
+		{
+			// Passes the JSON text on unchanged and returns the inherited SetJsonList's int as it
+			// is.
+			return SetJsonList(jsonListData);
+		}
+		
+		#endregion
+
+	}
+}

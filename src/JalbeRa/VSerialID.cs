@@ -1,0 +1,55 @@
+namespace JalbeRa
+{
+    public class VSerialID
+    {
+        private readonly object thisLock    = new object();
+        // NEXT ID GENETATE
+        long saveTick;
+        int  saveCount;
+        public VSerialID()
+        {
+            thisLock = new object();
+            saveTick = 0;
+            saveCount = 0;
+        }
+        /// <summary>
+        /// Layout: type × 10^16 + tick × 1000 + count. The count, 0-999, separates IDs made in one
+        /// tick. tick × 1000 must stay below 10^16 for the type to read back.
+        /// </summary>
+        public long NewUniqID(eUniqIDType _idType)
+        {
+            long       serialID = 0;
+
+            lock (thisLock)
+            {
+                // The L suffix keeps the product in long.
+                serialID = (int)_idType * 10000000000000000L;
+
+                long currTick = HFramework.NetDateTime.NowTick;
+                if (currTick == saveTick)
+                {
+                    saveCount++;
+                    if (saveCount >= 1000)
+                    {
+                        saveCount = 0; // Dead Point 
+                    }
+                }
+                else 
+                {
+                    saveCount = 0;
+                }
+                saveTick = currTick;
+                if (saveCount == -1)
+                {
+                    serialID = 0;
+                }
+                else
+                {
+                    serialID += currTick * 1000;
+                    serialID += saveCount;
+                }
+            }
+            return serialID;
+        }
+    }
+}

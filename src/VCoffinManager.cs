@@ -1,0 +1,375 @@
+using System;
+using System.Collections.Generic;
+using GameAsset;
+using HFramework;
+using HFramework.Net;
+using UnityEngine;
+using JalbeRa;
+using VNetwork;
+
+/// <summary>
+/// Tracks which units rest in recovery slots. uIDList holds their unique IDs, and each change to it
+/// is written to local prefs.
+/// </summary>
+internal class VCoffinManager : Singleton<VCoffinManager>
+{
+	public const string SaveKey_LocalCoffinData = "player_coffinData";
+
+	public List<long> uIDList = new List<long>();
+
+	/// <summary>
+	/// Recovery seconds per grade, where index 0 is grade 1. LoadData fills it, so every entry is
+	/// zero before that runs.
+	/// </summary>
+	private int[] gradeByNeedTime = new int[5];
+
+	public int unlockedCoffinSlotCount
+	{
+		get
+		{
+			// The stored slot value is zero-based, so 0 means one slot is open.
+			return Singleton<VUserManager>.Instance.m_userInfo.m_Data.m_coffinSlot + 1;
+		}
+	}
+
+	public int availCoffinSlotCount
+	{
+		get
+		{
+			int num = unlockedCoffinSlotCount;
+			List<VPlayerUnit> list = Singleton<VPlayerManager>.Instance.GetList();
+			for (int i = 0; i < list.Count; i++)
+			{
+				// HumanType -2 marks a resting unit, and each one takes a slot. The result goes
+				// negative if more units rest than slots are unlocked.
+				if (list[i].HumanType == -2)
+				{
+					num--;
+				}
+			}
+			return num;
+		}
+	}
+
+	public int RecoveringUnitCount
+	{
+		get
+		{
+			return uIDList.Count;
+		}
+	}
+
+	public bool IsValidCoffinSlot()
+	{
+		return availCoffinSlotCount > 0;
+	}
+
+	public void AddCoffinUnit(VPlayerUnit _pUnit, Action _successCallBack, Action _failCallBack)
+	{
+		// Request 9 returns the unit ID in strParam1 and the recovery start timestamp in
+		// strParam2. Local state changes only in the success callback.
+		Singleton<VPlayerManager>.Instance.NetRequest(9, _pUnit.GetUniqID().ToString(), string.Empty, string.Empty, true, delegate(NetPackage netPackage)
+		{
+			ActionResult responseData = netPackage.GetResponseData();
+			string text = responseData.Get<string>("strParam1");
+			string text2 = responseData.Get<string>("strParam2");
+			long uID = text.ToLong();
+			long num = text2.ToLong();
+			uIDList.Add(uID);
+			SaveLocal();
+			_pUnit.HumanType = -2;
+			_pUnit.m_Data.m_coffinDate = NetTimeUtil.TimeFromTimestamp(num);
+			if (_successCallBack != null)
+			{
+				_successCallBack();
+			}
+		}, delegate
+		{
+			if (_failCallBack != null)
+			{
+				_failCallBack();
+			}
+		});
+	}
+
+	public void RemoveCoffinList(long _uID)
+	{
+		uIDList.Remove(_uID);
+		SaveLocal();
+	}
+
+	public bool DecTime(long _uID, int useCount, Action _callBack)
+	{
+		// Request 38 shortens the wait by useCount. The timestamp the server returns replaces the
+		// unit's recovery start date.
+		for (int i = 0; i < uIDList.Count; i++)
+		{
+			if (uIDList[i] != _uID)
+			{
+				continue;
+			}
+			VPlayerUnit pUnit = Singleton<VPlayerManager>.Instance.FindUniqID(_uID);
+			CUserRewardPacket cUserRewardPacket = new CUserRewardPacket();
+			cUserRewardPacket.reqType = 38;
+			cUserRewardPacket.paramStr = _uID.ToString();
+			cUserRewardPacket.resultStr1 = useCount.ToString();
+			Singleton<VRewardManager>.Instance.SendRequest(cUserRewardPacket, delegate(NetPackage package)
+			{
+				ActionResult responseData = package.GetResponseData();
+				string json = responseData.Get<string>("RewardJson");
+				CUserRewardPacket cUserRewardPacket2 = MathUtils.ParseJson<CUserRewardPacket>(json);
+				long timestamp = cUserRewardPacket2.resultStr1.ToLong();
+				pUnit.m_Data.m_coffinDate = NetTimeUtil.TimeFromTimestamp(timestamp);
+				if (_callBack != null)
+				{
+					_callBack();
+				}
+			}, delegate
+			{
+			}, 1);
+		}
+		// The outcome arrives only through _callBack; this return value is always false.
+		return false;
+	}
+
+	public bool IsHaveRecoverDoneUnit()
+	{
+		for (int i = 0; i < uIDList.Count; i++)
+		{
+			VPlayerUnit vPlayerUnit = Singleton<VPlayerManager>.Instance.FindUniqID(uIDList[i]);
+			if (vPlayerUnit == null)
+			{
+				continue;
+			}
+			int gradeByNeedTime = GetGradeByNeedTime(vPlayerUnit.GetGrade());
+			// A unit is done once its start date plus its grade's seconds has passed. For example,
+			// a start of 10:00 with 3600 s is done after 11:00. An out-of-range grade gives -1 s,
+			// so that unit counts as done right after it starts.
+			TimeSpan timeSpan = vPlayerUnit.m_Data.m_coffinDate.AddSeconds(gradeByNeedTime) - NetDateTime.Now;
+			if (timeSpan.TotalMinutes < 0.0)
+			{
+				return true;
+			}
+		}
+		return false;
+	}
+
+	/// <summary>
+	/// Request 37 heals at once: the unit returns to HumanType 0 with full HP and MP and leaves the
+	/// list.
+	/// </summary>
+	public void ImmediateRecover(long _uID, Action _callBack)
+	{
+		CUserRewardPacket cUserRewardPacket = new CUserRewardPacket();
+		cUserRewardPacket.reqType = 37;
+		cUserRewardPacket.paramStr = _uID.ToString();
+		Singleton<VRewardManager>.Instance.SendRequest(cUserRewardPacket, delegate
+		{
+			VPlayerUnit vPlayerUnit = Singleton<VPlayerManager>.Instance.FindUniqID(_uID);
+			vPlayerUnit.HumanType = 0;
+			vPlayerUnit.m_Data.m_hp = vPlayerUnit.GetMaxHP();
+			vPlayerUnit.m_Data.m_mp = vPlayerUnit.GetMaxMP();
+			RemoveCoffinList(_uID);
+			if (_callBack != null)
+			{
+				_callBack();
+			}
+		}, null, 0);
+	}
+
+	public void RecoverDone(long _uID, Action _callBack)
+	{
+		bool flag = uIDList.Contains(_uID);
+		if (flag)
+		{
+			Singleton<VPlayerManager>.Instance.NetRequest(11, _uID.ToString(), string.Empty, string.Empty, true, delegate
+			{
+				VPlayerUnit vPlayerUnit = Singleton<VPlayerManager>.Instance.FindUniqID(_uID);
+				vPlayerUnit.HumanType = 0;
+				vPlayerUnit.m_Data.m_hp = vPlayerUnit.GetMaxHP();
+				vPlayerUnit.m_Data.m_mp = vPlayerUnit.GetMaxMP();
+				RemoveCoffinList(_uID);
+				if (_callBack != null)
+				{
+					_callBack();
+				}
+			}, delegate(NetPackage failPackage)
+			{
+				VPlayerUnit vPlayerUnit = Singleton<VPlayerManager>.Instance.FindUniqID(_uID);
+				vPlayerUnit.HumanType = -2;
+				uIDList.Add(_uID);
+				CommonPopupManager.Instance.SimpleError("coffin_RecoverError");
+				string data = string.Concat(failPackage.ErrorCode, failPackage.ErrorMsg);
+				Singleton<VGSaveData>.Instance.SetServerData("Coffin Recover Fail", data);
+			});
+		}
+	}
+
+	/// <summary>
+	/// On success and on failure alike, the unit leaves the list as HumanType -1, taken out without
+	/// healing.
+	/// </summary>
+	public void CancleRecovering(long _uID, Action _successCB)
+	{
+		bool flag = uIDList.Contains(_uID);
+		if (flag)
+		{
+			VPlayerUnit pUnit = Singleton<VPlayerManager>.Instance.FindUniqID(_uID);
+			Singleton<VPlayerManager>.Instance.NetRequest(10, _uID.ToString(), string.Empty, string.Empty, true, delegate(NetPackage package)
+			{
+				ActionResult responseData = package.GetResponseData();
+				pUnit.HumanType = -1;
+				RemoveCoffinList(_uID);
+				if (_successCB != null)
+				{
+					_successCB();
+				}
+			}, delegate
+			{
+				pUnit.HumanType = -1;
+				RemoveCoffinList(_uID);
+			});
+		}
+	}
+
+	public void ExpandCoffin(int coffinSlot, int cost, int costType, Action _successAction)
+	{
+		string icon = string.Empty;
+		switch (costType)
+		{
+		case 1:
+			icon = "icon_gold";
+			break;
+		case 2:
+			icon = "icon_gem";
+			break;
+		}
+		CommonPopupManager.Instance.StartPopup(CommonPopupManager.ePopupType.YESNO, Localization.Get("coffin_unlock_ask", true), delegate
+		{
+			// The player must be able to pay cost in costType before the request is sent. The new
+			// slot value is taken from the server's reply.
+			bool flag = Singleton<VRewardManager>.Instance.IsValid(costType, string.Empty, -cost, 1);
+			if (flag)
+			{
+				CUserRewardPacket cUserRewardPacket = new CUserRewardPacket();
+				cUserRewardPacket.reqType = 8;
+				Singleton<VRewardManager>.Instance.SendRequest(cUserRewardPacket, delegate(NetPackage netPackage)
+				{
+					ActionResult responseData = netPackage.GetResponseData();
+					string json = responseData.Get<string>("RewardJson");
+					CUserRewardPacket cUserRewardPacket2 = MathUtils.ParseJson<CUserRewardPacket>(json);
+					int coffinSlot2 = cUserRewardPacket2.resultStr1.ToInt();
+					Singleton<VUserManager>.Instance.m_userInfo.m_Data.m_coffinSlot = coffinSlot2;
+					if (_successAction != null)
+					{
+						_successAction();
+					}
+				}, null, 1);
+			}
+		}, null, icon, cost.ToString(), string.Empty, string.Empty);
+	}
+
+	public bool IsRestUnit(VPlayerUnit _pUnit)
+	{
+		return uIDList.Contains(_pUnit.GetUniqID());
+	}
+
+	public bool IsRestUnit(long _uID)
+	{
+		return uIDList.Contains(_uID);
+	}
+
+	public bool IsRestSlot(int _index)
+	{
+		// An index past the end counts as an empty slot instead of throwing.
+		if (uIDList.Count <= _index)
+		{
+			return false;
+		}
+		return uIDList[_index] != 0;
+	}
+
+	public long GetCoffinInfo(int _index)
+	{
+		if (_index >= uIDList.Count)
+		{
+			// Past the end this returns -1, where GetCoffininfoByIndex returns 0. A negative index
+			// still throws.
+			return -1L;
+		}
+		return uIDList[_index];
+	}
+
+	public long GetCoffininfoByIndex(int _index)
+	{
+		if (_index >= uIDList.Count)
+		{
+			return 0L;
+		}
+		return uIDList[_index];
+	}
+
+	public int GetUnlockTargetSlotIndex()
+	{
+		return unlockedCoffinSlotCount + 1;
+	}
+
+	public void SaveLocal()
+	{
+		string data = uIDList.ToJson();
+		Crypto.SetPrefsString(SaveKey_LocalCoffinData, data);
+	}
+
+	public void LoadData()
+	{
+		// The list is rebuilt from the HumanType -2 units only when the counts differ. Equal
+		// counts keep the saved order.
+		int num = 0;
+		List<VPlayerUnit> list = Singleton<VPlayerManager>.Instance.GetList();
+		List<long> list2 = new List<long>();
+		for (int i = 0; i < list.Count; i++)
+		{
+			if (list[i].HumanType == -2)
+			{
+				num++;
+				list2.Add(list[i].GetUniqID());
+			}
+		}
+		if (uIDList.Count != num)
+		{
+			uIDList.Clear();
+			uIDList = list2;
+		}
+		for (int j = 0; j < gradeByNeedTime.Length; j++)
+		{
+			int num2 = Singleton<AssetManager>.Instance.camp_coffin.FindIndex(j + 1)._need_time;
+			// Outside nation code 1, each grade's table time is scaled by a config factor that
+			// defaults to 1. For example, 3600 s with factor 0.5 gives 1800 s, truncated to int.
+			if (VNetManager.Instance.GetNationCode() != 1)
+			{
+				string text = string.Format("REVIVAL_TIME_{0}_FACTOR", j + 1);
+				float num3 = Singleton<VGConfig>.Instance.Get(text, 1f).ToFloat();
+				num2 = (int)((float)num2 * num3);
+			}
+			gradeByNeedTime[j] = num2;
+		}
+	}
+
+	public void ClearData()
+	{
+	}
+
+	public int GetGradeByNeedTime(int _grade)
+	{
+		// Returns -1 for any grade outside 1..5.
+		if (_grade <= 0)
+		{
+			return -1;
+		}
+		if (_grade > gradeByNeedTime.Length)
+		{
+			return -1;
+		}
+		return gradeByNeedTime[_grade - 1];
+	}
+}
