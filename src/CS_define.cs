@@ -1,4 +1,3 @@
-using Global;
 using JalbeRa;
 /// <summary>
 /// 튜토리얼

@@ -1,12 +1,6 @@
 using UnityEngine;
 using GameAsset;
 
-using ProtoBuf;
-
-using Enums;
-using GameRule;
-using Utility;
-
 namespace GameAsset
 {
     /// <summary>

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 
-using HNetwork;
-using protocol;
 using HFramework;
 
 namespace JalbeRa

@@ -1,7 +1,5 @@
 using System;
 
-using HNetwork;
-using protocol;
 
 namespace JalbeRa
 {

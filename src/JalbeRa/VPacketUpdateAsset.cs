@@ -1,6 +1,3 @@
-using HNetwork;
-using protocol;
-
 namespace JalbeRa
 {
 	public class VPacketPurchaseItem

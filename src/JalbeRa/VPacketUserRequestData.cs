@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 
-using HNetwork;
-using protocol;
 using HFramework;
 
 namespace JalbeRa
@@ -130,8 +128,7 @@ namespace JalbeRa
 		}
 
 		/// <summary>
-		/// Stored as a long timestamp like StartDate, but the indexer returns it without
-		/// conversion.
+		/// Stored as a long timestamp like StartDate. The indexer converts it in both directions.
 		/// </summary>
 		public long InvestDate
 		{
@@ -158,15 +155,13 @@ namespace JalbeRa
 					case "RequestAID": return RequestAID;
 					case "JobID": return JobID;
 					case "JoinUnitList": return JoinUnitList;
-					// Reading StartDate gives the NetTimeUtil conversion of the stored long, while
-					// InvestDate below gives the raw long. The two date columns therefore read
-					// back in different forms.
+					// Date columns read as the NetTimeUtil conversion of the stored long.
 					case "StartDate": return NetTimeUtil.TimeFromTimestamp(StartDate);
 					case "NextExpPoint": return NextExpPoint;
 					case "InvestTime": return InvestTime;
 					case "InvestGold": return InvestGold;
 					case "InvestGem": return InvestGem;
-					case "InvestDate": return InvestDate;
+					case "InvestDate": return NetTimeUtil.TimeFromTimestamp(InvestDate);
 					case "MinExpPoint": return MinExpPoint;
 				}
 

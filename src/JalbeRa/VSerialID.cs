@@ -26,12 +26,14 @@ namespace JalbeRa
                 serialID = (int)_idType * 10000000000000000L;
 
                 long currTick = HFramework.NetDateTime.NowTick;
-                if (currTick == saveTick)
+                if (currTick <= saveTick)
                 {
+                    currTick = saveTick;
                     saveCount++;
                     if (saveCount >= 1000)
                     {
                         saveCount = 0; // Dead Point 
+                        currTick++;     // 1000 IDs in one tick: borrow the next tick, not reuse count 0
                     }
                 }
                 else 

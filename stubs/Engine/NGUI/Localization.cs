@@ -1,0 +1,84 @@
+// Stands in for NGUI's Localization: strings from Resources/Localization.csv (header "KEY,<language>,...").
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using UnityEngine;
+
+public static class Localization
+{
+    static string loadedFrom;
+    static string[] languages = new string[0];
+    static Dictionary<string, string[]> table = new Dictionary<string, string[]>();
+    static int index;
+
+    /// <summary>The language Get reads (the first column by default); setting an unknown one changes nothing.</summary>
+    public static string language
+    {
+        get { Load(); return index < languages.Length ? languages[index] : null; }
+        set
+        {
+            Load();
+            int i = System.Array.IndexOf(languages, value);
+            if (i >= 0) index = i;
+        }
+    }
+
+    public static bool Exists(string key)
+    {
+        Load();
+        return key != null && table.ContainsKey(key);
+    }
+
+    /// <summary>The value in the current language (the first language when that cell is empty); a missing key gives the key.</summary>
+    public static string Get(string key)
+    {
+        Load();
+        if (key == null || !table.TryGetValue(key, out string[] values) || values.Length == 0) return key;
+        return index < values.Length && values[index].Length > 0 ? values[index] : values[0];
+    }
+
+    static void Load()
+    {
+        string path = Path.Combine(EngineHost.ResourcesRoot ?? "", "Localization.csv");
+        if (path == loadedFrom) return;
+        loadedFrom = path;
+        string current = index < languages.Length ? languages[index] : null;
+        table = new Dictionary<string, string[]>();
+        languages = new string[0];
+        List<string[]> rows = File.Exists(path) ? ReadCsv(File.ReadAllText(path)) : new List<string[]>();
+        if (rows.Count > 0) languages = rows[0][1..];
+        for (int r = 1; r < rows.Count; r++) table[rows[r][0]] = rows[r][1..];
+        index = System.Math.Max(0, System.Array.IndexOf(languages, current));
+    }
+
+    /// <summary>CSV rows: quoted fields may hold commas, "" and line breaks; a literal \n becomes a line break, as NGUI reads it.</summary>
+    static List<string[]> ReadCsv(string text)
+    {
+        var rows = new List<string[]>();
+        var row = new List<string>();
+        var cell = new StringBuilder();
+        bool quoted = false;
+        for (int i = 0; i <= text.Length; i++)
+        {
+            char ch = i < text.Length ? text[i] : '\n';
+            if (quoted)
+            {
+                if (ch != '"') cell.Append(ch);
+                else if (i + 1 < text.Length && text[i + 1] == '"') { cell.Append('"'); i++; }
+                else quoted = false;
+            }
+            else if (ch == '"') quoted = true;
+            else if (ch == ',' || ch == '\n' || ch == '\r')
+            {
+                row.Add(cell.ToString().Replace("\\n", "\n"));
+                cell.Clear();
+                if (ch == ',') continue;
+                if (ch == '\r' && i + 1 < text.Length && text[i + 1] == '\n') i++;
+                if (row.Count > 1 || row[0].Length > 0) rows.Add(row.ToArray());
+                row.Clear();
+            }
+            else cell.Append(ch);
+        }
+        return rows;
+    }
+}
