@@ -18,8 +18,16 @@ namespace Host
         public static int Main(string[] args)
         {
             EngineHost.PlayerPrefsPath = Arg(args, "--prefs", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "game-playerprefs.json"));
+            GameManager.s_VersionName = Arg(args, "--version", "Hwanta");
+            string account = Arg(args, "--account", "guest");
+            GameManager.s_TitleLoginType = account == "google" ? LoginMng.eType.Google : account == "facebook" ? LoginMng.eType.FaceBook : LoginMng.eType.Guest;
+            SignInSettings.PlayerId = Arg(args, "--player", SignInSettings.PlayerId);
+            SignInSettings.Refuse = Array.IndexOf(args, "--refuse-sign-in") >= 0;
+            UnityEngine.Advertisements.Advertisement.StandInResult = Enum.Parse<UnityEngine.Advertisements.ShowResult>(Arg(args, "--ad", "Finished"), true);
             Scenes.Register();
             SceneManager.LoadScene("Intro");
+            JalbeRa.VNetManager.Instance.SetProcessUICallback(step => Console.WriteLine("login step " + step));
+            string scene = SceneManager.GetActiveScene().name;
 
             var lines = new BlockingCollection<string>();
             var reader = new Thread(() =>
@@ -44,18 +52,18 @@ namespace Host
                     }
                     continue;
                 }
-                if (lines.IsCompleted && (IntroDone() || DateTime.Now > limit))
+                if (lines.IsCompleted && (SceneManager.GetActiveScene().name == "Camp" || DateTime.Now > limit))
                 {
                     Console.Write(EngineHost.DescribeScreen());
                     return 0;
                 }
                 Frame();
+                if (scene != SceneManager.GetActiveScene().name)
+                {
+                    scene = SceneManager.GetActiveScene().name;
+                    Console.WriteLine("scene " + scene);
+                }
             }
-        }
-
-        static bool IntroDone()
-        {
-            return GameManager.Instance != null && GameManager.Instance.CheckDataLoad() && EngineHost.FindPath("StartMainObj/Main Camera") != null;
         }
 
         static void Frame()

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Facebook.Unity;
-using LoginMng;
+using static LoginMng;
 
 public class FacebookP : IPlatforms
 {

@@ -6,13 +6,21 @@ using JalbeRa;
 
 /// <summary>
 /// Made by the Intro scene and kept across scenes. Loads the data tables, then VGConfig, which
-/// reads them.
+/// reads them; then signs in (the saved sign-in, else the title's choice), runs the network login
+/// and moves on to the Camp scene.
 /// </summary>
 public class GameManager : MonoBehaviour
 {
 	public static GameManager Instance { get; private set; }
 
+	// Set by the start: the server version to use (empty keeps VNetManager's) and the sign-in the
+	// player picks on the title when none is saved.
+	public static string s_VersionName = string.Empty;
+	public static LoginMng.eType s_TitleLoginType = LoginMng.eType.Guest;
+
 	bool m_bDataLoaded = false;
+	bool m_bNetWorking = false;
+	bool m_bNoFocus = false;
 
 	void Awake()
 	{
@@ -32,6 +40,67 @@ public class GameManager : MonoBehaviour
 		yield return null;
 		VGConfig config = VGConfig.Instance;
 		m_bDataLoaded = true;
+		if (IsIntro() == false)
+		{
+			yield break;
+		}
+
+		AdsMng.Init();
+		NotificationMng.Instance.Init();
+
+		if (s_VersionName != string.Empty)
+		{
+			VNetManager.Instance.SetVersionType(s_VersionName);
+		}
+		LoginMng.eType loginType = StartSignIn();
+
+		while (VNetManager.Instance.IsLoginComplete() == false || VAccountManager.Instance.isLoaded == false)
+		{
+			yield return null;
+		}
+		if (loginType == LoginMng.eType.Guest)
+		{
+			// A guest's id is the account the server made for it; it is saved to sign in again.
+			LoginMng.getInst.setUserId(loginType, VAccountManager.Instance.GetPlatformID());
+			LoginMng.getInst.loginInfoSave(loginType, LoginMng.getInst.userId(loginType));
+		}
+		PurchaseMng.inst.Init();
+		PurchaseMng.RetrySend();
+		FirebaseAnalytics.Connect(VAccountManager.Instance.GetUserSerial().ToString(), VUserManager.Instance.GetGold(), VUserManager.Instance.GetGem());
+		MoveScene("Camp");
+	}
+
+	LoginMng.eType StartSignIn()
+	{
+		LoginMng.eType loginType = (LoginMng.eType)PlayerPrefs.GetInt("keyLoginType");
+		if (loginType == LoginMng.eType.None)
+		{
+			loginType = s_TitleLoginType;
+		}
+
+		switch (loginType)
+		{
+			case LoginMng.eType.Google:
+				LoginMng.getInst.google_init();
+				LoginMng.getInst.googleLogin();
+				break;
+			case LoginMng.eType.FaceBook:
+				LoginMng.getInst.facebookLogin();
+				break;
+			default:
+				loginType = LoginMng.eType.Guest;
+				LoginMng.getInst.login(loginType, CallbackGuestLogin);
+				break;
+		}
+		return loginType;
+	}
+
+	void CallbackGuestLogin(bool _success, string _descript, LoginMng.eType _type)
+	{
+		string guestID = PlayerPrefs.GetString("keyLoginID");
+		LoginMng.getInst.setUserId(_type, guestID);
+		VAccountManager.Instance.SetAccountType(defAccountType.Guest, guestID, true);
+		HFramework.Singleton<NordeRenSetting>.Instance.OnStartApp();
 	}
 
 	public bool CheckDataLoad()
@@ -55,5 +124,46 @@ public class GameManager : MonoBehaviour
 	public void MoveScene(string _sceneName)
 	{
 		SceneManager.LoadScene(_sceneName);
+	}
+
+	public void SetNetWorking(bool _working)
+	{
+		m_bNetWorking = _working;
+	}
+
+	/// <summary>
+	/// A refused platform sign-in: the player is told, and the game closes.
+	/// </summary>
+	public void SetFailLoginModule(int _accountType)
+	{
+		CommonPopupManager.Instance.StartPopup(CommonPopupManager.ePopupType.CONFIRM, Localization.Get("LogInFail"), ApplicationQuit_Confirm);
+	}
+
+	/// <summary>
+	/// The ad about to show takes the focus; that focus loss is not the player leaving the game.
+	/// </summary>
+	public void NoFocusPlz()
+	{
+		m_bNoFocus = true;
+	}
+
+	public void ApplicationQuit_Confirm()
+	{
+		Application.Quit();
+	}
+
+	/// <summary>
+	/// Starts over from the Intro: the kept objects go, the network state is cleared.
+	/// </summary>
+	public void ApplicationRestart(bool _logout)
+	{
+		if (_logout)
+		{
+			LoginMng.getInst.logoutAll();
+		}
+		VNetManager.Instance.ClearData();
+		Destroy(VNetManager.Instance.gameObject);
+		Destroy(gameObject);
+		MoveScene("Intro");
 	}
 }

@@ -430,13 +430,13 @@ namespace JalbeRa
 			WWW www = new WWW(accountHostIP + "/" + m_Http.m_fileName + "?t=" + DateTime.Now.ToString("ddHHmmss"));
 			yield return www;
 
-			if (www.isDone)
-			{
-				m_Http.SetSuccess(www.text);
-			}
-			else if (string.IsNullOrEmpty(www.error))
+			if (string.IsNullOrEmpty(www.error) == false)
 			{
 				m_Http.SetFail(2007, www.error);
+			}
+			else if (www.isDone)
+			{
+				m_Http.SetSuccess(www.text);
 			}
 			else
 			{

@@ -1,0 +1,41 @@
+using HFramework;
+
+namespace JalbeRa
+{
+	/// <summary>The game user as the game server last loaded it (1102).</summary>
+	public class VUserManager : Singleton<VUserManager>
+	{
+		string m_NickName = string.Empty;
+		int m_Gold;
+		int m_Gem;
+		bool m_bNoAds;
+
+		public void SetUserInfo(string _nickName, int _gold, int _gem, bool _noAds)
+		{
+			m_NickName = _nickName;
+			m_Gold = _gold;
+			m_Gem = _gem;
+			m_bNoAds = _noAds;
+		}
+
+		public string GetNickName()
+		{
+			return m_NickName;
+		}
+
+		public int GetGold()
+		{
+			return m_Gold;
+		}
+
+		public int GetGem()
+		{
+			return m_Gem;
+		}
+
+		public bool GetNoAdsMode()
+		{
+			return m_bNoAds;
+		}
+	}
+}
