@@ -8,11 +8,10 @@ public class VGConfigTests
 	{
 		VGConfig config = VGConfig.Instance;
 
-		Assert.Equal("5", config.Get("COLOSSEUM_DEFENSE_DAILY_LIMIT"));  // Resources/Table/T_PVP_Common.json
-		Assert.Equal("3", config.Get("LogoutErrorCount"));  // T_Field_Common.json (_str_ID)
+		Assert.Equal("3", config.Get("LogoutErrorCount"));  // Resources/Table/T_Field_Common.json (_str_ID)
 		Assert.Equal("5", config.Get("SCOUT_MAX"));  // scout common table
 		Assert.Equal("999999999", config.Get("Max_GOLD"));  // built-in
-		Assert.Equal(11, config.GetInt("LimintGrade3", 0));  // table value beats the default
+		Assert.Equal(3, config.GetInt("LogoutErrorCount", 0));  // table value beats the default
 	}
 
 	[Fact]

@@ -1,5 +1,4 @@
-// Stands in for UnityEngine's Camera, Animator and rendering holders (Shader, Material, Renderer, Texture, Mesh): data only, nothing is drawn.
-using System.Collections.Generic;
+// Stands in for UnityEngine's Camera, Animator and rendering holders (Shader, Texture): data only, nothing is drawn.
 using System.Text;
 
 namespace UnityEngine
@@ -41,37 +40,8 @@ namespace UnityEngine
         }
     }
 
-    public class Material : Object
-    {
-        readonly Dictionary<int, Color> colors = new Dictionary<int, Color>();
-        internal Material() { }
-        public Material(Material source) { mainTexture = source.mainTexture; colors = new Dictionary<int, Color>(source.colors); }
-        public Texture mainTexture { get; set; }
-        public void SetColor(int nameID, Color color) { colors[nameID] = color; }
-        public void SetColor(string name, Color color) { SetColor(Shader.PropertyToID(name), color); }
-    }
-
-    public abstract class Renderer : Component
-    {
-        Material mMaterial;
-        public bool enabled { get; set; } = true;
-        /// <summary>This renderer's own material (made on first use).</summary>
-        public Material material { get { return mMaterial ?? (mMaterial = new Material()); } set { mMaterial = value; } }
-    }
-
-    public class MeshRenderer : Renderer { }
-
     public class Texture : Object
     {
         protected Texture() { }
-        public virtual int width { get; set; }
-        public virtual int height { get; set; }
     }
-
-    public class Texture2D : Texture
-    {
-        public Texture2D(int width, int height) { this.width = width; this.height = height; }
-    }
-
-    public class Mesh : Object { }
 }
