@@ -10,7 +10,6 @@ public class EventDelegate
 
     public EventDelegate(Callback call) { mCallback = call; }
 
-    public bool isValid { get { return mCallback != null; } }
 
     public bool Execute()
     {

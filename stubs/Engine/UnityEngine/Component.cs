@@ -49,7 +49,6 @@ namespace UnityEngine
                 }
             }
         }
-        public bool isActiveAndEnabled { get { return mEnabled && go.activeInHierarchy; } }
     }
 
     public class MonoBehaviour : Behaviour
@@ -61,6 +60,5 @@ namespace UnityEngine
         public void StopCoroutine(Coroutine routine) { EngineHost.StopRoutines(c => c == routine); }
         public void StopAllCoroutines() { EngineHost.StopRoutines(c => c.owner == this); }
 
-        public static void print(object message) { Debug.Log(message); }
     }
 }

@@ -31,7 +31,6 @@ namespace UnityEngine
 
         /// <summary>Destroyed at the end of the frame.</summary>
         public static void Destroy(Object obj) { if (obj) EngineHost.pendingDestroy.Add(obj); }
-        public static void DestroyImmediate(Object obj) { if (obj) EngineHost.DestroyNow(obj); }
 
         public static void DontDestroyOnLoad(Object target)
         {

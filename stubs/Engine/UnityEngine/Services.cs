@@ -12,7 +12,6 @@ namespace UnityEngine
         public static float deltaTime { get; internal set; }
         public static float unscaledDeltaTime { get; internal set; }
         public static float time { get { return (float)now; } }
-        public static float unscaledTime { get { return (float)unscaledNow; } }
         public static float timeScale { get; set; } = 1f;
         public static int frameCount { get; internal set; }
     }
@@ -42,19 +41,14 @@ namespace UnityEngine
         sealed class Saved
         {
             public Dictionary<string, int> Ints { get; set; } = new Dictionary<string, int>();
-            public Dictionary<string, float> Floats { get; set; } = new Dictionary<string, float>();
             public Dictionary<string, string> Strings { get; set; } = new Dictionary<string, string>();
         }
 
         static T Get<T>(string key, T defaultValue) { return values.TryGetValue(key, out object v) && v is T t ? t : defaultValue; }
         public static int GetInt(string key, int defaultValue = 0) { return Get(key, defaultValue); }
-        public static float GetFloat(string key, float defaultValue = 0f) { return Get(key, defaultValue); }
         public static string GetString(string key, string defaultValue = "") { return Get(key, defaultValue); }
         public static void SetInt(string key, int value) { values[key] = value; }
-        public static void SetFloat(string key, float value) { values[key] = value; }
         public static void SetString(string key, string value) { values[key] = value; }
-        public static bool HasKey(string key) { return values.ContainsKey(key); }
-        public static void DeleteKey(string key) { values.Remove(key); }
         public static void DeleteAll() { values.Clear(); }
 
         public static void Save()
@@ -65,7 +59,6 @@ namespace UnityEngine
             foreach (KeyValuePair<string, object> kv in values)
             {
                 if (kv.Value is int i) saved.Ints[kv.Key] = i;
-                else if (kv.Value is float f) saved.Floats[kv.Key] = f;
                 else saved.Strings[kv.Key] = (string)kv.Value;
             }
             File.WriteAllText(path, JsonSerializer.Serialize(saved));
@@ -77,7 +70,6 @@ namespace UnityEngine
             Saved saved = JsonSerializer.Deserialize<Saved>(File.ReadAllText(path));
             values.Clear();
             foreach (KeyValuePair<string, int> kv in saved.Ints) values[kv.Key] = kv.Value;
-            foreach (KeyValuePair<string, float> kv in saved.Floats) values[kv.Key] = kv.Value;
             foreach (KeyValuePair<string, string> kv in saved.Strings) values[kv.Key] = kv.Value;
         }
     }
