@@ -1,8 +1,10 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// The shared message popup: one at a time, a newer one replaces the one shown. OK runs onOk,
-/// Cancel (YESNO only) runs onCancel; either closes the popup.
+/// The shared message popup. A newer popup shows over the one shown, which shows again, with its own
+/// buttons and actions, once the newer one is closed. OK runs onOk, Cancel (YESNO only) runs
+/// onCancel; either closes the popup.
 /// </summary>
 public class CommonPopupManager : MonoBehaviour
 {
@@ -16,6 +18,8 @@ public class CommonPopupManager : MonoBehaviour
 
 	System.Action m_onOk;
 	System.Action m_onCancel;
+	ePopupType m_type;
+	readonly Stack<(ePopupType, string, System.Action, System.Action)> m_hidden = new Stack<(ePopupType, string, System.Action, System.Action)>();
 
 	public static CommonPopupManager Instance
 	{
@@ -40,6 +44,11 @@ public class CommonPopupManager : MonoBehaviour
 
 	public void StartPopup(ePopupType _type, string _msg, System.Action _onOk, System.Action _onCancel = null, string _title = "", string _okLabel = "", string _cancelLabel = "", string _etc = "")
 	{
+		if (gameObject.activeSelf)
+		{
+			m_hidden.Push((m_type, lbl_msg.text, m_onOk, m_onCancel));
+		}
+		m_type = _type;
 		m_onOk = _onOk;
 		m_onCancel = _onCancel;
 		lbl_msg.text = _msg;
@@ -67,6 +76,11 @@ public class CommonPopupManager : MonoBehaviour
 		gameObject.SetActive(false);
 		m_onOk = null;
 		m_onCancel = null;
+		if (m_hidden.Count > 0)
+		{
+			(ePopupType type, string msg, System.Action onOk, System.Action onCancel) = m_hidden.Pop();
+			StartPopup(type, msg, onOk, onCancel);
+		}
 		if (_action != null)
 		{
 			_action();

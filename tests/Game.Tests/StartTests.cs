@@ -88,6 +88,25 @@ public class StartTests
 	}
 
 	[Fact]
+	public void LoginFailErrorShowsTheGenericPopupThenTheQuitPopup()
+	{
+		using var server = GameServer.Server.Start();
+		PlayerPrefs.DeleteAll();
+		Start(LoginMng.eType.Guest);
+		RunUntil(InCamp);
+		VNetManager.Instance.ReqGameAuthLink(defAccountType.Google, string.Empty);
+		RunUntil(() => CommonPopupManager.Instance.gameObject.activeSelf);
+
+		Assert.Equal(Localization.Get("verror_10005"), CommonPopupManager.Instance.lbl_msg.text);
+		EngineHost.Click("CommonPopup/bt_ok");
+		Assert.Equal(Localization.Get("LogInFail"), CommonPopupManager.Instance.lbl_msg.text);
+		Assert.False(EngineHost.QuitRequested);
+		EngineHost.Click("CommonPopup/bt_ok");
+		Assert.True(EngineHost.QuitRequested);
+		Assert.False(CommonPopupManager.Instance.gameObject.activeSelf);
+	}
+
+	[Fact]
 	public void PaidPurchaseRefusedByTheServerKeepsItsReceiptUntilTheRetriesRunOut()
 	{
 		using var server = GameServer.Server.Start();
