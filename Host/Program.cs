@@ -8,8 +8,8 @@ namespace Host
 {
     /// <summary>
     /// The start: does the engine's part (scenes, frame loop, taps, what the screen shows) and reads
-    /// the player's typed lines: frames N, show, quit. With no input it runs until the intro is done
-    /// and prints what the screen shows.
+    /// the player's typed lines: frames N, show, open ID, click PATH, type PATH TEXT, quit. With no
+    /// input it runs until the intro is done and prints what the screen shows.
     /// </summary>
     public static class Program
     {
@@ -89,7 +89,27 @@ namespace Host
                     }
                     break;
                 case "show":
+                    Console.WriteLine("open: " + string.Join(", ", Array.FindAll(Enum.GetValues<eGUISetID>(), UI_Control.Instance.IsOpenUI)));
                     Console.Write(EngineHost.DescribeScreen());
+                    break;
+                case "open":
+                    if (words.Length < 2 || !Enum.TryParse(words[1], true, out eGUISetID id) || !Open(id))
+                    {
+                        Console.WriteLine("no such screen here: " + (words.Length > 1 ? words[1] : ""));
+                    }
+                    break;
+                case "click":
+                    if (words.Length < 2 || !EngineHost.Click(words[1]))
+                    {
+                        Console.WriteLine("nothing to tap at " + (words.Length > 1 ? words[1] : ""));
+                    }
+                    break;
+                case "type":
+                    string[] pathText = words.Length > 1 ? words[1].Split(' ', 2) : new string[] { "" };
+                    if (!EngineHost.Type(pathText[0], pathText.Length > 1 ? pathText[1] : ""))
+                    {
+                        Console.WriteLine("no input at " + pathText[0]);
+                    }
                     break;
                 case "quit":
                     return false;
@@ -98,6 +118,13 @@ namespace Host
                     break;
             }
             return true;
+        }
+
+        /// <summary>What a camp HUD button does: UI_Control opens the screen. False when the scene has none.</summary>
+        static bool Open(eGUISetID id)
+        {
+            UI_Control.Instance.OpenUI(id);
+            return UI_Control.Instance.IsOpenUI(id);
         }
 
         static string Arg(string[] args, string name, string def)

@@ -37,5 +37,11 @@ namespace JalbeRa
 		{
 			return m_bNoAds;
 		}
+
+		/// <summary>The player's country (the device's region, lower case), shown as a flag beside the player's chat lines.</summary>
+		public string GetCountryCode()
+		{
+			return System.Globalization.RegionInfo.CurrentRegion.TwoLetterISORegionName.ToLowerInvariant();
+		}
 	}
 }

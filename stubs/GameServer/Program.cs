@@ -26,7 +26,7 @@ namespace GameServer
 		public bool NoAds;
 	}
 
-	public sealed class Server : IDisposable
+	public sealed partial class Server : IDisposable
 	{
 		public const int ErrorUnknownAction = 1002;
 		public const int ErrorBadSignIn = 10005;		// no service account type, or no platform id
@@ -64,6 +64,7 @@ namespace GameServer
 				{ defActionType.InAppBuy_Start, InAppBuyStart },
 				{ defActionType.InAppBuy_Google, InAppBuyVerify },
 				{ defActionType.InAppBuy_Apple, InAppBuyVerify },
+				{ defActionType.Chat, Chat }, { defActionType.ChatRoomJoin, ChatRoomJoin },
 			};
 		}
 
@@ -147,7 +148,9 @@ namespace GameServer
 				byte[] payload;
 				while ((payload = NetReader.ReadFrame(stream)) != null)
 				{
-					NetWriter.WriteFrame(stream, Answer(payload));
+					byte[] reply = Answer(payload);
+					lock (stream) NetWriter.WriteFrame(stream, reply);
+					Seat(payload, stream);
 				}
 			}
 			catch (Exception)
@@ -341,10 +344,10 @@ namespace GameServer
 		{
 			using (Server server = Server.Start())
 			{
-				Console.WriteLine("Serving " + VNetOption.AccountUrl_Hwanta + " and " + VNetOption.GameUrl_Hwanta + " (Ctrl+C or end of input stops).");
+				Console.WriteLine("Serving " + VNetOption.AccountUrl_Hwanta + " and " + VNetOption.GameUrl_Hwanta + " (Ctrl+C or end of input stops; notice <eChatType> <param> <text> sends a chat notice).");
 				ManualResetEventSlim stop = new ManualResetEventSlim();
 				Console.CancelKeyPress += (sender, e) => { e.Cancel = true; stop.Set(); };
-				new Thread(() => { while (Console.ReadLine() != null) {} stop.Set(); }) { IsBackground = true }.Start();
+				new Thread(() => { string line; while ((line = Console.ReadLine()) != null) server.Command(line); stop.Set(); }) { IsBackground = true }.Start();
 				stop.Wait();
 			}
 			return 0;

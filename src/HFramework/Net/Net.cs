@@ -277,6 +277,19 @@ namespace HFramework.Net
             int msgId = reader.getInt();
             string errorMsg = reader.readString();
 
+            // A message the server pushes unasked (message id 0, chat) goes to its action class's own
+            // callback.
+            if (msgId == 0)
+            {
+                GameAction pushed = GameAction.Create(actionId);
+                if (status == 0 && pushed != null && pushed.Callback != null)
+                {
+                    pushed.Decode(reader);
+                    pushed.Callback(eNetReceiveType.Success, pushed);
+                }
+                return;
+            }
+
             NetPackage package;
             // A reply to a package already answered (it was resent) or dropped is ignored.
             if (m_waitList.TryGetValue(msgId, out package) == false)

@@ -18,6 +18,9 @@ namespace HFramework.Net
     ///            string error text, then the body: values in the order the action's NetReader
     ///            reads them, written by NetReplyWriter; a record is an int32 byte length followed
     ///            by its values (recordBegin/recordEnd).
+    /// Push:      a reply with message id 0 that no request asked for: the game server sends it
+    ///            unasked (a chat line, the chat room a user was seated in); Net hands it to the
+    ///            callback of the action's class.
     /// </summary>
     public class NetWriter
     {

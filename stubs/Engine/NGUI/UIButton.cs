@@ -80,7 +80,18 @@ public class UIInput : MonoBehaviour
     public List<EventDelegate> onSubmit = new List<EventDelegate>();
     string mValue = "";
 
-    public string value { get { return mValue; } set { mValue = value ?? ""; } }
+    /// <summary>The label that shows the value: the first one on this object or under it.</summary>
+    public UILabel label { get { UILabel[] l = GetComponentsInChildren<UILabel>(true); return l.Length > 0 ? l[0] : null; } }
+
+    public string value
+    {
+        get { return mValue; }
+        set
+        {
+            mValue = value ?? "";
+            if (label != null) label.text = mValue;
+        }
+    }
 
     public void Submit()
     {

@@ -1,4 +1,4 @@
-// Stands in for NGUI's widgets (UIWidget, UILabel, UISprite, UITexture) and UIProgressBar: values only, nothing is drawn.
+// Stands in for NGUI's widgets (UIWidget, UILabel, UISprite with its UIAtlas, UITexture), UIProgressBar and NGUIText: values only, nothing is drawn.
 using UnityEngine;
 
 public class UIWidget : MonoBehaviour
@@ -8,13 +8,43 @@ public class UIWidget : MonoBehaviour
 
 public class UILabel : UIWidget
 {
+    static readonly Object font = new Object { name = "font" };
     string mText = "";
     public string text { get { return mText; } set { mText = value ?? ""; } }
+    /// <summary>The label's font; a blank placeholder, as the art is not here.</summary>
+    public Object ambigiousFont { get { return font; } }
+
+    /// <summary>Readies NGUIText for this label; the stand-in measures no glyphs, so there is nothing to set.</summary>
+    public void UpdateNGUIText() { }
 }
 
 public class UISprite : UIWidget
 {
     public string spriteName { get; set; }
+    public UIAtlas atlas { get; set; } = new UIAtlas();
+}
+
+/// <summary>A sprite sheet; the art is not here, so it holds no sprites.</summary>
+public class UIAtlas
+{
+    public UISpriteData GetSprite(string name) { return null; }
+}
+
+public class UISpriteData
+{
+}
+
+/// <summary>Text layout; no glyphs are measured, so a text keeps its own line breaks.</summary>
+public static class NGUIText
+{
+    public static Color tint = Color.white;
+    public static int rectHeight, regionHeight;
+
+    public static bool WrapText(string text, out string finalText, bool keepCharCount, bool wrapLineColors)
+    {
+        finalText = text ?? "";
+        return true;
+    }
 }
 
 public class UITexture : UIWidget

@@ -1,0 +1,77 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Opens and closes the screens. The scene registers one record (BaseTwinUIData) per screen.
+/// Opening marks it open, activates its object (its Awake runs the first time), runs the opener's
+/// setter, then sends OnStartUI. Closing clears the mark first, so an OnCloseUI that closes the
+/// screen again returns at once, then sends OnCloseUI and deactivates the object.
+/// </summary>
+public class UI_Control : HFramework.Singleton<UI_Control>
+{
+	Dictionary<eGUISetID, BaseTwinUIData> m_uiList = new Dictionary<eGUISetID, BaseTwinUIData>();
+
+	/// <summary>The screen _trans (its root, which holds its script) is closed until opened.</summary>
+	public BaseTwinUIData AddUI( eGUISetID _id, Transform _trans )
+	{
+		BaseTwinUIData data = new BaseTwinUIData(_id);
+		data.transUI = _trans;
+		data.transScript = _trans;
+		data.onFuncName = "OnStartUI";
+		data.offFuncName = "OnCloseUI";
+		_trans.gameObject.SetActive(false);
+		m_uiList[_id] = data;
+		return data;
+	}
+
+	/// <summary>Does nothing when the scene holds no such screen.</summary>
+	public void OpenUI( eGUISetID _id, System.Action<Transform> _setup = null )
+	{
+		BaseTwinUIData data;
+		if (m_uiList.TryGetValue(_id, out data) == false || data.transUI == null)
+		{
+			return;
+		}
+		data.bOpenUI = true;
+		data.transUI.gameObject.SetActive(true);
+		if (_setup != null)
+		{
+			_setup(data.transScript);
+		}
+		data.transScript.SendMessage(data.onFuncName, SendMessageOptions.DontRequireReceiver);
+	}
+
+	/// <summary>
+	/// _bTween: close with the screen's transition (uiType); no screen has a tween, so the object
+	/// goes at once either way.
+	/// </summary>
+	public void CloseUI( eGUISetID _id, bool _bTween = true )
+	{
+		BaseTwinUIData data;
+		if (m_uiList.TryGetValue(_id, out data) == false || data.IsOpen() == false)
+		{
+			return;
+		}
+		data.bOpenUI = false;
+		if (data.transUI == null)
+		{
+			return;
+		}
+		data.transScript.SendMessage(data.offFuncName, SendMessageOptions.DontRequireReceiver);
+		data.transUI.gameObject.SetActive(false);
+	}
+
+	public void CloseAllUI()
+	{
+		foreach (eGUISetID id in new List<eGUISetID>(m_uiList.Keys))
+		{
+			CloseUI(id);
+		}
+	}
+
+	public bool IsOpenUI( eGUISetID _id )
+	{
+		BaseTwinUIData data;
+		return m_uiList.TryGetValue(_id, out data) && data.IsOpen();
+	}
+}

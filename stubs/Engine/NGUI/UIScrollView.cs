@@ -1,0 +1,83 @@
+// Stands in for NGUI's UIScrollView, UIPanel, UIWrapContent (the game's own version) and SpringPanel: positions and row indexes, nothing is drawn.
+using UnityEngine;
+
+public class UIPanel : MonoBehaviour
+{
+    /// <summary>The clip area (x, y, width, height); NGUI's default size.</summary>
+    public Vector4 baseClipRegion = new Vector4(0f, 0f, 300f, 200f);
+}
+
+public class UIScrollView : MonoBehaviour
+{
+    /// <summary>Puts the view at its content's start; no content is measured, so every amount does that.</summary>
+    public void SetDragAmount(float x, float y, bool updateScrollbars)
+    {
+        transform.localPosition = Vector3.zero;
+    }
+
+    /// <summary>The game's own: moves the view to a position at once.</summary>
+    public void MoveTarget(Vector3 pos)
+    {
+        transform.localPosition = pos;
+    }
+}
+
+/// <summary>
+/// A list drawn with a few pooled rows (the children): row i shows the real index first + i, and
+/// onInitializeItem fills each row for its real index. Real indexes run from 0 to maxIndex.
+/// </summary>
+public class UIWrapContent : MonoBehaviour
+{
+    public delegate void OnInitializeItem(GameObject go, int wrapIndex, int realIndex);
+
+    public int itemSize = 100;
+    public int maxIndex;
+    public OnInitializeItem onInitializeItem;
+    int mFirst;
+
+    public void InitScroll()
+    {
+        mFirst = 0;
+    }
+
+    /// <summary>A list of count rows: real indexes 0 to count - 1.</summary>
+    public void SetMaxIndex(int count)
+    {
+        maxIndex = count - 1;
+    }
+
+    /// <summary>Refills every pooled row, from startIndex, or from where the list was when keepPosition.</summary>
+    public void StartScroll(bool keepPosition, int startIndex = 0)
+    {
+        if (!keepPosition) mFirst = Mathf.Max(0, startIndex);
+        for (int i = 0; i < transform.childCount && onInitializeItem != null; i++)
+            onInitializeItem(transform.GetChild(i).gameObject, i, mFirst + i);
+    }
+}
+
+/// <summary>Moves its object to target over the next frames, at a speed set by strength.</summary>
+public class SpringPanel : MonoBehaviour
+{
+    public Vector3 target;
+    public float strength = 10f;
+
+    public static SpringPanel Begin(GameObject go, Vector3 pos, float strength)
+    {
+        SpringPanel sp = go.GetComponent<SpringPanel>();
+        sp.target = pos;
+        sp.strength = strength;
+        sp.enabled = true;
+        return sp;
+    }
+
+    void Update()
+    {
+        Vector3 pos = Vector3.Lerp(transform.localPosition, target, strength * Time.deltaTime);
+        if ((pos - target).magnitude < 0.01f)
+        {
+            pos = target;
+            enabled = false;
+        }
+        transform.localPosition = pos;
+    }
+}
