@@ -4,7 +4,8 @@ namespace GameAsset
 {
 	/// <summary>
 	/// Every data table of the game, loaded once when Instance is first read: each helper gets its
-	/// built-in rows, and the *_Common settings tables get theirs from Resources/Table/&lt;row&gt;.json.
+	/// built-in rows, and the other tables (and helpers with no built-in rows) get theirs from
+	/// Resources/Table/&lt;row&gt;.json.
 	/// Its constructor must not read VGConfig, whose constructor reads these tables.
 	/// </summary>
 	public class AssetManager : HFramework.Singleton<AssetManager>
@@ -54,6 +55,10 @@ namespace GameAsset
 		public AssetHelper<T_Event_Common> event_Common;
 		public AssetHelper<T_Shop_Common> shop_Common;
 		public AssetHelper<T_PVP_Common> pvp_common;
+		public AssetHelper<T_Character_Info> character_Info;
+		public AssetHelper<T_Character_Job_Info> character_Job;
+		public AssetHelper<T_Character_Box> character_Box;
+		public AssetHelper<T_Skill_Info> skill_Info;
 
 		public AssetManager()
 		{
@@ -141,14 +146,19 @@ namespace GameAsset
 			event_Common = LoadTable<T_Event_Common>("T_Event_Common");
 			shop_Common = LoadTable<T_Shop_Common>("T_Shop_Common");
 			pvp_common = LoadTable<T_PVP_Common>("T_PVP_Common");
+			character_Info = LoadTable<T_Character_Info>("T_Character_Info");
+			character_Job = LoadTable<T_Character_Job_Info>("T_Character_Job_Info");
+			character_Box = LoadTable<T_Character_Box>("T_Character_Box");
+			skill_Info = LoadTable<T_Skill_Info>("T_Skill_Info");
+			LoadTable("T_Item_Equip_Info", item_Equip_Info);
 		}
 
 		/// <summary>
 		/// A table whose file is missing or empty has no rows.
 		/// </summary>
-		private static AssetHelper<T> LoadTable<T>(string name) where T : class, new()
+		private static AssetHelper<T> LoadTable<T>(string name, AssetHelper<T> table = null) where T : class, new()
 		{
-			AssetHelper<T> table = new AssetHelper<T>();
+			table = table ?? new AssetHelper<T>();
 			TextAsset file = Resources.Load<TextAsset>("Table/" + name);
 			if (!string.IsNullOrEmpty(file.text))
 				table.SetJsonList(file.text);

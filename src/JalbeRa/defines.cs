@@ -229,6 +229,7 @@ namespace JalbeRa
 		public const int Mail	= 4;
 		public const int BagAndStorage	= 10;
 		public const int Player	= 100;
+		public const int TempBox	= 12;	// 상점 망딸 임시 보관 (= defPlayerInvenType.Temp)
 		public const int Ground	= 200;
 		public const int Mart	= 201;
 	}
