@@ -6,8 +6,8 @@ using JalbeRa;
 
 /// <summary>
 /// Made by the Intro scene and kept across scenes. Loads the data tables, then VGConfig, which
-/// reads them; then signs in (the saved sign-in, else the title's choice), runs the network login
-/// and moves on to the Camp scene.
+/// reads them; then signs in (the saved sign-in, else the title's choice), runs the network login,
+/// loads the player's data and moves on to the Camp scene.
 /// </summary>
 public class GameManager : MonoBehaviour
 {
@@ -67,7 +67,27 @@ public class GameManager : MonoBehaviour
 		PurchaseMng.inst.Init();
 		PurchaseMng.RetrySend();
 		FirebaseAnalytics.Connect(VAccountManager.Instance.GetUserSerial().ToString(), VUserManager.Instance.GetGold(), VUserManager.Instance.GetGem());
+		yield return LoadPlayerData();
 		MoveScene("Camp");
+	}
+
+	/// <summary>
+	/// Loads what the camp needs of the player; each reply's handler (VRecvUser) hands it to the
+	/// class that keeps it. The replies come in the order sent, so the units come before their
+	/// equipment and the shops' buddies.
+	/// </summary>
+	IEnumerator LoadPlayerData()
+	{
+		int[] loads = { defActionType.Load_UserInfo, defActionType.Load_PlayerUnit, defActionType.Load_PlayerDeck, defActionType.Load_ItemEquip, defActionType.Load_FMartInfo, defActionType.Load_GochiriMission };
+		int answered = 0;
+		foreach (int actionId in loads)
+		{
+			VNetManager.Instance.SendTcp(actionId, null, true, null, _package => answered++);
+		}
+		while (answered < loads.Length)
+		{
+			yield return null;
+		}
 	}
 
 	LoginMng.eType StartSignIn()

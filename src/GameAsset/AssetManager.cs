@@ -59,6 +59,14 @@ namespace GameAsset
 		public AssetHelper<T_Character_Job_Info> character_Job;
 		public AssetHelper<T_Character_Box> character_Box;
 		public AssetHelper<T_Skill_Info> skill_Info;
+		public AssetHelper<T_Item_Equip_Box> item_Equip_Box;
+		public AssetHelper<T_Field_Mart_Bachiri> mart_Bachiri;
+		public AssetHelper<T_Field_Mart_Chochiri> mart_Chochiri;
+		public AssetHelper<T_Field_Mart_slot1> mart_Slot1;
+		public AssetHelper<T_Field_Mart_slot2> mart_Slot2;
+		public AssetHelper<T_Achievement_Gochiri_Mission> gochiri_Mission;
+		public AssetHelper<T_Camp_Coffin> camp_coffin;
+		public AssetHelper<T_Camp_Coffin_Slot> coffinUnlock;
 
 		public AssetManager()
 		{
@@ -151,6 +159,14 @@ namespace GameAsset
 			character_Box = LoadTable<T_Character_Box>("T_Character_Box");
 			skill_Info = LoadTable<T_Skill_Info>("T_Skill_Info");
 			LoadTable("T_Item_Equip_Info", item_Equip_Info);
+			item_Equip_Box = LoadTable<T_Item_Equip_Box>("T_Item_Equip_Box");
+			mart_Bachiri = LoadTable<T_Field_Mart_Bachiri>("T_Field_Mart_Bachiri");
+			mart_Chochiri = LoadTable<T_Field_Mart_Chochiri>("T_Field_Mart_Chochiri");
+			mart_Slot1 = LoadTable<T_Field_Mart_slot1>("T_Field_Mart_slot1");
+			mart_Slot2 = LoadTable<T_Field_Mart_slot2>("T_Field_Mart_slot2");
+			gochiri_Mission = LoadTable<T_Achievement_Gochiri_Mission>("T_Achievement_Gochiri_Mission");
+			camp_coffin = LoadTable<T_Camp_Coffin>("T_Camp_Coffin");
+			coffinUnlock = LoadTable<T_Camp_Coffin_Slot>("T_Camp_Coffin_Slot");
 		}
 
 		/// <summary>

@@ -7,6 +7,14 @@ namespace HFramework
         /// <summary>
         /// Now as a Unix timestamp in seconds, the unit of the server's timestamps.
         /// </summary>
+        /// <summary>
+        /// Now as local time (whole seconds, as the server's timestamps give it).
+        /// </summary>
+        public static DateTime Now
+        {
+            get { return NetTimeUtil.TimeFromTimestamp(NowTick); }
+        }
+
         public static long NowTick
         {
             get { return DateTimeOffset.UtcNow.ToUnixTimeSeconds(); }

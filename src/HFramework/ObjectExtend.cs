@@ -34,6 +34,18 @@ namespace HFramework
             catch { return 0; }
         }
 
+        public static float ToFloat( this object _obj )
+        {
+            float rtn;
+            if (_obj is string)
+            {
+                float.TryParse((string)_obj, NumberStyles.Float, CultureInfo.InvariantCulture, out rtn);
+                return rtn;
+            }
+            try { return Convert.ToSingle(_obj, CultureInfo.InvariantCulture); }
+            catch { return 0; }
+        }
+
         public static string ToNotNullString( this object _obj )
         {
             return _obj == null ? string.Empty : _obj.ToString();

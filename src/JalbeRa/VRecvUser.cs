@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using HFramework.Net;
 
 namespace JalbeRa
@@ -27,6 +28,54 @@ namespace JalbeRa
 			user.SetUserInfo(user.GetNickName(), result.Get<int>("Gold"), result.Get<int>("Gem"), user.GetNoAdsMode());
 			PurchaseMng.RemoveBackupPurchaseInfo(result.Get<long>("Guid"));
 			PurchaseMng.inst.ResetBillingGuid();
+		}
+
+		/// <summary>1202: the user's info.</summary>
+		public static void ResLoadUserInfo( eNetReceiveType _type, GameAction _action )
+		{
+			ActionResult result = _action.GetResponseData();
+			VDataUserInfo data = VUserManager.Instance.m_userInfo.m_Data;
+			data.m_coffinSlot = result.Get<int>("CoffinSlot");
+			data.m_scenarioID = result.Get<int>("ScenarioID");
+		}
+
+		/// <summary>1204: the user's units, then the coffins that hold some of them.</summary>
+		public static void ResLoadPlayerUnit( eNetReceiveType _type, GameAction _action )
+		{
+			VPlayerManager.Instance.SetLoadData(_action.GetResponseData().Get<List<VDataPlayerUnit>>("UnitList"));
+			VCoffinManager.Instance.LoadData();
+		}
+
+		/// <summary>1205: the party decks.</summary>
+		public static void ResLoadPlayerDeck( eNetReceiveType _type, GameAction _action )
+		{
+			VPlayerManager.Instance.SetDeckData(_action.GetResponseData().Get<List<VPlayerDeck>>("DeckList"));
+		}
+
+		/// <summary>1207: the equipment, worn items on their owners.</summary>
+		public static void ResLoadItemEquip( eNetReceiveType _type, GameAction _action )
+		{
+			VEquipManager.Instance.SetLoadData(_action.GetResponseData().Get<List<VDataEquipInfo>>("EquipList"));
+		}
+
+		/// <summary>1217: the village's shops.</summary>
+		public static void ResLoadFMartInfo( eNetReceiveType _type, GameAction _action )
+		{
+			VFieldManager.Instance.SetLoadData(_action.GetResponseData().Get<List<VPacketFMartInfo>>("MartList"));
+		}
+
+		/// <summary>1230: the Gochiri mission.</summary>
+		public static void ResLoadGochiriMission( eNetReceiveType _type, GameAction _action )
+		{
+			VMGochiriMission.Instance.ChangePacketData(_action.GetResponseData().Get<VPacketGochiriMission>("GochiriMission"));
+		}
+
+		/// <summary>1400: a granted reward request answers the user's gold and gems after it.</summary>
+		public static void ResRequestReward( eNetReceiveType _type, GameAction _action )
+		{
+			ActionResult result = _action.GetResponseData();
+			VUserManager user = VUserManager.Instance;
+			user.SetUserInfo(user.GetNickName(), result.Get<int>("Gold"), result.Get<int>("Gem"), user.GetNoAdsMode());
 		}
 
 		/// <summary>

@@ -2,9 +2,23 @@ using HFramework;
 
 namespace JalbeRa
 {
-	/// <summary>The game user as the game server last loaded it (1102).</summary>
+	/// <summary>The user's saved info as the game server loads it (1202).</summary>
+	public class VDataUserInfo
+	{
+		public int m_coffinSlot;	// 관 슬롯 확장 횟수: 0 = 1 slot
+		public int m_scenarioID;
+	}
+
+	public class VGUserInfo
+	{
+		public VDataUserInfo m_Data = new VDataUserInfo();
+	}
+
+	/// <summary>The game user as the game server last loaded it (1102, 1202).</summary>
 	public class VUserManager : Singleton<VUserManager>
 	{
+		public VGUserInfo m_userInfo = new VGUserInfo();
+
 		string m_NickName = string.Empty;
 		int m_Gold;
 		int m_Gem;

@@ -82,6 +82,7 @@ namespace JalbeRa
 		public const int	Update_FieldInfo			= 1309;
 		public const int	Update_MailInfo				= 1310;
         public const int	Update_UnitBoardInfo		= 1316;
+        public const int	Update_FMartInfo			= 1317;
         public const int	Update_UserPvpInfo			= 1318;
         public const int	Update_UserSaveInfo			= 1319;
         public const int    Update_PvpHistory           = 1323;

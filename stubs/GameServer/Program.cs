@@ -13,8 +13,8 @@ using JalbeRa;
 
 namespace GameServer
 {
-	/// <summary>One account and its game user (UserSerial 0 until created).</summary>
-	class UserStore
+	/// <summary>One account and its game user (UserSerial 0 until created); its player data: PlayerData.cs.</summary>
+	partial class UserStore
 	{
 		public long AccountID;
 		public int AccountType;
@@ -26,7 +26,7 @@ namespace GameServer
 		public bool NoAds;
 	}
 
-	public sealed class Server : IDisposable
+	public sealed partial class Server : IDisposable
 	{
 		public const int ErrorUnknownAction = 1002;
 		public const int ErrorBadSignIn = 10005;		// no service account type, or no platform id
@@ -61,6 +61,16 @@ namespace GameServer
 				{ defActionType.LoadGameUser, LoadGameUser },
 				{ defActionType.Game_AccountLink, AccountLink },
 				{ defActionType.Game_Ping, Ping },
+				{ defActionType.Load_UserInfo, LoadUserInfo },
+				{ defActionType.Load_PlayerUnit, LoadPlayerUnit },
+				{ defActionType.Load_PlayerDeck, LoadPlayerDeck },
+				{ defActionType.Load_ItemEquip, LoadItemEquip },
+				{ defActionType.Load_FMartInfo, LoadFMartInfo },
+				{ defActionType.Load_GochiriMission, LoadGochiriMission },
+				{ defActionType.Update_PlayerUnit, UpdatePlayerUnit },
+				{ defActionType.Update_FMartInfo, UpdateFMartInfo },
+				{ defActionType.Update_UserSaveInfo, UpdateUserSaveInfo },
+				{ defActionType.RequstReward, RequestReward },
 				{ defActionType.InAppBuy_Start, InAppBuyStart },
 				{ defActionType.InAppBuy_Google, InAppBuyVerify },
 				{ defActionType.InAppBuy_Apple, InAppBuyVerify },
@@ -249,9 +259,8 @@ namespace GameServer
 			}
 			user.UserSerial = ++m_lastUserSerial;
 			user.NickName = "Player" + user.UserSerial;
-			user.Gold = 0;
-			user.Gem = 0;
 			user.NoAds = false;
+			SetNewUser(user);
 			_body.writeLong(user.UserSerial);
 			return 0;
 		}

@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
 using HFramework;
 using JalbeRa;
 using UnityEngine;
 using UnityEngine.Purchasing;
 using UnityEngine.SceneManagement;
 using Xunit;
+using static TestStart;
 
 /// <summary>
 /// Starts of the program as the Host runs them: the Intro scene, the sign-in, the login against
@@ -15,30 +15,6 @@ using Xunit;
 /// </summary>
 public class StartTests
 {
-	static void Start(LoginMng.eType _titleChoice)
-	{
-		EngineHost.Reset();
-		VAccountManager.Instance.ClearData();
-		GameManager.s_VersionName = "Hwanta";
-		GameManager.s_TitleLoginType = _titleChoice;
-		Host.Scenes.Register();
-		SceneManager.LoadScene("Intro");
-	}
-
-	static void RunUntil(Func<bool> _done, int _frames = 1000)
-	{
-		for (int i = 0; i < _frames && _done() == false; i++)
-		{
-			EngineHost.RunFrame(0.02f);
-			Thread.Sleep(1);
-		}
-	}
-
-	static bool InCamp()
-	{
-		return SceneManager.GetActiveScene().name == "Camp";
-	}
-
 	[Fact]
 	public void GuestReachesTheCampAndIsSignedInAgainOnTheNextStart()
 	{

@@ -6,6 +6,9 @@ using UnityEngine;
 
 public static class Localization
 {
+    /// <summary>The game's nations (VNetManager.GetNationCode).</summary>
+    public enum eNationCode { KOR = 1 }
+
     static string loadedFrom;
     static string[] languages = new string[0];
     static Dictionary<string, string[]> table = new Dictionary<string, string[]>();
@@ -35,6 +38,13 @@ public static class Localization
         Load();
         if (key == null || !table.TryGetValue(key, out string[] values) || values.Length == 0) return key;
         return index < values.Length && values[index].Length > 0 ? values[index] : values[0];
+    }
+
+    /// <summary>Get, with a warning logged for a missing key when warnIfMissing is set.</summary>
+    public static string Get(string key, bool warnIfMissing)
+    {
+        if (warnIfMissing && !Exists(key)) Debug.LogWarning("Localization key not found: " + key);
+        return Get(key);
     }
 
     static void Load()

@@ -1,0 +1,25 @@
+using HFramework.Net;
+using JalbeRa;
+
+/// <summary>
+/// Loads the user's info: the coffin slots opened beyond the first and the scenario reached.
+/// </summary>
+public class Action1202 : GameAction
+{
+	ActionResult actionResult;
+
+	public Action1202() : base(1202, VRecvUser.ResLoadUserInfo)
+	{}
+
+	protected override void DecodePackage( NetReader reader )
+	{
+		actionResult = new ActionResult();
+		actionResult["CoffinSlot"] = reader.getInt();
+		actionResult["ScenarioID"] = reader.getInt();
+	}
+
+	public override ActionResult GetResponseData()
+	{
+		return actionResult;
+	}
+}

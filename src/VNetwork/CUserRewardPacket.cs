@@ -1,0 +1,21 @@
+namespace VNetwork
+{
+	/// <summary>
+	/// A reward request (RequstReward 1400) and, as JSON in the reply's RewardJson, its result.
+	/// reqType says what is asked (TYPE); paramStr and resultStr1 carry what that type names.
+	/// </summary>
+	public class CUserRewardPacket
+	{
+		public enum TYPE
+		{
+			COFFIN_EXPAND = 8,					// 관 슬롯 확장: resultStr1 = new slot value
+			COFFIN_IMMEDIATE_RECOVERY = 37,		// paramStr = unit ID
+			COFFIN_DEC_TIME = 38,				// paramStr = unit ID, resultStr1 = uses, then the new start
+			REQUEST_GOCHIRI_MISSION_REWARD = 60,	// resultStr1 = the next mission (VPacketGochiriMission JSON)
+		}
+
+		public int reqType;
+		public string paramStr = string.Empty;
+		public string resultStr1 = string.Empty;
+	}
+}
