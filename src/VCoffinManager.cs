@@ -197,7 +197,6 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 			{
 				VPlayerUnit vPlayerUnit = Singleton<VPlayerManager>.Instance.FindUniqID(_uID);
 				vPlayerUnit.HumanType = -2;
-				uIDList.Add(_uID);
 				CommonPopupManager.Instance.SimpleError("coffin_RecoverError");
 				string data = string.Concat(failPackage.ErrorCode, failPackage.ErrorMsg);
 				Singleton<VGSaveData>.Instance.SetServerData("Coffin Recover Fail", data);
