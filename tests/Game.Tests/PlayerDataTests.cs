@@ -107,6 +107,12 @@ public class PlayerDataTests
 		coffin.AddCoffinUnit(b, () => done++, null);
 		RunUntil(() => done == 4);
 
+		// Too early for b: the server refuses its recovery and it rests on, listed once.
+		coffin.RecoverDone(b.GetUniqID(), () => done++);
+		RunUntil(Settled);
+		Assert.Equal((4, defHumanType.Coffin), (done, b.HumanType));
+		Assert.Equal(new[] { a.GetUniqID(), b.GetUniqID() }, coffin.uIDList);
+
 		// Recovering at once buys the rest's time left: two 300 s shortenings of 5 gems for 600 s.
 		int gem = user.GetGem();
 		coffin.ImmediateRecover(a.GetUniqID(), () => done++);
