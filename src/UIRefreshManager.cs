@@ -1,8 +1,19 @@
+using HFramework;
 using UnityEngine;
 
-/// <summary>Refreshes what the camp's screen shows outside the open screens.</summary>
-public class UIRefreshManager : HFramework.Singleton<UIRefreshManager>
+/// <summary>
+/// What the camp's screens show of state kept elsewhere, refreshed when that state changes.
+/// </summary>
+public class UIRefreshManager : Singleton<UIRefreshManager>
 {
+	/// <summary>Whether the camp shows the Gochiri mission.</summary>
+	public bool isGochiriMissionOn { get; private set; }
+
+	public void RefreshGochiriMission()
+	{
+		isGochiriMissionOn = VMGochiriMission.Instance.IsUseableGochiriMission();
+	}
+
 	/// <summary>The newest chat line, in the camp's mini chat.</summary>
 	public void ShowChattingMini( string _msg )
 	{

@@ -4,7 +4,8 @@ namespace GameAsset
 {
 	/// <summary>
 	/// Every data table of the game, loaded once when Instance is first read: each helper gets its
-	/// built-in rows, and the *_Common settings tables get theirs from Resources/Table/&lt;row&gt;.json.
+	/// built-in rows, and the other tables (and helpers with no built-in rows) get theirs from
+	/// Resources/Table/&lt;row&gt;.json.
 	/// Its constructor must not read VGConfig, whose constructor reads these tables.
 	/// </summary>
 	public class AssetManager : HFramework.Singleton<AssetManager>
@@ -54,6 +55,18 @@ namespace GameAsset
 		public AssetHelper<T_Event_Common> event_Common;
 		public AssetHelper<T_Shop_Common> shop_Common;
 		public AssetHelper<T_PVP_Common> pvp_common;
+		public AssetHelper<T_Character_Info> character_Info;
+		public AssetHelper<T_Character_Job_Info> character_Job;
+		public AssetHelper<T_Character_Box> character_Box;
+		public AssetHelper<T_Skill_Info> skill_Info;
+		public AssetHelper<T_Item_Equip_Box> item_Equip_Box;
+		public AssetHelper<T_Field_Mart_Bachiri> mart_Bachiri;
+		public AssetHelper<T_Field_Mart_Chochiri> mart_Chochiri;
+		public AssetHelper<T_Field_Mart_slot1> mart_Slot1;
+		public AssetHelper<T_Field_Mart_slot2> mart_Slot2;
+		public AssetHelper<T_Achievement_Gochiri_Mission> gochiri_Mission;
+		public AssetHelper<T_Camp_Coffin> camp_coffin;
+		public AssetHelper<T_Camp_Coffin_Slot> coffinUnlock;
 
 		public AssetManager()
 		{
@@ -141,14 +154,27 @@ namespace GameAsset
 			event_Common = LoadTable<T_Event_Common>("T_Event_Common");
 			shop_Common = LoadTable<T_Shop_Common>("T_Shop_Common");
 			pvp_common = LoadTable<T_PVP_Common>("T_PVP_Common");
+			character_Info = LoadTable<T_Character_Info>("T_Character_Info");
+			character_Job = LoadTable<T_Character_Job_Info>("T_Character_Job_Info");
+			character_Box = LoadTable<T_Character_Box>("T_Character_Box");
+			skill_Info = LoadTable<T_Skill_Info>("T_Skill_Info");
+			LoadTable("T_Item_Equip_Info", item_Equip_Info);
+			item_Equip_Box = LoadTable<T_Item_Equip_Box>("T_Item_Equip_Box");
+			mart_Bachiri = LoadTable<T_Field_Mart_Bachiri>("T_Field_Mart_Bachiri");
+			mart_Chochiri = LoadTable<T_Field_Mart_Chochiri>("T_Field_Mart_Chochiri");
+			mart_Slot1 = LoadTable<T_Field_Mart_slot1>("T_Field_Mart_slot1");
+			mart_Slot2 = LoadTable<T_Field_Mart_slot2>("T_Field_Mart_slot2");
+			gochiri_Mission = LoadTable<T_Achievement_Gochiri_Mission>("T_Achievement_Gochiri_Mission");
+			camp_coffin = LoadTable<T_Camp_Coffin>("T_Camp_Coffin");
+			coffinUnlock = LoadTable<T_Camp_Coffin_Slot>("T_Camp_Coffin_Slot");
 		}
 
 		/// <summary>
 		/// A table whose file is missing or empty has no rows.
 		/// </summary>
-		private static AssetHelper<T> LoadTable<T>(string name) where T : class, new()
+		private static AssetHelper<T> LoadTable<T>(string name, AssetHelper<T> table = null) where T : class, new()
 		{
-			AssetHelper<T> table = new AssetHelper<T>();
+			table = table ?? new AssetHelper<T>();
 			TextAsset file = Resources.Load<TextAsset>("Table/" + name);
 			if (!string.IsNullOrEmpty(file.text))
 				table.SetJsonList(file.text);
