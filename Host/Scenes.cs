@@ -14,6 +14,7 @@ namespace Host
         {
             SceneManager.RegisterScene("Intro", BuildIntro);
             SceneManager.RegisterScene("Camp", BuildCamp);
+            SceneManager.RegisterScene("Stage", BuildStage);
         }
 
         static void BuildIntro()
@@ -65,6 +66,18 @@ namespace Host
             Wire(chat, "set_changeCh/bt_close", chat.OnClick_CloseChangeChannel);
 
             new GameObject("Player") { tag = "Player" };
+            new GameObject("Respawn") { tag = "Respawn" };
+            new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
+        }
+
+        /// <summary>
+        /// The stage: the screen root (tagged "ui") with UI_Stage, the battle's Player (tagged "Player"),
+        /// the field's spawn point and the camera.
+        /// </summary>
+        static void BuildStage()
+        {
+            new GameObject("UIRoot") { tag = "ui" }.AddComponent<UI_Stage>();
+            new GameObject("Player") { tag = "Player" }.AddComponent<Player>();
             new GameObject("Respawn") { tag = "Respawn" };
             new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
         }

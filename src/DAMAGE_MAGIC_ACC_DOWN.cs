@@ -1,6 +1,6 @@
 using GameAsset;
 using HFramework;
-using SkillTrigger;
+using static SkillTrigger;
 using UnityEngine;
 using JalbeRa;
 

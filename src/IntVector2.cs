@@ -32,4 +32,25 @@ public struct IntVector2
     {
         return !(_a == _b);
     }
+
+    public static IntVector2 zero()
+    {
+        return new IntVector2(0, 0);
+    }
+
+    /// <summary>
+    /// Steps between the tiles when a step may go diagonally: the larger of the two axis gaps.
+    /// </summary>
+    public static int Distance( IntVector2 _a, IntVector2 _b )
+    {
+        return System.Math.Max(System.Math.Abs(_a.x - _b.x), System.Math.Abs(_a.y - _b.y));
+    }
+
+    /// <summary>
+    /// Steps between the tiles along the axes only: the sum of the two axis gaps.
+    /// </summary>
+    public static int DistanceCross( IntVector2 _a, IntVector2 _b )
+    {
+        return System.Math.Abs(_a.x - _b.x) + System.Math.Abs(_a.y - _b.y);
+    }
 }

@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 using GameAsset;
-using GameStructData;
 using HFramework;
 using UnityEngine;
 using JalbeRa;
 using SkillTriggerSys;
-using SkillTrigger;
-using HTable;
+using static SkillTrigger;
 using LitJson;
 
 /// <summary>
@@ -139,12 +137,13 @@ public abstract class SkillCompoenent : iSkillActComponent
     }
 
     /// <summary>
-    /// ID is set first. With no battle enemies the method returns before anything else is reset, so
-    /// skillArea, targetList and defaultTarget keep the values from the previous Setup.
+    /// ID and the caster are set first. With no battle enemies the method returns before anything else
+    /// is reset, so skillArea, targetList and defaultTarget keep the values from the previous Setup.
     /// </summary>
     public virtual void Setup(T_Skill_Info info, Character _caster) 
     {
         ID = info.ID;
+        caster = _caster;
         List<Character> Allies = Singleton<CharacterContainer>.Instance.GetAllies(_caster);
         List<Character> Enemies = Singleton<CharacterContainer>.Instance.GetBattleEnemies(_caster);
 
@@ -153,7 +152,6 @@ public abstract class SkillCompoenent : iSkillActComponent
 
         skillArea = new List<IntVector2>();
         targetTile = _caster._tileIndex;
-        caster = _caster;
         // targetList is refilled on every Setup. Cases that add defaultTarget here put it first,
         // before SetTargetList runs.
         targetList.Clear();
@@ -388,9 +386,8 @@ public abstract class SkillCompoenent : iSkillActComponent
     }
 
     /// <summary>
-    /// forAlly chooses which side is scanned. The ally pass skips characters already listed and
-    /// keeps hidden allies. The enemy pass drops hidden enemies but does not skip entries already
-    /// in the list.
+    /// forAlly chooses which side is scanned. Both passes skip characters already listed; the ally
+    /// pass keeps hidden allies and the enemy pass drops hidden enemies.
     /// </summary>
     protected virtual void SetTargetList(List<Character> allys, List<Character> enemys)
     {
@@ -409,6 +406,7 @@ public abstract class SkillCompoenent : iSkillActComponent
         {
             for (int i = 0; i < enemys.Count; ++i)
             {
+                if (targetList.Contains(enemys[i])) continue;
                 if (skillArea.Contains(enemys[i]._tileIndex))
                 {
                     if (!enemys[i].bFlagHide)

@@ -22,7 +22,9 @@ public class DAMAGE_MAGIC_ALL_RECOVERY_PCT : SkillCompoenent
 
 		for(int i = 0; i < enemys.Count; i++)
 		{
-			// Hidden enemies are skipped, but hidden allies inside the area are still healed.
+			// Hidden enemies are skipped, but hidden allies inside the area are still healed. The
+			// default target may be listed already.
+			if(this.targetList.Contains(enemys[i])) continue;
 			if(this.skillArea.Contains(enemys[i]._tileIndex) && !enemys[i].bFlagHide)
 			{
 				this.targetList.Add(enemys[i]);
@@ -300,7 +302,7 @@ public class ACC_UP_AND_REDUCE_RANGE : SkillCompoenent
 		
 		if (IsFindApplyedBuff (targetChar) == false) 
 		{
-			AccComp acc = new AccComp(val, true, true);
+			AccComp acc = new AccComp(val, false, true);
 			// One factor drives both effects. For example, val 2 gives an accuracy change of 2 and
 			// a range reduction of 2.
 			RangeDecComp range = new RangeDecComp(val);

@@ -1,9 +1,7 @@
 using GameAsset;
 using HFramework;
 using JalbeRa;
-using HTable;
 using UnityEngine;
-using GameStructData;
 
 /// <summary>
 /// Singleton that turns a skill's option string into the component that runs it, and caches that

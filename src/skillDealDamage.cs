@@ -3,8 +3,7 @@ using HFramework;
 using UnityEngine;
 using JalbeRa;
 using SkillTriggerSys;
-using SkillTrigger;
-using HTable;
+using static SkillTrigger;
 
 /// <summary>
 /// Plain damage hit that can also apply the configured status on the first hit.

@@ -151,6 +151,7 @@ namespace GameAsset
 			character_Box = LoadTable<T_Character_Box>("T_Character_Box");
 			skill_Info = LoadTable<T_Skill_Info>("T_Skill_Info");
 			LoadTable("T_Item_Equip_Info", item_Equip_Info);
+			LoadTable("T_Field_Monster", field_Monster);
 		}
 
 		/// <summary>

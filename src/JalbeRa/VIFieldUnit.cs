@@ -4,7 +4,7 @@ namespace JalbeRa
 {
 	/// <summary>
 	/// A unit as a field and its battles see it: its camp, kind, stats with equipment and buffs
-	/// counted, and the skill in each of its four slots with its level.
+	/// counted, its HP and MP, and the skill in each of its four slots with its level.
 	/// </summary>
 	public interface VIFieldUnit
 	{
@@ -30,5 +30,28 @@ namespace JalbeRa
 		T_Skill_Info GetSkillAsset(int _slot);
 
 		int GetSkillLevel(int _slot);
+
+		int GetHP();
+
+		int GetMaxHP();
+
+		int GetMP();
+
+		int GetMaxMP();
+
+		int GetATK();
+
+		int GetDEF();
+
+		/// <summary>The eBattleDamageType of the skill in the slot.</summary>
+		int GetSkillDamageType(int _slot);
+
+		/// <summary>
+		/// Changes HP by the value, kept between 0 and the maximum; _isSave saves a player's unit on the
+		/// game server.
+		/// </summary>
+		void ChangeHp(int _value, bool _isSave);
+
+		void ChangeMp(int _value, bool _isSave);
 	}
 }

@@ -177,5 +177,39 @@ namespace JalbeRa
 		{
 			return _base + _base * (m_Data.m_level - 1) / 10;
 		}
+
+		public int GetSkillDamageType(int _slot)
+		{
+			return VSkillManager.GetSkillDamageType(m_AssetSkill[_slot]);
+		}
+
+		public void ChangeHp(int _value, bool _isSave)
+		{
+			m_Data.m_hp = Math.Clamp(m_Data.m_hp + _value, 0, GetMaxHP());
+			if (_isSave)
+			{
+				Singleton<VPlayerManager>.Instance.NetSaveUnitList(new System.Collections.Generic.List<long> { GetUniqID() });
+			}
+		}
+
+		public void ChangeMp(int _value, bool _isSave)
+		{
+			m_Data.m_mp = Math.Clamp(m_Data.m_mp + _value, 0, GetMaxMP());
+			if (_isSave)
+			{
+				Singleton<VPlayerManager>.Instance.NetSaveUnitList(new System.Collections.Generic.List<long> { GetUniqID() });
+			}
+		}
+
+		/// <summary>The unit's job type: the stat bonus packs of a job type apply to its units.</summary>
+		public int m_JobType
+		{
+			get { return RtnJobTypeID(m_AssetJob); }
+		}
+
+		public static int RtnJobTypeID(T_Character_Job_Info _job)
+		{
+			return _job._index;
+		}
 	}
 }

@@ -7,6 +7,9 @@ using System.Collections.Generic;
 namespace JalbeRa {
 	public class VSkillManager : Singleton<VSkillManager> {
 		public VSkillManager() {}
+
+		/// <summary>Named areas: FourDir is the four tiles beside one.</summary>
+		public enum AreaType { FourDir = eTargetArea.cross1 }
 		
 		/// <summary>
 		/// Maps the table's damage-type text to eBattleDamageType. Any text other than the three
@@ -394,21 +397,22 @@ namespace JalbeRa {
 				case (int)eTargetArea.DiaMond2_2:
 					// Corners are added in walking order, each next one differing in a single
 					// axis, so every side walk below is a straight line.
+					int corner = _attArea.Count;
 					_attArea.Add(new IntVector2(_pos.x - 2, _pos.y - 2));
 					_attArea.Add(new IntVector2(_pos.x - 2, _pos.y + 2));
 					_attArea.Add(new IntVector2(_pos.x + 2, _pos.y + 2));
 					_attArea.Add(new IntVector2(_pos.x + 2, _pos.y - 2));
 					const int kATTACK_RANGE = 4;
-					// Reads the corners at list indices 0 to 3, so nothing may sit in the list
-					// before them. Appended tiles land after index 3 and leave those reads intact.
-					// Index 3 links back to 0 to close the outline.
+					// Reads the corners at their places in the list (after the center, when it is
+					// in); appended tiles land after them. The last corner links back to the first
+					// to close the outline.
 					for(int i=0; i < kATTACK_RANGE; ++i) {
 						int from = i;
 						int to = i+1;
 						if(from == kATTACK_RANGE-1)		to = 0;
 						
-						IntVector2 toPoint = _attArea[to];
-						IntVector2 fromPoint = _attArea[from];
+						IntVector2 toPoint = _attArea[corner + to];
+						IntVector2 fromPoint = _attArea[corner + from];
 						
 						bool loop = true;
 						// Steps one tile toward the next corner, x before y, adding each tile

@@ -43,5 +43,24 @@ namespace JalbeRa
 		{
 			return System.Globalization.RegionInfo.CurrentRegion.TwoLetterISORegionName.ToLowerInvariant();
 		}
+
+		/// <summary>The mode (defGameMode) of the game being played, and the damage dealt in its PvP battle.</summary>
+		public int GameMode { get; set; }
+		public int m_DamageMeter;
+
+		public int GetGameMode()
+		{
+			return GameMode;
+		}
+
+		public bool IsPvpMode()
+		{
+			return GameMode == defGameMode.PVP || GameMode == defGameMode.Colosseum;
+		}
+
+		public void AddDamageMeterFuncByMode(VDamageData _damage)
+		{
+			m_DamageMeter += _damage.resultDamage;
+		}
 	}
 }

@@ -1,4 +1,4 @@
-// Stands in for UnityEngine's Camera, Animator and rendering holders (Shader, Texture): data only, nothing is drawn.
+// Stands in for UnityEngine's Camera, Animator and rendering holders (Shader, Texture, Material, renderers): data only, nothing is drawn.
 using System.Text;
 
 namespace UnityEngine
@@ -22,9 +22,32 @@ namespace UnityEngine
         }
     }
 
+    /// <summary>Parameters and the playing state are kept as set; nothing animates.</summary>
     public class Animator : Behaviour
     {
+        readonly System.Collections.Generic.Dictionary<int, float> values = new System.Collections.Generic.Dictionary<int, float>();
+        int state;
+
         public static int StringToHash(string name) { return Shader.Fnv1a(name); }
+        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
+        public float speed { get; set; } = 1f;
+        public void SetLookAtPosition(Vector3 lookAtPosition) { }
+        public void SetLookAtWeight(float weight) { }
+        public bool GetBool(int id) { return values.TryGetValue(id, out float v) && v != 0; }
+        public bool GetBool(string name) { return GetBool(StringToHash(name)); }
+        public void SetBool(int id, bool value) { values[id] = value ? 1 : 0; }
+        public void SetFloat(int id, float value) { values[id] = value; }
+        public bool IsInTransition(int layerIndex) { return false; }
+        public void CrossFade(int stateHashName, float normalizedTransitionDuration) { state = stateHashName; }
+        public void Play(int stateNameHash) { state = stateNameHash; }
+        public void Play(string stateName) { state = StringToHash(stateName); }
+        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { return new AnimatorStateInfo { shortNameHash = state }; }
+    }
+
+    public struct AnimatorStateInfo
+    {
+        public int shortNameHash { get; internal set; }
+        public float length { get { return 0f; } }
     }
 
     public class Shader : Object
@@ -44,4 +67,19 @@ namespace UnityEngine
     {
         protected Texture() { }
     }
+
+    public class Material : Object
+    {
+        public Texture mainTexture { get; set; }
+    }
+
+    public class MeshRenderer : Component
+    {
+        Material mMaterial;
+
+        /// <summary>This renderer's own material.</summary>
+        public Material material { get { return mMaterial ?? (mMaterial = new Material()); } set { mMaterial = value; } }
+    }
+
+    public class SkinnedMeshRenderer : Component { }
 }

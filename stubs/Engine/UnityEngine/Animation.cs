@@ -1,0 +1,60 @@
+// Stands in for UnityEngine's legacy Animation, its clips and states, and the animator controllers: plain holders of what
+// is played and set; nothing animates.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class AnimationClip : Object { }
+
+    public class AnimationState
+    {
+        public string name;
+        public float speed = 1f;
+        public int layer;
+    }
+
+    /// <summary>
+    /// Play and CrossFade set the playing animation; a queued one starts only when none plays. There are no clip
+    /// files, so GetClip finds none.
+    /// </summary>
+    public class Animation : Behaviour
+    {
+        readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
+        string playing;
+
+        public AnimationClip GetClip(string name) { return null; }
+        public AnimationState this[string name]
+        {
+            get
+            {
+                if (!states.TryGetValue(name, out AnimationState s)) states[name] = s = new AnimationState { name = name };
+                return s;
+            }
+        }
+        public bool isPlaying { get { return playing != null; } }
+        public bool IsPlaying(string name) { return playing == name; }
+        public bool Play(string animation) { playing = animation; return true; }
+        public void CrossFade(string animation, float fadeLength) { Play(animation); }
+        public AnimationState PlayQueued(string animation)
+        {
+            if (playing == null) playing = animation;
+            return this[animation];
+        }
+    }
+
+    public class RuntimeAnimatorController : Object { }
+
+    /// <summary>A controller whose clips are swapped for others by the indexer.</summary>
+    public class AnimatorOverrideController : RuntimeAnimatorController
+    {
+        readonly Dictionary<AnimationClip, AnimationClip> overrides = new Dictionary<AnimationClip, AnimationClip>();
+
+        public AnimatorOverrideController(RuntimeAnimatorController controller) { runtimeAnimatorController = controller; }
+        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
+        public AnimationClip this[AnimationClip original]
+        {
+            get { return original != null && overrides.TryGetValue(original, out AnimationClip c) ? c : original; }
+            set { if (original != null) overrides[original] = value; }
+        }
+    }
+}
