@@ -167,6 +167,7 @@ namespace GameAsset
 			gochiri_Mission = LoadTable<T_Achievement_Gochiri_Mission>("T_Achievement_Gochiri_Mission");
 			camp_coffin = LoadTable<T_Camp_Coffin>("T_Camp_Coffin");
 			coffinUnlock = LoadTable<T_Camp_Coffin_Slot>("T_Camp_Coffin_Slot");
+			LoadTable("T_Field_Monster", field_Monster);
 		}
 
 		/// <summary>
