@@ -65,9 +65,75 @@ namespace Host
             Wire(chat, "set_changeCh/bt_ok", chat.OnClick_ChangeChannelConfirm);
             Wire(chat, "set_changeCh/bt_close", chat.OnClick_CloseChangeChannel);
 
+            // The mail box: child 0 holds the list (set_list, its rows under grid) and the empty
+            // message; two tabs (normal, shop mail); a row's child 5 is its receive button.
+            UI_MailBox mail = Screen<UI_MailBox>(ui, eGUISetID.MailBox, t =>
+            {
+                GameObject list = Child(t.gameObject, "set_mail");
+                Child(Child(list, "set_list"), "grid");
+                Child(list, "txt_empty");
+                Tabs(t, 2);
+            });
+            Children(mail.bt_mailItem, "icon_mark", "txt_title", "txt_msg", "txt_time", "bg", "bt_receive", "reward");
+            mail.bt_mailItem.transform.Find("icon_mark").gameObject.AddComponent<UISprite>().spriteName = "icon_mail";
+            for (int i = 0; i < 2; i++)
+            {
+                Wire(mail, "tabs/" + i, mail.OnClick_Tab);
+            }
+            Wire(mail, "Btns/bt_allread", mail.OnClick_ReceiveAll);
+
+            // The event board: child 0 the day slots, child 1 the mission list; four tabs (daily
+            // check, event check, daily missions, achievements).
+            UI_EventCheckBoard board = Screen<UI_EventCheckBoard>(ui, eGUISetID.EventBoard, t =>
+            {
+                Child(Child(Child(t.gameObject, "set_dailyList"), "scroll"), "grid");
+                Child(Child(Child(t.gameObject, "set_mission"), "scroll"), "grid");
+                Tabs(t, 4);
+            });
+            Children(board.bt_daily, "icon", "txt_name", "frame", "type", "txt_day", "txt_done");
+            board.bt_daily.transform.Find("txt_done").gameObject.AddComponent<UISprite>().spriteName = "stamp_done";
+            Children(board.bt_mission, "icon", "txt_title", "txt_desc", "txt_progress", "reward", "bt", "set_progress");
+            Transform progress = board.bt_mission.transform.Find("set_progress");
+            progress.gameObject.AddComponent<UIProgressBar>();
+            Children(progress.gameObject, "bar", "mark", "txt_state");
+            for (int i = 0; i < 4; i++)
+            {
+                Wire(board, "tabs/" + i, board.SetTab);
+            }
+
+            POPUP_newbieGuide guide = Screen<POPUP_newbieGuide>(ui, eGUISetID.Popup_newbieGuide, t =>
+                Children(Child(Child(t.gameObject, "set_cha"), "slot"), "img_cha", "bar_hp", "bar_mp"));
+            Wire(guide, "bt_goStage", guide.OnClick_GoSatge);
+            Wire(guide, "bt_setParty", guide.OnClick_GoPartySetup);
+            Wire(guide, "bt_soulSearch", guide.OnClick_GoSoulSearch);
+
             new GameObject("Player") { tag = "Player" };
             new GameObject("Respawn") { tag = "Respawn" };
             new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
+
+            // A screen's tab bar: count tabs, each telling its index, with a new mark.
+            static void Tabs(Transform screen, int count)
+            {
+                GameObject tabs = Child(screen.gameObject, "tabs");
+                for (int i = 0; i < count; i++)
+                {
+                    GameObject tab = Child(tabs, i.ToString());
+                    tab.AddComponent<ButtonHelper>().index = i;
+                    GameObject mark = Child(tab, "icon_new");
+                    mark.AddComponent<UISprite>().spriteName = "icon_new";
+                    mark.SetActive(false);
+                }
+                tabs.AddComponent<UI_Tabs>();
+            }
+
+            // A prefab's children, in the order its screen's code reaches them by index.
+            static void Children(GameObject parent, params string[] names)
+            {
+                foreach (string name in names)
+                {
+                    Child(parent, name);
+                }
+            }
         }
 
         /// <summary>

@@ -78,7 +78,7 @@ public class GameManager : MonoBehaviour
 	/// </summary>
 	IEnumerator LoadPlayerData()
 	{
-		int[] loads = { defActionType.Load_UserInfo, defActionType.Load_PlayerUnit, defActionType.Load_PlayerDeck, defActionType.Load_ItemEquip, defActionType.Load_FMartInfo, defActionType.Load_GochiriMission };
+		int[] loads = { defActionType.Load_UserInfo, defActionType.Load_PlayerUnit, defActionType.Load_PlayerDeck, defActionType.Load_ItemEquip, defActionType.Load_FMartInfo, defActionType.Load_GochiriMission, defActionType.Load_EventInfo, defActionType.Load_EventUserInfo };
 		int answered = 0;
 		foreach (int actionId in loads)
 		{
@@ -185,5 +185,17 @@ public class GameManager : MonoBehaviour
 		Destroy(VNetManager.Instance.gameObject);
 		Destroy(gameObject);
 		MoveScene("Intro");
+	}
+
+	/// <summary>While disabled, the player's taps and typing reach nothing.</summary>
+	public void DisableInput(bool _disable)
+	{
+		UICamera.ignoreAllEvents = _disable;
+	}
+
+	/// <summary>Where icon _index of _count goes in a row centred on 0, _gap apart.</summary>
+	public Vector3 SetIconArrayPosX(int _count, int _index, float _gap)
+	{
+		return new Vector3((_index - (_count - 1) / 2f) * _gap, 0f, 0f);
 	}
 }

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using HFramework;
+using JalbeRa;
 using UnityEngine;
 
 /// <summary>
@@ -22,5 +24,22 @@ public class UIRefreshManager : Singleton<UIRefreshManager>
 		{
 			ui.transform.Find("bt_chat/txt_chat").GetComponent<UILabel>().text = _msg;
 		}
+	}
+
+	/// <summary>Whether an achievement's or a daily mission's reward is there to receive (the event board's new marks).</summary>
+	public bool HasNewAchive { get; set; }
+	public bool hasNewMission { get; set; }
+
+	/// <summary>The new marks, from the achievements and daily missions as last loaded.</summary>
+	public void ShowNewIcon_Achieve()
+	{
+		HasNewAchive = HasReward(1);
+		hasNewMission = HasReward(2);
+	}
+
+	static bool HasReward( int _type )
+	{
+		List<VPacketAchieveInfo> list = VUserManager.Instance.GetAcheiveInfoList(_type);
+		return list != null && list.Exists(m => m.RewardType == 1);
 	}
 }

@@ -24,7 +24,7 @@ public class UI_Control : HFramework.Singleton<UI_Control>
 		return data;
 	}
 
-	/// <summary>Does nothing when the scene holds no such screen.</summary>
+	/// <summary>Does nothing when the scene holds no such screen. With no _setup, the screen's own first state is set (GetDefaultSetup).</summary>
 	public void OpenUI( eGUISetID _id, System.Action<Transform> _setup = null )
 	{
 		BaseTwinUIData data;
@@ -34,6 +34,7 @@ public class UI_Control : HFramework.Singleton<UI_Control>
 		}
 		data.bOpenUI = true;
 		data.transUI.gameObject.SetActive(true);
+		_setup = _setup ?? GetDefaultSetup(_id);
 		if (_setup != null)
 		{
 			_setup(data.transScript);
@@ -73,5 +74,36 @@ public class UI_Control : HFramework.Singleton<UI_Control>
 	{
 		BaseTwinUIData data;
 		return m_uiList.TryGetValue(_id, out data) && data.IsOpen();
+	}
+
+	/// <summary>
+	/// What the camp's button for a screen sets before the screen starts, when the opener sets
+	/// nothing: the mail box opens on its first tab, loading the mail.
+	/// </summary>
+	System.Action<Transform> GetDefaultSetup( eGUISetID _id )
+	{
+		switch (_id)
+		{
+			case eGUISetID.MailBox:
+				return _trans => _trans.GetComponent<UI_MailBox>().SetTabIndex_Send(0);
+		}
+		return null;
+	}
+
+	/// <summary>The newbie guide before exploring; its go-on button runs _goWorld.</summary>
+	public void UIOn_newbieGuide( System.Action _goWorld )
+	{
+		OpenUI(eGUISetID.Popup_newbieGuide, _trans => _trans.GetComponent<POPUP_newbieGuide>().Setup(_goWorld));
+	}
+
+	/// <summary>The party setup: the unit list in the mode _mode (UI_CharSelectList's, 0: picking the party).</summary>
+	public void UIOn_CharSelect( int _mode = 0 )
+	{
+		OpenUI(eGUISetID.CharacterSelect, _trans => _trans.SendMessage("SetUIMode", _mode, SendMessageOptions.DontRequireReceiver));
+	}
+
+	public void UIOn_SoulSearch()
+	{
+		OpenUI(eGUISetID.SoulSearch);
 	}
 }

@@ -674,7 +674,10 @@ public class UI_EventCheckBoard : MonoBehaviour
                 // Here Require selects the league name key rather than being shown as a number.
                 txtAchieveDesc.text = splitedAchiveDesc[0] + Localization.Get("challengeLeague_" + achieves[_realIndex].Require) + splitedAchiveDesc[1];
             }
-            
+            else
+            {
+                txtAchieveDesc.text = defaultAchiveDesc;
+            }
         }
 
         // The claim handler looks the achievement up by AssetID, not by row position.

@@ -67,6 +67,7 @@ namespace GameAsset
 		public AssetHelper<T_Achievement_Gochiri_Mission> gochiri_Mission;
 		public AssetHelper<T_Camp_Coffin> camp_coffin;
 		public AssetHelper<T_Camp_Coffin_Slot> coffinUnlock;
+		public AssetHelper<T_Achievement_Type> achieve_Type;
 
 		public AssetManager()
 		{
@@ -167,6 +168,7 @@ namespace GameAsset
 			gochiri_Mission = LoadTable<T_Achievement_Gochiri_Mission>("T_Achievement_Gochiri_Mission");
 			camp_coffin = LoadTable<T_Camp_Coffin>("T_Camp_Coffin");
 			coffinUnlock = LoadTable<T_Camp_Coffin_Slot>("T_Camp_Coffin_Slot");
+			achieve_Type = LoadTable<T_Achievement_Type>("T_Achievement_Type");
 			LoadTable("T_Field_Monster", field_Monster);
 		}
 

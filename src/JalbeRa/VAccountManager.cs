@@ -97,5 +97,11 @@ namespace JalbeRa
 		{
 			m_UserSerial = _userSerial;
 		}
+
+		/// <summary>Whether the game user's data is loaded from the game server (false: playing offline).</summary>
+		public bool IsLoadCharacter()
+		{
+			return isLoaded;
+		}
 	}
 }

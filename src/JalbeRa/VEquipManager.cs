@@ -89,5 +89,11 @@ namespace JalbeRa
 		{
 			m_itemList.RemoveAll(m => m.m_Data.m_invenType == _invenType);
 		}
+
+		/// <summary>How many items that inventory (defInvenType) holds.</summary>
+		public int GetInvenCount(int _invenType)
+		{
+			return m_itemList.FindAll(m => m.m_Data.m_invenType == _invenType).Count;
+		}
 	}
 }

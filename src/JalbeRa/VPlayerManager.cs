@@ -38,6 +38,7 @@ namespace JalbeRa
 		public void SetDeckData(List<VPlayerDeck> _deckList)
 		{
 			m_DeckList = _deckList;
+			m_partyList = GetDeck().m_idList.ConvertAll(FindUniqID).FindAll(m => m != null);
 		}
 
 		public List<VPlayerUnit> GetList()
@@ -156,6 +157,15 @@ namespace JalbeRa
 			param["StrParam2"] = _strParam2;
 			param["StrParam3"] = _strParam3;
 			VNetManager.Instance.SendTcp(defActionType.Update_PlayerUnit, param, _hasLoading, null, _successCallback, _failCallback);
+		}
+
+		/// <summary>The party: the explore deck's units in slot order, as the decks load.</summary>
+		public List<VPlayerUnit> m_partyList = new List<VPlayerUnit>();
+
+		/// <summary>A copy of the party list (callers may change it).</summary>
+		public List<VPlayerUnit> GetPartyList()
+		{
+			return new List<VPlayerUnit>(m_partyList);
 		}
 	}
 }

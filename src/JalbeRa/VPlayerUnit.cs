@@ -211,5 +211,17 @@ namespace JalbeRa
 		{
 			return _job._index;
 		}
+
+		/// <summary>The character's art: its portrait sprite's name.</summary>
+		public string GetResName()
+		{
+			return m_AssetInfo._res_name;
+		}
+
+		/// <summary>Whether the unit is in the party (_alive: and alive, not dead or resting in a coffin).</summary>
+		public bool IsPartyMember(bool _alive)
+		{
+			return VPlayerManager.Instance.m_partyList.Contains(this) && (_alive == false || HumanType >= 0);
+		}
 	}
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using HFramework.Net;
 
@@ -85,6 +86,36 @@ namespace JalbeRa
 		public static void OnFailInAppBuy( NetPackage _package )
 		{
 			PurchaseMng.OnFailBackupPurchaseInfo(_package.Param.Get("Guid", 0L));
+		}
+
+		/// <summary>
+		/// 1213: loads the achievements (_type 1) or daily missions (2) of a game mode (_modeType 0:
+		/// every mode); ResLoadAchieveInfo keeps them, then _successCallback runs.
+		/// </summary>
+		public static void ReqLoadAchieveInfo( int _type, int _modeType, Action<NetPackage> _successCallback, Action<NetPackage> _failCallback )
+		{
+			ActionParam param = new ActionParam();
+			param["ReqType"] = _type;
+			param["ModeType"] = _modeType;
+			VNetManager.Instance.SendTcp(defActionType.Load_AchieveInfo, param, true, null, _successCallback, _failCallback);
+		}
+
+		public static void ResLoadAchieveInfo( eNetReceiveType _type, GameAction _action )
+		{
+			ActionResult result = _action.GetResponseData();
+			VUserManager.Instance.SetAcheiveInfoList(result.Get<int>("ReqType"), result.Get<List<VPacketAchieveInfo>>("AchieveList"));
+		}
+
+		/// <summary>1214: the day rewards of the check events running.</summary>
+		public static void ResLoadEventInfo( eNetReceiveType _type, GameAction _action )
+		{
+			VUserManager.Instance.SetEventList(_action.GetResponseData().Get<List<VPacketEventReward>>("RewardList"));
+		}
+
+		/// <summary>1215: the user's part in the check events.</summary>
+		public static void ResLoadEventUserInfo( eNetReceiveType _type, GameAction _action )
+		{
+			VUserManager.Instance.SetEventUserInfo(_action.GetResponseData().Get<List<VPacketUserEventInfo>>("EventUserList"));
 		}
 	}
 }

@@ -15,6 +15,10 @@ namespace JalbeRa
 		public const int Gem		= 2;
 		public const int Equip		= 30;	// 장비 (strID: T_Item_Equip_Info._strID)
 		public const int EquipBox	= 31;	// 장비 상자 (strID: T_Item_Equip_Box._str_ID)
+		public const int Robo		= 10;	// 유닛 보상 (Robo..Pacthin): received one by one
+		public const int Pacthin	= 11;
+		public const int FieldKey	= 40;	// 열쇠 (FieldKey..CashKey)
+		public const int CashKey	= 41;
 
 		public static int GetType(string _rewardType)
 		{
@@ -96,6 +100,10 @@ namespace JalbeRa
 					return IsInRange(VUserManager.Instance.GetGold() + total, "Max_GOLD");
 				case defRewardType.Gem:
 					return IsInRange(VUserManager.Instance.GetGem() + total, "Max_GEM");
+				case defRewardType.Equip:
+				case defRewardType.EquipBox:
+					// 가방: each piece of equipment takes a place in the bag (config Max_INVENTORY).
+					return total <= 0 || VEquipManager.Instance.GetInvenCount(defInvenType.Bag) + total <= Singleton<VGConfig>.Instance.GetInt("Max_INVENTORY", 100);
 			}
 			return true;
 		}
@@ -115,6 +123,55 @@ namespace JalbeRa
 			ActionParam param = new ActionParam();
 			param["RewardJson"] = MathUtils.ToJson(_packet);
 			VNetManager.Instance.SendTcp(defActionType.RequstReward, param, _loading != 0, null, _successCallback, _failCallback);
+		}
+
+		/// <summary>Whether the game knows the reward: a currency, or equipment or a box its tables list.</summary>
+		public static bool IsValid_Asset(int _rewardType, string _strID)
+		{
+			switch (_rewardType)
+			{
+				case defRewardType.Gold:
+				case defRewardType.Gem:
+					return true;
+				case defRewardType.Equip:
+					return Singleton<AssetManager>.Instance.item_Equip_Info.Find(m => m._strID == _strID) != null;
+				case defRewardType.EquipBox:
+					return Singleton<AssetManager>.Instance.item_Equip_Box.Find(m => m._str_ID == _strID) != null;
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// Shows a reward: its icon, the grade frame and the part (_typeIcon) of an equipment item
+		/// (hidden for other rewards), and its count (_countLabel may be null).
+		/// </summary>
+		public void SetItemIcon(int _rewardType, string _strID, int _count, UISprite _icon, UISprite _frame, UISprite _typeIcon, UILabel _countLabel)
+		{
+			T_Item_Equip_Info equip = _rewardType == defRewardType.Equip ? Singleton<AssetManager>.Instance.item_Equip_Info.Find(m => m._strID == _strID) : null;
+			switch (_rewardType)
+			{
+				case defRewardType.Gold:	_icon.spriteName = "icon_gold"; break;
+				case defRewardType.Gem:		_icon.spriteName = "icon_gem"; break;
+				default:					_icon.spriteName = equip != null ? equip._res_name : _strID.ToNotNullString().ToLowerInvariant(); break;
+			}
+			_frame.gameObject.SetActive(equip != null);
+			_typeIcon.gameObject.SetActive(equip != null);
+			if (equip != null)
+			{
+				_frame.spriteName = "grade_" + equip._equip_grade;
+				_typeIcon.spriteName = equip._equip_type_strID;
+			}
+			if (_countLabel != null)
+			{
+				_countLabel.text = _count.ToString();
+			}
+		}
+
+		/// <summary>A reward as the tables name it, with its name on _nameLabel.</summary>
+		public void SetItemIcon(string _rewardType, string _strID, int _count, UISprite _icon, UISprite _frame, UISprite _typeIcon, UILabel _nameLabel, UILabel _countLabel)
+		{
+			SetItemIcon(defRewardType.GetType(_rewardType), _strID, _count, _icon, _frame, _typeIcon, _countLabel);
+			_nameLabel.text = GetName(_rewardType, _strID);
 		}
 	}
 }

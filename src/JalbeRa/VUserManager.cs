@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using HFramework;
+using UnityEngine.SceneManagement;
 
 namespace JalbeRa
 {
@@ -75,6 +78,92 @@ namespace JalbeRa
 		public void AddDamageMeterFuncByMode(VDamageData _damage)
 		{
 			m_DamageMeter += _damage.resultDamage;
+		}
+
+		/// <summary>Whether a stage (a battle in the field) is being played.</summary>
+		public bool IsStage()
+		{
+			return SceneManager.GetActiveScene().name == "Stage";
+		}
+
+		// 이벤트: the check events' day rewards (1214) and the user's part in them (1215); the
+		// achievements (type 1) and daily missions (type 2) (1213).
+		List<VPacketEventReward> m_eventRewardList = new List<VPacketEventReward>();
+		List<VPacketUserEventInfo> m_eventUserList = new List<VPacketUserEventInfo>();
+		Dictionary<int, List<VPacketAchieveInfo>> m_achieveInfo = new Dictionary<int, List<VPacketAchieveInfo>>();
+
+		public void SetEventList(List<VPacketEventReward> _rewardList)
+		{
+			m_eventRewardList = _rewardList;
+		}
+
+		public void SetEventUserInfo(List<VPacketUserEventInfo> _infoList)
+		{
+			m_eventUserList = _infoList;
+		}
+
+		/// <summary>The day rewards of the running event of that type (1 daily, 2 event check), by day; null when none runs.</summary>
+		public List<VPacketEventReward> GetEventList(int _type)
+		{
+			List<VPacketEventReward> list = m_eventRewardList.FindAll(m => m.EvtType == _type);
+			return list.Count == 0 ? null : list;
+		}
+
+		public VPacketUserEventInfo GetDailyEventInfo(int _type)
+		{
+			return m_eventUserList.Find(m => m.EvtType == _type);
+		}
+
+		/// <summary>Whether today's reward of the check event is still to receive (an event with no record of the user yet: yes).</summary>
+		public bool IsRecvDailyInfo(int _type)
+		{
+			VPacketUserEventInfo info = GetDailyEventInfo(_type);
+			return GetEventList(_type) != null && (info == null || info.RewardType == 1);
+		}
+
+		/// <summary>The days of the check event received.</summary>
+		public int GetDailyValueInfo(int _type)
+		{
+			VPacketUserEventInfo info = GetDailyEventInfo(_type);
+			return info == null ? 0 : info.Value;
+		}
+
+		/// <summary>Today's reward was received: the day _day.</summary>
+		public void SetEventCheckInfoToRecvDone(int _type, int _day)
+		{
+			VPacketUserEventInfo info = GetDailyEventInfo(_type);
+			if (info == null)
+			{
+				info = new VPacketUserEventInfo { EvtType = _type };
+				m_eventUserList.Add(info);
+			}
+			info.Value = _day;
+			info.RewardType = 0;
+		}
+
+		/// <summary>The time left until the next day, when the check events give their next reward.</summary>
+		public TimeSpan NextDateGap()
+		{
+			DateTime now = NetDateTime.Now;
+			return now.Date.AddDays(1) - now;
+		}
+
+		public void SetAcheiveInfoList(int _type, List<VPacketAchieveInfo> _list)
+		{
+			m_achieveInfo[_type] = _list;
+		}
+
+		/// <summary>The achievements (1) or daily missions (2) as last loaded; null before.</summary>
+		public List<VPacketAchieveInfo> GetAcheiveInfoList(int _type)
+		{
+			List<VPacketAchieveInfo> list;
+			return m_achieveInfo.TryGetValue(_type, out list) ? list : null;
+		}
+
+		public int GetAcheiveInfoCount(int _type)
+		{
+			List<VPacketAchieveInfo> list = GetAcheiveInfoList(_type);
+			return list == null ? 0 : list.Count;
 		}
 	}
 }

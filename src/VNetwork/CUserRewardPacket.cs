@@ -11,6 +11,10 @@ namespace VNetwork
 			COFFIN_EXPAND = 8,					// 관 슬롯 확장: resultStr1 = new slot value
 			COFFIN_IMMEDIATE_RECOVERY = 37,		// paramStr = unit ID
 			COFFIN_DEC_TIME = 38,				// paramStr = unit ID, resultStr1 = uses, then the new start
+			REQUEST_ACHIEVE_REWARD = 52,		// 도전과제 보상: paramStr = its AssetID
+			REQUEST_DAILY_MISSION_REWARD = 53,	// 일일임무 보상: paramStr = its AssetID
+			DAILY_CHECK = 54,					// 출석체크: resultStr1 = the day received
+			EVENT_CHECK = 55,					// 이벤트 체크: resultStr1 = the day received
 			REQUEST_GOCHIRI_MISSION_REWARD = 60,	// resultStr1 = the next mission (VPacketGochiriMission JSON)
 		}
 

@@ -399,7 +399,12 @@ namespace GameServer
 					break;
 				}
 				default:
-					return ErrorBadRequest;
+					status = RequestEventReward(user, packet);	// Events.cs
+					if (status != 0)
+					{
+						return status;
+					}
+					break;
 			}
 			_body.writeInt(packet.reqType);
 			_body.writeString(MathUtils.ToJson(packet));

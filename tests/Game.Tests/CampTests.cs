@@ -6,7 +6,9 @@ using HFramework.Net;
 using JalbeRa;
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using VNetwork;
 using Xunit;
+using static TestStart;
 
 /// <summary>The camp's screens, opened and used as the Host does, in the Camp scene the program builds.</summary>
 public class CampTests
@@ -70,6 +72,141 @@ public class CampTests
 		RunFrames(60);
 		EngineHost.Type("UIRoot/Chatting/input", "third");
 		Assert.Equal(flag + "third", other.NextChat());
+	}
+
+	static void StartNewUser()
+	{
+		PlayerPrefs.DeleteAll();
+		Start(LoginMng.eType.Guest);
+		RunUntil(Settled);
+	}
+
+	static string Text(string _path)
+	{
+		return EngineHost.FindPath(_path).GetComponent<UILabel>().text;
+	}
+
+	/// <summary>The error code of a reward request the server refuses (0: granted).</summary>
+	static int Refused(int _reqType, string _param)
+	{
+		NetPackage refused = null;
+		bool granted = false;
+		VRewardManager.Instance.SendRequest(new CUserRewardPacket { reqType = _reqType, paramStr = _param }, p => granted = true, p => refused = p, 1);
+		RunUntil(() => granted || refused != null);
+		return refused == null ? 0 : refused.ErrorCode;
+	}
+
+	const string Mails = "UIRoot/MailBox/set_mail/";
+
+	[Fact]
+	public void MailBoxListsTheWelcomeMailsAndReceivingGivesTheirRewards()
+	{
+		using var server = GameServer.Server.Start();
+		StartNewUser();
+		VUserManager user = VUserManager.Instance;
+		(int gold, int gem, int bag) = (user.GetGold(), user.GetGem(), VEquipManager.Instance.GetInvenCount(defInvenType.Bag));
+		UI_Control.Instance.OpenUI(eGUISetID.MailBox);
+		RunUntil(Settled);
+		Assert.Equal("3", Text("UIRoot/MailBox/num_mailCount"));
+		Assert.Equal(Localization.Get("mail_welcome"), Text(Mails + "set_list/grid/bt_mailItem/txt_msg"));
+
+		EngineHost.Click(Mails + "set_list/grid/bt_mailItem/bt_receive");
+		RunUntil(Settled);
+		Assert.Equal(("2", gold + 1000), (Text("UIRoot/MailBox/num_mailCount"), user.GetGold()));
+
+		EngineHost.Click("UIRoot/MailBox/Btns/bt_allread");
+		RunUntil(() => Settled() && VMailManager.Instance.m_mailList.Count == 0);
+		Assert.Equal((gem + 30, bag + 1), (user.GetGem(), VEquipManager.Instance.GetInvenCount(defInvenType.Bag)));
+		Assert.Equal(Localization.Get("emptyMail"), Text(Mails + "txt_empty"));
+
+		// The server deleted them: the box loads empty.
+		UI_Control.Instance.CloseUI(eGUISetID.MailBox);
+		UI_Control.Instance.OpenUI(eGUISetID.MailBox);
+		RunUntil(Settled);
+		Assert.Equal("0", Text("UIRoot/MailBox/num_mailCount"));
+	}
+
+	[Fact]
+	public void MailRewardIsRefusedWhenTheBagIsFull()
+	{
+		using var server = GameServer.Server.Start();
+		StartNewUser();
+		while (VEquipManager.Instance.GetInvenCount(defInvenType.Bag) < 100)
+		{
+			VEquipManager.Instance.AddNewItem(new VReward_EquipInfo(), defInvenType.Bag, 210001, 1, true, false);
+		}
+		UI_Control.Instance.OpenUI(eGUISetID.MailBox);
+		RunUntil(Settled);
+		EngineHost.Click("UIRoot/MailBox/Btns/bt_allread");
+		RunUntil(() => Settled() && EngineHost.FindPath("CommonPopup") != null);
+
+		// Receive-all stops at the sword, which stays in the box; input is back.
+		Assert.Equal(Localization.Get("error_invenFull"), Text("CommonPopup/lbl_msg"));
+		Assert.Equal("EQUIP_SWORD_1", Assert.Single(VMailManager.Instance.m_mailList).ItemCode);
+		Assert.False(UICamera.ignoreAllEvents);
+	}
+
+	const string Board = "UIRoot/EventBoard/";
+
+	[Fact]
+	public void EventBoardGivesTodaysCheckAndAnAchievementsRewardOnceReached()
+	{
+		using var server = GameServer.Server.Start();
+		StartNewUser();
+		VUserManager user = VUserManager.Instance;
+		(int gold, int gem) = (user.GetGold(), user.GetGem());
+		UI_Control.Instance.OpenUI(eGUISetID.EventBoard);
+		RunUntil(() => Settled() && EngineHost.FindPath(Board + "set_dailyList/scroll/grid/bt_daily/txt_done") != null);
+		Assert.Equal((gold + 100, 1), (user.GetGold(), user.GetDailyValueInfo(1)));
+
+		EngineHost.Click(Board + "tabs/3");
+		RunUntil(Settled);
+		Assert.Equal(Localization.Get("mission_done"), Text(Board + "set_mission/scroll/grid/bt_mission_0/txt_progress"));
+		Assert.Null(EngineHost.FindPath(Board + "set_mission/scroll/grid/bt_mission_1/bt"));
+		EngineHost.Click(Board + "set_mission/scroll/grid/bt_mission_0/bt");
+		RunUntil(Settled);
+		Assert.Equal(gem + 20, user.GetGem());
+		Assert.Equal(2, user.GetAcheiveInfoList(1)[0].RewardType);
+		Assert.Null(EngineHost.FindPath(Board + "set_mission/scroll/grid/bt_mission_0/bt"));
+
+		// Not reached (3 of 10), or already received: refused.
+		Assert.Equal(GameServer.Server.ErrorBadRequest, Refused(52, "800002"));
+		Assert.Equal(GameServer.Server.ErrorAlreadyReceived, Refused(52, "800001"));
+		Assert.Equal(gem + 20, user.GetGem());
+	}
+
+	[Fact]
+	public void SecondDailyCheckTheSameDayIsRefused()
+	{
+		using var server = GameServer.Server.Start();
+		StartNewUser();
+		UI_Control.Instance.OpenUI(eGUISetID.EventBoard);
+		RunUntil(() => Settled() && VUserManager.Instance.GetDailyValueInfo(1) == 1);
+		int gold = VUserManager.Instance.GetGold();
+
+		Assert.Equal(GameServer.Server.ErrorAlreadyReceived, Refused(54, string.Empty));
+
+		// The next start loads today's day as received: the board claims nothing.
+		Start(LoginMng.eType.Guest);
+		RunUntil(Settled);
+		Assert.False(VUserManager.Instance.IsRecvDailyInfo(1));
+		Assert.Equal((1, gold), (VUserManager.Instance.GetDailyValueInfo(1), VUserManager.Instance.GetGold()));
+	}
+
+	[Fact]
+	public void NewbieGuideShowsThePartyAndGoesOnToTheStage()
+	{
+		using var server = GameServer.Server.Start();
+		StartNewUser();
+		bool goStage = false;
+		UI_Control.Instance.UIOn_newbieGuide(() => goStage = true);
+		UISprite[] portraits = EngineHost.FindPath("UIRoot/Popup_newbieGuide/set_cha").GetComponentsInChildren<UISprite>();
+		Assert.Equal(VPlayerManager.Instance.GetPartyList().ConvertAll(m => m.GetResName()), Array.ConvertAll(portraits, m => m.spriteName));
+		Assert.Equal(8, EngineHost.FindPath("UIRoot/Popup_newbieGuide/set_cha").GetComponentsInChildren<UIProgressBar>().Length);
+
+		EngineHost.Click("UIRoot/Popup_newbieGuide/bt_goStage");
+		Assert.True(goStage);
+		Assert.False(UI_Control.Instance.IsOpenUI(eGUISetID.Popup_newbieGuide));
 	}
 
 	/// <summary>A second user on its own connection, seated in the same chat room as the player.</summary>

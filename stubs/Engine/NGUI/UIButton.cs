@@ -1,4 +1,4 @@
-// Stands in for NGUI's EventDelegate, UIButton and UIInput.
+// Stands in for NGUI's EventDelegate, UIButton, UIInput and UICamera (which sends the taps).
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -99,4 +99,10 @@ public class UIInput : MonoBehaviour
         try { EventDelegate.Execute(onSubmit); }
         finally { current = null; }
     }
+}
+
+/// <summary>Sends the player's taps and typing to the objects (EngineHost.Click, Type), unless told to ignore them.</summary>
+public class UICamera : MonoBehaviour
+{
+    public static bool ignoreAllEvents;
 }

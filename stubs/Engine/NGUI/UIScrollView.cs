@@ -5,10 +5,14 @@ public class UIPanel : MonoBehaviour
 {
     /// <summary>The clip area (x, y, width, height); NGUI's default size.</summary>
     public Vector4 baseClipRegion = new Vector4(0f, 0f, 300f, 200f);
+    /// <summary>How far the content has scrolled: the panel's offset from its start.</summary>
+    public Vector2 clipOffset { get { return -(Vector2)transform.localPosition; } }
 }
 
 public class UIScrollView : MonoBehaviour
 {
+    public UIPanel panel { get { return GetComponent<UIPanel>(); } }
+
     /// <summary>Puts the view at its content's start; no content is measured, so every amount does that.</summary>
     public void SetDragAmount(float x, float y, bool updateScrollbars)
     {
@@ -53,13 +57,30 @@ public class UIWrapContent : MonoBehaviour
         for (int i = 0; i < transform.childCount && onInitializeItem != null; i++)
             onInitializeItem(transform.GetChild(i).gameObject, i, mFirst + i);
     }
+
+    /// <summary>Shows the list from that real index on (within the list).</summary>
+    public void Jump(int realIndex)
+    {
+        mFirst = Mathf.Max(0, Mathf.Min(realIndex, maxIndex));
+    }
+
+    /// <summary>The game's own: lays the pooled rows out one itemSize apart below the panel's offset.</summary>
+    public void ResetChildPositionsPublic(float clipOffsetY)
+    {
+        for (int i = 0; i < transform.childCount; i++)
+            transform.GetChild(i).localPosition = new Vector3(0f, clipOffsetY - i * itemSize, 0f);
+    }
 }
 
 /// <summary>Moves its object to target over the next frames, at a speed set by strength.</summary>
 public class SpringPanel : MonoBehaviour
 {
+    public delegate void OnFinished();
+
     public Vector3 target;
     public float strength = 10f;
+    /// <summary>Runs once the object has reached target.</summary>
+    public OnFinished onFinished;
 
     public static SpringPanel Begin(GameObject go, Vector3 pos, float strength)
     {
@@ -79,5 +100,6 @@ public class SpringPanel : MonoBehaviour
             enabled = false;
         }
         transform.localPosition = pos;
+        if (!enabled && onFinished != null) onFinished();
     }
 }

@@ -121,28 +121,29 @@ namespace UnityEngine
             QuitRequested = false;
             UIButton.current = null;
             UIInput.current = null;
+            UICamera.ignoreAllEvents = false;
             watch.Restart();
         }
 
         /// <summary>The active scene object at this path from a root ("UIRoot/Popup/bt_ok"), or null; nothing is made.</summary>
         public static GameObject FindPath(string path) { return FindLive(path, true); }
 
-        /// <summary>A tap: OnClick goes to every script on the object (UIButton runs its onClick with UIButton.current set). False if not found.</summary>
+        /// <summary>A tap: OnClick goes to every script on the object (UIButton runs its onClick with UIButton.current set), unless UICamera ignores input. False if not found.</summary>
         public static bool Click(string path)
         {
             GameObject go = FindPath(path);
             if (go == null) return false;
-            AsInput(() => go.SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver));
+            if (!UICamera.ignoreAllEvents) AsInput(() => go.SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver));
             return true;
         }
 
-        /// <summary>Types text into the UIInput at path and submits it. False if there is none.</summary>
+        /// <summary>Types text into the UIInput at path and submits it, unless UICamera ignores input. False if there is none.</summary>
         public static bool Type(string path, string text)
         {
             GameObject go = FindPath(path);
             UIInput input = go == null ? null : (UIInput)go.Get(typeof(UIInput));
             if (input == null) return false;
-            AsInput(() => { input.value = text; input.Submit(); });
+            if (!UICamera.ignoreAllEvents) AsInput(() => { input.value = text; input.Submit(); });
             return true;
         }
 
