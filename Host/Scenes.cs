@@ -65,6 +65,26 @@ namespace Host
             Wire(chat, "set_changeCh/bt_ok", chat.OnClick_ChangeChannelConfirm);
             Wire(chat, "set_changeCh/bt_close", chat.OnClick_CloseChangeChannel);
 
+            // The defence history: child 0 holds the list (0/0, the scroll view over the rows, 0/0/0)
+            // and the empty-list notice (0/1), child 1 the day's claims. A row (the prefab) shows the
+            // attacker's name and level (children 0, 1) before its named parts.
+            UI_ColosseumBattleRecord record = Screen<UI_ColosseumBattleRecord>(ui, eGUISetID.Popup_ColosseumBattleRecord, t =>
+            {
+                t.GetChild(0).GetChild(0).gameObject.AddComponent<UIScrollView>();
+                t.GetChild(1);
+            });
+            ((GameObject)typeof(UI_ColosseumBattleRecord).GetField("mBtnHistroyObj", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(record)).transform.GetChild(1);
+
+            // The gem-spending event: children 0 (the gems spent, the time left), 1 (the user's rank)
+            // and 3 (3/4, the title) come before set_reward (the tiers) and set_rank, whose 0/0/0
+            // holds a slot for each of the ranking's ten places.
+            Screen<UI_ConsumedGemRewardEvent>(ui, eGUISetID.ConsumedGemRewardEvent, t =>
+            {
+                t.GetChild(3);
+                t.Find("set_reward");
+                t.Find("set_rank").GetChild(0).GetChild(0).GetChild(0).GetChild(9);
+            });
+
             new GameObject("Player") { tag = "Player" };
             new GameObject("Respawn") { tag = "Respawn" };
             new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();

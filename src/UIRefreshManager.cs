@@ -23,4 +23,14 @@ public class UIRefreshManager : Singleton<UIRefreshManager>
 			ui.transform.Find("bt_chat/txt_chat").GetComponent<UILabel>().text = _msg;
 		}
 	}
+
+	/// <summary>The "new" mark on the camp's event button.</summary>
+	public void ShowNewIcon_Event( bool _on )
+	{
+		GameObject ui = GameObject.FindWithTag("ui");
+		if (ui != null)
+		{
+			ui.transform.Find("bt_event/icon_new").gameObject.SetActive(_on);
+		}
+	}
 }

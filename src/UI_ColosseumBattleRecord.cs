@@ -162,7 +162,7 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
         TimeSpan timeSpan = NetDateTime.Now - NetTimeUtil.TimeFromTimestamp(historyInfo.PvpDate);
         string text = string.Empty;
         if ((int) timeSpan.TotalHours > 0)
-          text = string.Format(Localization.Get("timeCount3", true), (object) timeSpan.Hours, (object) timeSpan.Minutes);
+          text = string.Format(Localization.Get("timeCount3", true), (object) (int) timeSpan.TotalHours, (object) timeSpan.Minutes);
         else if ((int) timeSpan.TotalMinutes > 0)
           text = string.Format(Localization.Get("timeCount4", true), (object) timeSpan.Minutes, (object) timeSpan.Seconds);
         else if (timeSpan.TotalSeconds > 0.0)

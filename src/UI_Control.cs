@@ -74,4 +74,13 @@ public class UI_Control : HFramework.Singleton<UI_Control>
 		BaseTwinUIData data;
 		return m_uiList.TryGetValue(_id, out data) && data.IsOpen();
 	}
+
+	/// <summary>
+	/// Opens the popup of the gem-spending ranking's rewards, when the scene holds it (it is not in
+	/// this build, so nothing takes _onClose).
+	/// </summary>
+	public void UIOn_ConsumedGemRankingReward( System.Action _onClose )
+	{
+		OpenUI(eGUISetID.Popup_ConsumedGemRankingReward);
+	}
 }

@@ -108,6 +108,7 @@ namespace JalbeRa
                 setValue("COLOSSEUM_INIT_HOUR", 12);        // 일단 초기화 시간 12시
                 setValue("COLOSSEUM_INIT_MINUTE", 0);
                 setValue("COLOSSEUM_MAINTENANCE_TIME", 600);
+                setValue("COLOSSEUM_DEFENSE_DAILY_LIMIT", 5);   // 하루에 받을 수 있는 방어 보상 수
 
                 // 몬스터가 상점링크가 되어있지만 데이터테이블상에 아이템이 없을경우 드랍되는 빈도수 가중치 (단위:퍼센트)
                 // 이 수치를 높일경우 몬스터의 드랍빈도수도 같이 올라감 낮출경우 같이 낮아짐

@@ -7,6 +7,22 @@ namespace JalbeRa
 	public class VPvPManager : Singleton<VPvPManager>
 	{
 		public VGPvpInfo pvpInfo = new VGPvpInfo();
+
+		/// <summary>A ranked team's packets are converted as the colosseum's (VMColosseum).</summary>
+		public string GetConvertUnitPacket(string _unitInfo)
+		{
+			return VMColosseum.Instance.GetConvertUnitPacket(_unitInfo);
+		}
+
+		public string GetConvertEquipPacket(string _equipInfo)
+		{
+			return VMColosseum.Instance.GetConvertEquipPacket(_equipInfo);
+		}
+
+		public string GetConvertOptionPacket(string _optionInfo)
+		{
+			return VMColosseum.Instance.GetConvertOptionPacket(_optionInfo);
+		}
 	}
 
 	/// <summary>

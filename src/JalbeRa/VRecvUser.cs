@@ -86,5 +86,49 @@ namespace JalbeRa
 		{
 			PurchaseMng.OnFailBackupPurchaseInfo(_package.Param.Get("Guid", 0L));
 		}
+
+		/// <summary>1233: the user's gem-spending event.</summary>
+		public static void ResLoadGemEventInfo( eNetReceiveType _type, GameAction _action )
+		{
+			VMInGameEvent.Instance.PlayerGemEventInfo = _action.GetResponseData().Get<VPacketGemEventInfo>("GemEventInfo");
+		}
+
+		/// <summary>1235: the user's colosseum record and opponents.</summary>
+		public static void ResLoadColosseumUI( eNetReceiveType _type, GameAction _action )
+		{
+			ActionResult result = _action.GetResponseData();
+			VMColosseum.Instance.m_recordInfo = result.Get<VPacketColosseumRecord>("RecordInfo");
+			VMColosseum.Instance.m_targetUserList = result.Get<List<VPacketColosseumRank>>("TargetUserList");
+		}
+
+		/// <summary>1236: a page of the ranking with the user's league, points and rank.</summary>
+		public static void ResColosseumRankInfo( eNetReceiveType _type, GameAction _action )
+		{
+			ActionResult result = _action.GetResponseData();
+			VMColosseum colosseum = VMColosseum.Instance;
+			colosseum.m_rankList = result.Get<List<VPacketColosseumRank>>("ColosseumRankList");
+			colosseum.m_userLeague = result.Get<int>("UserLeague");
+			colosseum.m_leaguePoint = result.Get<int>("LeaguePoint");
+			colosseum.m_leagueRank = result.Get<int>("LeagueRank");
+		}
+
+		/// <summary>1237: a ranked user's team.</summary>
+		public static void ResColosseumRankUserInfo( eNetReceiveType _type, GameAction _action )
+		{
+			VMColosseum.Instance.m_rankUserInfo = _action.GetResponseData().Get<VPacketColosseumRank>("ColosseumRankUserInfo");
+		}
+
+		/// <summary>1403: a colosseum user's team.</summary>
+		public static void ResColosseumUser( eNetReceiveType _type, GameAction _action )
+		{
+			VMColosseum.Instance.m_userData = _action.GetResponseData().Get<VPacketColosseumRank>("ColosseumUserData");
+		}
+
+		/// <summary>1238: a page of the colosseum defence history and today's claimed rewards.</summary>
+		public static void ResLoadColosseumHistoryList( eNetReceiveType _type, GameAction _action )
+		{
+			ActionResult result = _action.GetResponseData();
+			VMColosseum.Instance.SetHistoryList(result.Get<int>("ReqStartIndex"), result.Get<List<VPacketPvpHistory>>("HistoryList"), result.Get<int>("RecvDefenceCount"));
+		}
 	}
 }

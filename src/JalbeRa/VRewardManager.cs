@@ -116,5 +116,12 @@ namespace JalbeRa
 			param["RewardJson"] = MathUtils.ToJson(_packet);
 			VNetManager.Instance.SendTcp(defActionType.RequstReward, param, _loading != 0, null, _successCallback, _failCallback);
 		}
+
+		/// <summary>A reward's icon: a currency's own (icon_gold, icon_gem), else its item's (ITEM_&lt;strID&gt;).</summary>
+		public string GetIconName(string _rewardType, string _strID)
+		{
+			int type = defRewardType.GetType(_rewardType);
+			return type == defRewardType.Gold || type == defRewardType.Gem ? "icon_" + _rewardType.ToLowerInvariant() : "ITEM_" + _strID;
+		}
 	}
 }

@@ -12,6 +12,8 @@ namespace VNetwork
 			COFFIN_IMMEDIATE_RECOVERY = 37,		// paramStr = unit ID
 			COFFIN_DEC_TIME = 38,				// paramStr = unit ID, resultStr1 = uses, then the new start
 			REQUEST_GOCHIRI_MISSION_REWARD = 60,	// resultStr1 = the next mission (VPacketGochiriMission JSON)
+			COLOSSEUM_DEFENCE_REWARD = 70,		// paramStr = the defence record's uID, resultStr1 = today's claims
+			CONSUME_GEM_REWARD = 71,			// paramStr = the tier's ID, resultStr1 = the tiers claimed
 		}
 
 		public int reqType;

@@ -77,6 +77,7 @@ namespace GameServer
 			}
 			_user.Marts = file.Marts.ConvertAll(id => new VPacketFMartInfo { MartID = id });
 			_user.Gochiri = file.Gochiri;
+			SetNewColosseum(_user);
 		}
 
 		int LoadUserInfo(NetRequest _req, NetReplyWriter _body)
@@ -306,6 +307,7 @@ namespace GameServer
 						return false;
 					}
 					_user.Gem -= _cost;
+					CountGems(_user, _cost);
 					return true;
 			}
 			return false;
@@ -398,8 +400,18 @@ namespace GameServer
 					packet.resultStr1 = MathUtils.ToJson(user.Gochiri);
 					break;
 				}
+				case CUserRewardPacket.TYPE.COLOSSEUM_DEFENCE_REWARD:
+					status = ClaimDefenceReward(user, packet);
+					break;
+				case CUserRewardPacket.TYPE.CONSUME_GEM_REWARD:
+					status = ClaimGemReward(user, packet);
+					break;
 				default:
 					return ErrorBadRequest;
+			}
+			if (status != 0)
+			{
+				return status;
 			}
 			_body.writeInt(packet.reqType);
 			_body.writeString(MathUtils.ToJson(packet));

@@ -75,6 +75,9 @@ namespace GameServer
 				{ defActionType.InAppBuy_Google, InAppBuyVerify },
 				{ defActionType.InAppBuy_Apple, InAppBuyVerify },
 				{ defActionType.Chat, Chat }, { defActionType.ChatRoomJoin, ChatRoomJoin },
+				{ defActionType.Load_GemEventInfo, LoadGemEventInfo }, { defActionType.Load_ColosseumHistoryList, LoadColosseumHistoryList },
+				{ defActionType.Load_ColosseumUI, LoadColosseumUI }, { defActionType.Load_ColosseumRankInfo, LoadColosseumRankInfo },
+				{ defActionType.Load_ColosseumRankUserInfo, LoadColosseumRankUserInfo }, { defActionType.Req_ColosseumRankUser, ReqColosseumRankUser },
 			};
 		}
 

@@ -5,6 +5,9 @@ public class UIPanel : MonoBehaviour
 {
     /// <summary>The clip area (x, y, width, height); NGUI's default size.</summary>
     public Vector4 baseClipRegion = new Vector4(0f, 0f, 300f, 200f);
+
+    /// <summary>The size of the clip area.</summary>
+    public Vector2 GetViewSize() { return new Vector2(baseClipRegion.z, baseClipRegion.w); }
 }
 
 public class UIScrollView : MonoBehaviour
@@ -19,6 +22,14 @@ public class UIScrollView : MonoBehaviour
     public void MoveTarget(Vector3 pos)
     {
         transform.localPosition = pos;
+    }
+
+    /// <summary>The game's own: runs when the view is dragged past its content's edge.</summary>
+    public System.Action OnRestrictWithPannel;
+
+    public void ResetPosition()
+    {
+        transform.localPosition = Vector3.zero;
     }
 }
 
@@ -52,6 +63,14 @@ public class UIWrapContent : MonoBehaviour
         if (!keepPosition) mFirst = Mathf.Max(0, startIndex);
         for (int i = 0; i < transform.childCount && onInitializeItem != null; i++)
             onInitializeItem(transform.GetChild(i).gameObject, i, mFirst + i);
+    }
+
+    /// <summary>The game's own: fills the row item (a child) for the real index.</summary>
+    public void UpdateItem(Transform item, int index)
+    {
+        int wrapIndex = 0;
+        while (wrapIndex < transform.childCount && transform.GetChild(wrapIndex) != item) wrapIndex++;
+        if (onInitializeItem != null) onInitializeItem(item.gameObject, wrapIndex, index);
     }
 }
 

@@ -1,0 +1,123 @@
+using System;
+using System.Collections.Generic;
+using GameAsset;
+using HFramework;
+using HFramework.Net;
+using JalbeRa;
+using UnityEngine;
+using VNetwork;
+using Xunit;
+using static TestStart;
+
+/// <summary>
+/// The colosseum defence record and the gem-spending event, opened in the camp as the Host does,
+/// for new guests of the servers' stand-in (Files/newuser.json).
+/// </summary>
+public class ColosseumTests
+{
+	const string Record = "UIRoot/Popup_ColosseumBattleRecord";
+
+	static void StartNewUser()
+	{
+		PlayerPrefs.DeleteAll();
+		Start(LoginMng.eType.Guest);
+		RunUntil(Settled);
+		Assert.True(Settled());
+	}
+
+	[Fact]
+	public void DefenceRecordsAreListedPagedInAndClaimedWithinTheDailyLimitAndTheColosseumIsLoaded()
+	{
+		using var server = GameServer.Server.Start();
+		StartNewUser();
+		long other = VAccountManager.Instance.GetUserSerial();
+		StartNewUser();
+		long me = VAccountManager.Instance.GetUserSerial();
+		UI_Control.Instance.OpenUI(eGUISetID.Popup_ColosseumBattleRecord);
+		RunUntil(Settled);
+		VMColosseum colosseum = VMColosseum.Instance;
+		string screen = EngineHost.DescribeScreen();
+		Assert.Contains("mBtnHistroyObj/0: \"Grimwald\"", screen);
+		Assert.Contains("mBtnHistroyObj/set_cha/0/0/0: [cha_005]", screen);
+		Assert.Contains("mBtnHistroyObj/num_time: \"26h 0m\"", screen);
+		Assert.Equal(10, colosseum.GetHistoryCount);
+
+		// The four colosseum actions came with it: the record and the opponent (1235), the ranking
+		// (1236), its top ranker's team (1237) and the user's own (1403), units made battle data.
+		Assert.Equal((1000, 2), (colosseum.m_recordInfo.Point, colosseum.m_recordInfo.Rank));
+		Assert.Equal(other, colosseum.m_targetUserList[0].uPlayerID);
+		Assert.Equal(7, MathUtils.ParseJson<List<VDataEquipInfo>>(colosseum.m_targetUserList[0].EquipList).Count);
+		Assert.Equal(new[] { other, me }, colosseum.m_rankList.ConvertAll(m => m.uPlayerID));
+		Assert.Equal((other, me), (colosseum.m_rankUserInfo.uPlayerID, colosseum.m_userData.uPlayerID));
+		Assert.Equal(new[] { 100001, 100002, 100003, 100004 }, MathUtils.ParseJson<List<VDataPlayerUnit>>(colosseum.m_userData.UnitList).ConvertAll(m => m.m_assetID));
+
+		// Five claims a day, each once: the gold comes, the button goes; the sixth is refused here
+		// and by the server.
+		int gold = VUserManager.Instance.GetGold();
+		for (int i = 0; i < 6; i++)
+		{
+			EngineHost.Click(Record + "/0/0/0/mBtnHistroyObj/bt_receive");
+			RunUntil(Settled);
+		}
+		Assert.Equal((gold + 500, 5), (VUserManager.Instance.GetGold(), colosseum.recvAbleDefenceCount));
+		Assert.Contains(Record + "/1: \"5\"", EngineHost.DescribeScreen());
+		Assert.Contains("CommonPopup/lbl_msg: \"" + Localization.Get("error_TodayDefenceRewardLimit"), EngineHost.DescribeScreen());
+		Assert.False(colosseum.ReqHistoryReward(0, null));
+		NetPackage refused = null;
+		VRewardManager.Instance.SendRequest(new CUserRewardPacket { reqType = (int)CUserRewardPacket.TYPE.COLOSSEUM_DEFENCE_REWARD, paramStr = colosseum.GetHistoryInfo(7).uID.ToString() }, null, p => refused = p, 1);
+		RunUntil(() => refused != null);
+		Assert.Equal(GameServer.Server.ErrorDefenceRewardLimit, refused.ErrorCode);
+
+		// Dragged past the list's end, the view pages in the rest.
+		EngineHost.FindPath(Record + "/0/0").GetComponent<UIScrollView>().OnRestrictWithPannel();
+		RunUntil(Settled);
+		Assert.Equal(12, colosseum.GetHistoryCount);
+		Assert.Contains("mBtnHistroyObj/0: \"Bastian\"", EngineHost.DescribeScreen());
+	}
+
+	[Fact]
+	public void GemsSpentInTheEventReachATierClaimedOnce()
+	{
+		using var server = GameServer.Server.Start();
+		VGConfig config = VGConfig.Instance;
+		string startDate = config.Get("UseGemEventStartDate");
+		T_Camp_Consume_Gem_Reward tier = AssetManager.Instance.consume_Gem_Reward.FindIndex(1);
+		int need = tier._need_value;
+		try
+		{
+			// The event started an hour ago; the first tier asks for the 10 gems of a recovery at once.
+			config.Set("UseGemEventStartDate", DateTime.Now.AddHours(-1).ToString("yyyy-MM-dd HH:mm:ss"));
+			tier._need_value = 10;
+			StartNewUser();
+			VPlayerUnit unit = VPlayerManager.Instance.GetList()[0];
+			unit.HumanType = defHumanType.Dead;
+			VPlayerManager.Instance.NetSaveUnitList(new List<long> { unit.GetUniqID() }, 1);
+			int done = 0;
+			VCoffinManager.Instance.AddCoffinUnit(unit, () => VCoffinManager.Instance.ImmediateRecover(unit.GetUniqID(), () => done++), null);
+			RunUntil(() => done == 1);
+
+			UI_Control.Instance.OpenUI(eGUISetID.ConsumedGemRewardEvent);
+			RunUntil(Settled);
+			string screen = EngineHost.DescribeScreen();
+			Assert.Contains("set_myUseGem/0: \"icon_gem 10\"", screen);
+			Assert.Contains("num_myRank: \"1\"", screen);
+			Assert.Contains("set_rank/0/0/0/0/2: \"icon_gem 10\"", screen);
+			Assert.Contains("mRewardBtn/bt_receive/0: \"" + Localization.Get("reward2") + "\"", screen);
+
+			EngineHost.Click("UIRoot/ConsumedGemRewardEvent/set_reward/0/0/0/mRewardBtn/bt_receive");
+			RunUntil(Settled);
+			Assert.Equal(1, VMInGameEvent.Instance.GetProgressIndexForGemReward());
+			Assert.Contains("mRewardBtn/bt_receive/0: \"" + Localization.Get("receivedReward") + "\"", EngineHost.DescribeScreen());
+
+			NetPackage refused = null;
+			VRewardManager.Instance.SendRequest(new CUserRewardPacket { reqType = (int)CUserRewardPacket.TYPE.CONSUME_GEM_REWARD, paramStr = tier.ID.ToString() }, null, p => refused = p, 1);
+			RunUntil(() => refused != null);
+			Assert.Equal(GameServer.Server.ErrorBadRequest, refused.ErrorCode);
+		}
+		finally
+		{
+			config.Set("UseGemEventStartDate", startDate);
+			tier._need_value = need;
+		}
+	}
+}
