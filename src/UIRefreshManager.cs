@@ -42,4 +42,14 @@ public class UIRefreshManager : Singleton<UIRefreshManager>
 		List<VPacketAchieveInfo> list = VUserManager.Instance.GetAcheiveInfoList(_type);
 		return list != null && list.Exists(m => m.RewardType == 1);
 	}
+
+	/// <summary>The "new" mark on the camp's event button.</summary>
+	public void ShowNewIcon_Event( bool _on )
+	{
+		GameObject ui = GameObject.FindWithTag("ui");
+		if (ui != null)
+		{
+			ui.transform.Find("bt_event/icon_new").gameObject.SetActive(_on);
+		}
+	}
 }

@@ -106,4 +106,13 @@ public class UI_Control : HFramework.Singleton<UI_Control>
 	{
 		OpenUI(eGUISetID.SoulSearch);
 	}
+
+	/// <summary>
+	/// Opens the popup of the gem-spending ranking's rewards, when the scene holds it (it is not in
+	/// this build, so nothing takes _onClose).
+	/// </summary>
+	public void UIOn_ConsumedGemRankingReward( System.Action _onClose )
+	{
+		OpenUI(eGUISetID.Popup_ConsumedGemRankingReward);
+	}
 }

@@ -173,5 +173,12 @@ namespace JalbeRa
 			SetItemIcon(defRewardType.GetType(_rewardType), _strID, _count, _icon, _frame, _typeIcon, _countLabel);
 			_nameLabel.text = GetName(_rewardType, _strID);
 		}
+
+		/// <summary>A reward's icon: a currency's own (icon_gold, icon_gem), else its item's (ITEM_&lt;strID&gt;).</summary>
+		public string GetIconName(string _rewardType, string _strID)
+		{
+			int type = defRewardType.GetType(_rewardType);
+			return type == defRewardType.Gold || type == defRewardType.Gem ? "icon_" + _rewardType.ToLowerInvariant() : "ITEM_" + _strID;
+		}
 	}
 }

@@ -16,6 +16,8 @@ namespace VNetwork
 			DAILY_CHECK = 54,					// 출석체크: resultStr1 = the day received
 			EVENT_CHECK = 55,					// 이벤트 체크: resultStr1 = the day received
 			REQUEST_GOCHIRI_MISSION_REWARD = 60,	// resultStr1 = the next mission (VPacketGochiriMission JSON)
+			COLOSSEUM_DEFENCE_REWARD = 70,		// paramStr = the defence record's uID, resultStr1 = today's claims
+			CONSUME_GEM_REWARD = 71,			// paramStr = the tier's ID, resultStr1 = the tiers claimed
 		}
 
 		public int reqType;

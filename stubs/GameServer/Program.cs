@@ -76,6 +76,9 @@ namespace GameServer
 				{ defActionType.InAppBuy_Apple, InAppBuyVerify },
 				{ defActionType.Chat, Chat }, { defActionType.ChatRoomJoin, ChatRoomJoin },
 				{ defActionType.Load_MailInfo, LoadMailInfo }, { defActionType.Update_MailInfo, UpdateMailInfo }, { defActionType.Load_AchieveInfo, LoadAchieveInfo }, { defActionType.Load_EventInfo, LoadEventInfo }, { defActionType.Load_EventUserInfo, LoadEventUserInfo },
+				{ defActionType.Load_GemEventInfo, LoadGemEventInfo }, { defActionType.Load_ColosseumHistoryList, LoadColosseumHistoryList },
+				{ defActionType.Load_ColosseumUI, LoadColosseumUI }, { defActionType.Load_ColosseumRankInfo, LoadColosseumRankInfo },
+				{ defActionType.Load_ColosseumRankUserInfo, LoadColosseumRankUserInfo }, { defActionType.Req_ColosseumRankUser, ReqColosseumRankUser },
 			};
 		}
 

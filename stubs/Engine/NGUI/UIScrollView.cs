@@ -7,6 +7,9 @@ public class UIPanel : MonoBehaviour
     public Vector4 baseClipRegion = new Vector4(0f, 0f, 300f, 200f);
     /// <summary>How far the content has scrolled: the panel's offset from its start.</summary>
     public Vector2 clipOffset { get { return -(Vector2)transform.localPosition; } }
+
+    /// <summary>The size of the clip area.</summary>
+    public Vector2 GetViewSize() { return new Vector2(baseClipRegion.z, baseClipRegion.w); }
 }
 
 public class UIScrollView : MonoBehaviour
@@ -23,6 +26,14 @@ public class UIScrollView : MonoBehaviour
     public void MoveTarget(Vector3 pos)
     {
         transform.localPosition = pos;
+    }
+
+    /// <summary>The game's own: runs when the view is dragged past its content's edge.</summary>
+    public System.Action OnRestrictWithPannel;
+
+    public void ResetPosition()
+    {
+        transform.localPosition = Vector3.zero;
     }
 }
 
@@ -69,6 +80,14 @@ public class UIWrapContent : MonoBehaviour
     {
         for (int i = 0; i < transform.childCount; i++)
             transform.GetChild(i).localPosition = new Vector3(0f, clipOffsetY - i * itemSize, 0f);
+    }
+
+    /// <summary>The game's own: fills the row item (a child) for the real index.</summary>
+    public void UpdateItem(Transform item, int index)
+    {
+        int wrapIndex = 0;
+        while (wrapIndex < transform.childCount && transform.GetChild(wrapIndex) != item) wrapIndex++;
+        if (onInitializeItem != null) onInitializeItem(item.gameObject, wrapIndex, index);
     }
 }
 
