@@ -71,14 +71,16 @@ namespace Host
         }
 
         /// <summary>
-        /// The stage: the screen root (tagged "ui") with UI_Stage, the battle's Player (tagged "Player"),
-        /// the field's spawn point and the camera.
+        /// The stage: the screen root (tagged "ui") with UI_Stage and the mini map (its point is the
+        /// player's marker), the battle's Player (tagged "Player"), the field (Respawn) and the camera.
         /// </summary>
         static void BuildStage()
         {
-            new GameObject("UIRoot") { tag = "ui" }.AddComponent<UI_Stage>();
+            GameObject ui = new GameObject("UIRoot") { tag = "ui" };
+            ui.AddComponent<UI_Stage>();
+            Screen<UI_Map>(ui, eGUISetID.Map, t => Child(t.gameObject, "point").AddComponent<UISprite>().spriteName = "icon_player");
             new GameObject("Player") { tag = "Player" }.AddComponent<Player>();
-            new GameObject("Respawn") { tag = "Respawn" };
+            new GameObject("Respawn") { tag = "Respawn" }.AddComponent<Respawn>();
             new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
         }
 

@@ -10,7 +10,8 @@ using UnityEngine;
 /// and statuses on it and the battle stat changes they make. Its turn: the buffs count down and a rest
 /// ends, then, unless a status skips the turn, it casts its active skill (its first skill slot) when the
 /// cool time is over and it is neither silenced nor provoked, else it makes a plain attack on the
-/// provoker or the nearest visible enemy; then its statuses count down and the turn ends.
+/// provoker or the nearest visible enemy; then its statuses count down and the turn ends. Its turn-start
+/// triggers go off before it acts. A counter turn only strikes back at the one that struck it.
 /// </summary>
 public class Character : AnimObj, iPawn
 {
@@ -35,6 +36,9 @@ public class Character : AnimObj, iPawn
 	public VDamage _Damage = new VDamage();
 	public System.Action startAllreadyAction;
 	public System.Action clearEvent;
+	/// <summary>A blow taken (the unit, the striker), and the start of the unit's turn: what its triggers hook to.</summary>
+	public event System.Action<Character, Character> OnCounterStrikeEvent;
+	public event System.Action<Character> OnTurnStartEvent;
 
 	// What buffs change: flat ATK, DEF, accuracy and evasion; counter, vampire and recovery percents;
 	// shield points; absolute evasion while above 0.
@@ -44,6 +48,7 @@ public class Character : AnimObj, iPawn
 	Player m_player;
 	PawnObserver m_observer;
 	Character m_provoker;
+	Character m_counterTarget;
 	List<NonTurnSkipState> m_abnormalList = new List<NonTurnSkipState>();
 
 	public Character(VIFieldUnit _unit, Player _player, Transform _trans, IntVector2 _tile, int _camp)
@@ -358,7 +363,8 @@ public class Character : AnimObj, iPawn
 	public void StartTurn(PawnObserver.TurnType _turnType, PawnObserver _forceTarget)
 	{
 		LinkedListNode<PawnObserver> node = PawnHandler.Instance.GetPlayingObserverIdx;
-		PawnObserver running = node != null && node.Value.uID == _uniqID ? node.Value : Observer;
+		PawnObserver running = _turnType == PawnObserver.TurnType.CounterTurn ? PawnHandler.Instance.GetInstantObserver
+			: node != null && node.Value.uID == _uniqID ? node.Value : Observer;
 		if (_turnType == PawnObserver.TurnType.NormalTurn)
 		{
 			BuffElement[] buffs = BuffContainer.ToArray();
@@ -373,10 +379,17 @@ public class Character : AnimObj, iPawn
 			}
 		}
 		bool skip = IsLive == false || m_abnormalList.Exists(m => m.IsTurnSkip);
-		m_player.OnStartTurn(this, skip);
+		if (_turnType != PawnObserver.TurnType.CounterTurn)
+		{
+			m_player.OnStartTurn(this, skip);
+		}
 		startAllreadyAction = delegate()
 		{
-			if (skip == false)
+			if (skip == false && _turnType == PawnObserver.TurnType.CounterTurn)
+			{
+				m_player.OnCounterTurn(this, m_counterTarget);
+			}
+			else if (skip == false)
 			{
 				Act();
 			}
@@ -393,6 +406,10 @@ public class Character : AnimObj, iPawn
 			m_player.OnEndTurn(this);
 			running.NotifyTurnEnd();
 		};
+		if (_turnType == PawnObserver.TurnType.NormalTurn && OnTurnStartEvent != null)
+		{
+			OnTurnStartEvent(this);
+		}
 		StartReady();
 	}
 
@@ -452,6 +469,29 @@ public class Character : AnimObj, iPawn
 			PawnHandler.Instance.UnregistAlly(Observer);
 		}
 		return true;
+	}
+
+	/// <summary>
+	/// Struck by _attacker: it strikes back with the counter chance of its buffs, and its counter
+	/// triggers may make it strike back too.
+	/// </summary>
+	public void OnStruck(Character _attacker)
+	{
+		if (RandomUtils.IsHit(m_counterPct))
+		{
+			CounterAttack(_attacker);
+		}
+		if (OnCounterStrikeEvent != null)
+		{
+			OnCounterStrikeEvent(this, _attacker);
+		}
+	}
+
+	/// <summary>It strikes back at _target in a counter turn, the next turn the queue runs.</summary>
+	public void CounterAttack(Character _target)
+	{
+		m_counterTarget = _target;
+		PawnHandler.Instance.InjectTurn(Observer, PawnObserver.TurnType.CounterTurn);
 	}
 	#endregion
 }

@@ -7,11 +7,11 @@ using UnityEngine;
 
 /// <summary>
 /// The stage's battle, on the object tagged "Player". StartBattle puts the party and the monsters on
-/// tiles as Characters, on CharacterContainer's rosters and in PawnHandler's turn queue (by AGI), and
-/// starts the turn system, which Update runs each frame. It ends when one side has no live unit (or
-/// after BattleConst.MaxRound rounds, lost); the party's HP and MP and its dead are then saved. What a
-/// renderer would show (turns, skills, damage and recovery numbers, effect, status and buff cues, the
-/// result) is printed, one line each.
+/// tiles as Characters (their passive skills set on them as triggers), on CharacterContainer's rosters
+/// and in PawnHandler's turn queue (by AGI), and starts the turn system, which Update runs each frame.
+/// It ends when one side has no live unit (or after BattleConst.MaxRound rounds, lost); the party's HP
+/// and MP and its dead are then saved. What a renderer would show (turns, counters, skills, damage and
+/// recovery numbers, effect, status and buff cues, traps, the result) is printed, one line each.
 /// </summary>
 public class Player : MonoBehaviour, iBuffPresenter, iTurnSystemInterfacer, iPlayerManager
 {
@@ -32,6 +32,28 @@ public class Player : MonoBehaviour, iBuffPresenter, iTurnSystemInterfacer, iPla
 	void Awake()
 	{
 		m_ui = FindObjectOfType<UI_Stage>();
+	}
+
+	/// <summary>
+	/// The stage of the current field (VFieldManager; with none the battle waits for StartBattle): the
+	/// explore deck's party against the field's monsters, between _monster_min and _monster_max of its
+	/// monster box and, by _boss_pct, one of its boss box; then the field's traps are laid.
+	/// </summary>
+	void Start()
+	{
+		Respawn respawn = GameObject.FindWithTag("Respawn").GetComponent<Respawn>();
+		T_Field_Info field = respawn.GetFieldAsset();
+		if (Singleton<VFieldManager>.Instance.GetFieldInfo().IsValidData() == false || field == null)
+		{
+			return;
+		}
+		List<VMonsterUnit> monsters = respawn.GetMonsters(field._monster_box_ID, RandomUtils.GetRandomMax(field._monster_min, field._monster_max));
+		if (RandomUtils.IsHit(field._boss_pct))
+		{
+			monsters.AddRange(respawn.GetMonsters(field._boss_box_ID, 1));
+		}
+		StartBattle(Singleton<VPlayerManager>.Instance.GetDeck().GetIDList().ConvertAll(Singleton<VPlayerManager>.Instance.FindUniqID), monsters);
+		LayTraps(field);
 	}
 
 	void Update()
@@ -61,8 +83,8 @@ public class Player : MonoBehaviour, iBuffPresenter, iTurnSystemInterfacer, iPla
 	}
 
 	/// <summary>
-	/// The unit as a Character on the tile and on its side's roster; a registered one also takes its
-	/// turns in the queue.
+	/// The unit as a Character on the tile and on its side's roster, its passive skills set on it as
+	/// triggers; a registered one also takes its turns in the queue.
 	/// </summary>
 	public Character AddCharacter(VIFieldUnit _unit, IntVector2 _tile, int _camp, bool _isRegist = true)
 	{
@@ -88,6 +110,13 @@ public class Player : MonoBehaviour, iBuffPresenter, iTurnSystemInterfacer, iPla
 				PawnHandler.Instance.RegistAlly(cha, cha.Order);
 			}
 		}
+		for (int i = 0; i < 4; i++)
+		{
+			if (_unit.GetSkillAsset(i) != null)
+			{
+				new SkillTrigger(_unit.GetSkillAsset(i), this, true).SetEvent(cha);
+			}
+		}
 		return cha;
 	}
 
@@ -107,7 +136,7 @@ public class Player : MonoBehaviour, iBuffPresenter, iTurnSystemInterfacer, iPla
 
 	/// <summary>
 	/// The skill the factory builds for the caster picks its targets and acts on each target in its
-	/// area, one hit each.
+	/// area, one hit each (a target knocked back onto another tile of the area is not hit again).
 	/// </summary>
 	public void UseSkill(Character _caster, T_Skill_Info _info)
 	{
@@ -116,11 +145,13 @@ public class Player : MonoBehaviour, iBuffPresenter, iTurnSystemInterfacer, iPla
 		iSkillActComponent skill = Singleton<SkillComponentFactory>.Instance.GetSkillComponet(_info, _caster);
 		skill.Setup(_info, _caster);
 		skill.BeforeActive(this);
+		List<Character> hitList = new List<Character>();
 		foreach (IntVector2 tile in skill.SkillArea.ToArray())
 		{
 			Character target = skill.GetSkillTarget(tile);
-			if (skill.IsActiveAvail(target))
+			if (skill.IsActiveAvail(target) && hitList.Contains(target) == false)
 			{
+				hitList.Add(target);
 				skill.SkillActive(1, 1, tile, _caster, target, m_ui, this);
 			}
 		}
@@ -143,8 +174,8 @@ public class Player : MonoBehaviour, iBuffPresenter, iTurnSystemInterfacer, iPla
 
 	/// <summary>
 	/// The target's shield takes the damage first, then its HP; the attacker recovers its vampire percent
-	/// of it. A unit that falls is dead; one that stands may strike back with its counter chance (a
-	/// counter is not countered).
+	/// of it. A unit that falls is dead; one that stands, struck by the other side, may strike back in a
+	/// counter turn (a counter is not countered).
 	/// </summary>
 	public void OnDamage(int _dmgType, int _damage, bool _isCritical, Character _attacker, Character _target, bool _isSkipHud, bool _notLastHit, int _curCount = 0)
 	{
@@ -160,19 +191,17 @@ public class Player : MonoBehaviour, iBuffPresenter, iTurnSystemInterfacer, iPla
 		{
 			OnDead(_target);
 		}
-		else if (m_isCounter == false && _target.IsEnemyCamp != _attacker.IsEnemyCamp && RandomUtils.IsHit(_target.m_counterPct))
+		else if (m_isCounter == false && _target.IsEnemyCamp != _attacker.IsEnemyCamp)
 		{
-			m_isCounter = true;
-			Debug.Log("[counter] " + _target._name);
-			_target._targetEnemy = _attacker;
-			StartAttack(_target);
-			m_isCounter = false;
+			_target.OnStruck(_attacker);
 		}
 	}
 
 	void OnDead(Character _cha)
 	{
 		Debug.Log("[dead] " + _cha._name);
+		_cha.ClearTrigger();
+		_cha.ClearPassive();
 		if (_cha.IsEnemyCamp)
 		{
 			Singleton<CharacterContainer>.Instance.DeadEnemy(_cha);
@@ -202,12 +231,13 @@ public class Player : MonoBehaviour, iBuffPresenter, iTurnSystemInterfacer, iPla
 		}
 	}
 
-	/// <summary>The party's units are saved, the fallen ones as dead.</summary>
+	/// <summary>The units' triggers are released; the party's units are saved, the fallen ones as dead.</summary>
 	void EndBattle(bool _isWin)
 	{
 		battleMode = false;
 		PawnHandler.Instance.EndTurnSystem();
 		Debug.Log("[result] " + (_isWin ? "WIN" : "LOSE"));
+		Singleton<CharacterContainer>.Instance.LoopAllBattleCharacter(c => { c.ClearTrigger(); c.ClearPassive(); });
 		List<long> saveList = new List<long>();
 		Singleton<CharacterContainer>.Instance.LoopTotalAllies(c =>
 		{
@@ -283,7 +313,10 @@ public class Player : MonoBehaviour, iBuffPresenter, iTurnSystemInterfacer, iPla
 		}
 	}
 
-	/// <summary>Pushes the target away from the caster, along the axis they are farther apart on, onto a free tile.</summary>
+	/// <summary>
+	/// Pushes the target away from the caster, along the axis they are farther apart on, onto a free
+	/// tile; a trap there goes off.
+	/// </summary>
 	public void KnockbackPlay(Character _target, Character _caster, int _tiles, bool _isShow)
 	{
 		int dx = _target._tileIndex.x - _caster._tileIndex.x;
@@ -306,6 +339,8 @@ public class Player : MonoBehaviour, iBuffPresenter, iTurnSystemInterfacer, iPla
 			{
 				Debug.Log(string.Format("[knockback] {0} ({1},{2})", _target._name, tile.x, tile.y));
 			}
+			VMTrap.Instance.CheckActiveTrap(VMTrap.eTrapType.DealDmg, tile);
+			VMTrap.Instance.CheckActiveTrap(VMTrap.eTrapType.SummonEnemy, tile);
 		}
 	}
 	#endregion
@@ -385,4 +420,58 @@ public class Player : MonoBehaviour, iBuffPresenter, iTurnSystemInterfacer, iPla
 		Singleton<CharacterContainer>.Instance.LoopAllies(c => c.PlayingMoveAnim(false));
 	}
 	#endregion
+
+	/// <summary>A counter turn: the unit strikes back at the one that struck it, if that one still stands.</summary>
+	public void OnCounterTurn(Character _cha, Character _target)
+	{
+		if (_target == null || _target.IsLive == false)
+		{
+			return;
+		}
+		m_moveState = "AttackState";
+		Debug.Log("[counter] " + _cha._name + " -> " + _target._name);
+		m_isCounter = true;
+		_cha._targetEnemy = _target;
+		StartAttack(_cha);
+		m_isCounter = false;
+	}
+
+	/// <summary>Damage no unit strikes (a trap's); one that falls is dead at the end of the turn.</summary>
+	public void SkillDamageTrigger(Character _attacker, Character _target, int _type, int _index, float _damage)
+	{
+		int damage = Mathf.Max(1, (int)_damage);
+		_target.ChangeHp(-damage, false);
+		Debug.Log(string.Format("[trap damage] {0} {1} HP {2}/{3}", _target._name, damage, _target.GetHP(), _target._maxHp));
+	}
+
+	public void PlayDamageTrapActivate(int _rangeIdx, IntVector2 _pos)
+	{
+		Debug.Log(string.Format("[trap] ({0},{1}) area {2}", _pos.x, _pos.y, _rangeIdx));
+	}
+
+	/// <summary>
+	/// The field's traps (those saved for it, else drawn from its trap box), each on a tile of the rows
+	/// behind the two lines, where a knockback lands.
+	/// </summary>
+	void LayTraps(T_Field_Info _field)
+	{
+		if (VMTrap.Instance.LoadTrapObjLocalData())
+		{
+			return;
+		}
+		List<T_Field_Trap_Box> box = Singleton<AssetManager>.Instance.trap_box.FindAll(m => m._str_ID == _field._trap_str_ID);
+		int count = RandomUtils.GetRandomMax(_field._trap_count_min, _field._trap_count_max);
+		for (int i = 0; i < count; i++)
+		{
+			int index = VDataUtil.GetRandBoxIndex(box.ConvertAll(m => m._pdf));
+			bool isAllySide = RandomUtils.IsHit(50);
+			int width = isAllySide ? Singleton<CharacterContainer>.Instance.GetAlliesCount() : Singleton<CharacterContainer>.Instance.GetBattleEnemiesCount();
+			if (index >= 0)
+			{
+				IntVector2 tile = new IntVector2(RandomUtils.GetRandomMax(1, width), isAllySide ? 0 : 4);
+				VMTrap.Instance.AddDamageTrap(tile, (VMTrap.eTrapType)box[index]._trap_type, box[index].ID);
+			}
+		}
+		VMTrap.Instance.SaveLocalObjTileIndex();
+	}
 }

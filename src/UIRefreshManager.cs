@@ -23,4 +23,10 @@ public class UIRefreshManager : Singleton<UIRefreshManager>
 			ui.transform.Find("bt_chat/txt_chat").GetComponent<UILabel>().text = _msg;
 		}
 	}
+
+	/// <summary>The picture of the field's map that the mini map shows.</summary>
+	public Texture GetMiniMapTex()
+	{
+		return Resources.Load<Texture>("MiniMap");
+	}
 }

@@ -210,7 +210,7 @@ public class VMTrap : Singleton<VMTrap>
             m.pos == movePos && m.trapType == findType;
         });
 
-        if (activeTrap != null && activeTrap.pos.x != 0 && activeTrap.pos.y != 0)
+        if (activeTrap != null && (activeTrap.pos.x != 0 || activeTrap.pos.y != 0))
         {
             ActiveTrap(activeTrap);
             return true;
@@ -239,7 +239,7 @@ public class VMTrap : Singleton<VMTrap>
             return m.uID == _uID && m.trapType == findType;
         });
 
-        if (activeTrap != null && activeTrap.pos.x != 0 && activeTrap.pos.y != 0)
+        if (activeTrap != null && (activeTrap.pos.x != 0 || activeTrap.pos.y != 0))
         {
             ActiveTrap(activeTrap);
             return true;
@@ -312,7 +312,7 @@ public class VMTrap : Singleton<VMTrap>
                 trapAni.Play();
                 this.trapRespawner.ActivateTrap(this.trapContainer[selectedIdx].pos, null);
 
-                this.trapRespawner.RespawnWave(activeTrap.pos, DisableTrap);
+                this.trapRespawner.RespawnWave(activeTrap.pos, DisableTrap, activeTrap.argVal1, activeTrap.argVal2);
 
                 VDungeonManager.Instance.IncWaveCount();
             }
@@ -344,7 +344,7 @@ public class VMTrap : Singleton<VMTrap>
             return m.isActive == TrapInfo.eAcitveState.Active && m.pos == movePos;
         });
 
-        if (activeTrap != null && activeTrap.pos.x != 0 && activeTrap.pos.y != 0)
+        if (activeTrap != null && (activeTrap.pos.x != 0 || activeTrap.pos.y != 0))
         {
             return activeTrap.objInfo;
         }

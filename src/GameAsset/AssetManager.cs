@@ -67,6 +67,7 @@ namespace GameAsset
 		public AssetHelper<T_Achievement_Gochiri_Mission> gochiri_Mission;
 		public AssetHelper<T_Camp_Coffin> camp_coffin;
 		public AssetHelper<T_Camp_Coffin_Slot> coffinUnlock;
+		public AssetHelper<T_Field_Trap_Box> trap_box;
 
 		public AssetManager()
 		{
@@ -168,6 +169,8 @@ namespace GameAsset
 			camp_coffin = LoadTable<T_Camp_Coffin>("T_Camp_Coffin");
 			coffinUnlock = LoadTable<T_Camp_Coffin_Slot>("T_Camp_Coffin_Slot");
 			LoadTable("T_Field_Monster", field_Monster);
+			LoadTable("T_Field_Monster_Box", monster_Box);
+			trap_box = LoadTable<T_Field_Trap_Box>("T_Field_Trap_Box");
 		}
 
 		/// <summary>

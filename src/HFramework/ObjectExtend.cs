@@ -79,5 +79,10 @@ namespace HFramework
         {
             return (T)Enum.ToObject(typeof(T), _value);
         }
+
+        public static bool IsEmpty( this string _str )
+        {
+            return string.IsNullOrEmpty(_str);
+        }
     }
 }

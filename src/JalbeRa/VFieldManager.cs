@@ -22,7 +22,8 @@ namespace JalbeRa
 	/// <summary>
 	/// The village's shops: Chochiri's equipment and Bachiri's potions at the village's mart level,
 	/// and beside Bachiri the character shop and the NPC slot of the village's shop type. A shop
-	/// with no saved stock makes new stock from the tables and saves it (Update_FMartInfo).
+	/// with no saved stock makes new stock from the tables and saves it (Update_FMartInfo). And the
+	/// field being played, which the Stage plays.
 	/// </summary>
 	public class VFieldManager : Singleton<VFieldManager>
 	{
@@ -138,6 +139,27 @@ namespace JalbeRa
 			param["MartSlotID2"] = _info.MartSlotID2;
 			param["MartSlotInfo2"] = _info.MartSlotInfo2;
 			VNetManager.Instance.SendTcp(defActionType.Update_FMartInfo, param, true);
+		}
+
+		VGFieldInfo m_FieldInfo = new VGFieldInfo();
+
+		public VGFieldInfo GetFieldInfo()
+		{
+			return m_FieldInfo;
+		}
+
+		public int GetFieldAID()
+		{
+			return m_FieldInfo.CurrentFieldAID;
+		}
+
+		/// <summary>A new field on this device: the Stage plays it, with none of the last field's traps.</summary>
+		public void SetCreateLocalField(int _fieldAID, int _gameMode)
+		{
+			m_FieldInfo = new VGFieldInfo();
+			m_FieldInfo.CurrentFieldAID = _fieldAID;
+			m_FieldInfo.GameMode = _gameMode;
+			VMTrap.Instance.ClearLocalData();
 		}
 	}
 }

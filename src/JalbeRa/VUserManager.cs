@@ -76,5 +76,11 @@ namespace JalbeRa
 		{
 			m_DamageMeter += _damage.resultDamage;
 		}
+
+		/// <summary>Whether the mini map shows the field's objects: the player's setting, on unless turned off.</summary>
+		public bool GetMapDetailMode()
+		{
+			return UnityEngine.PlayerPrefs.GetInt("MapDetailMode", 1) != 0;
+		}
 	}
 }

@@ -10,6 +10,7 @@ namespace SkillTriggerSys
 		public HpRegenAllAlly(Character _caster, int value, bool percent)	
 				:base(_caster, value, percent)
 		{
+			regenValue = value;
 		}
 
 		/// <summary>

@@ -19,6 +19,7 @@ public class BattleTests
 	{
 		EngineHost.Reset();
 		Host.Scenes.Register();
+		VFieldManager.Instance.SetCreateLocalField(0, 0);
 		SceneManager.LoadScene("Stage");
 		VPlayerManager.Instance.SetLoadData(_chars.Select((c, i) => VPlayerUnit.Create(i + 1, c, 0, 1, 1).m_Data).ToList());
 		Player player = GameObject.FindWithTag("Player").GetComponent<Player>();
@@ -159,5 +160,130 @@ public class BattleTests
 		Assert.Equal(0, knight.GetHP());
 		Assert.Equal(defHumanType.Dead, knight.HumanType);
 		Assert.Equal(archer.GetHP() == 0 ? defHumanType.Dead : defHumanType.Human, archer.HumanType);
+	}
+
+	[Fact]
+	public void FieldStageFromTheStartFightsTheDecksPartyWithItsPassivesAndShowsTheMiniMap()
+	{
+		using var server = GameServer.Server.Start();
+		PlayerPrefs.DeleteAll();
+		TestStart.Start(LoginMng.eType.Guest);
+		TestStart.RunUntil(TestStart.Settled);
+		VFieldManager.Instance.SetCreateLocalField(1, defGameMode.Explore);
+		GameManager.Instance.MoveScene("Stage");
+
+		// Zone 1 (its first stage): the new user's deck against 16 to 18 of its box's monsters.
+		string log = Frames(l => l.Contains("[battle] start"));
+		Assert.Equal(4, CharacterContainer.Instance.GetAlliesCount());
+		Assert.InRange(CharacterContainer.Instance.GetBattleEnemiesCount(), 16, 18);
+		Assert.Contains("[effect] CHA_ALDO COUNTER_ATTACK 0", log);
+		log = Frames(l => l.Contains("[result]"));
+		Assert.Matches(@"\[counter\] CHA_ALDO -> mon_\w+\r?\n\[damage\] CHA_ALDO -> mon_", log);
+
+		UI_Control.Instance.OpenUI(eGUISetID.Map);
+		string screen = EngineHost.DescribeScreen();
+		Assert.Contains("UIRoot/Map/point: [icon_player]", screen);
+		Assert.InRange(Regex.Matches(screen, @"UIRoot/Map/icons/\S+: \[map_Act_\d+\]").Count, 6, 7);
+	}
+
+	[Fact]
+	public void CounterPassivesStrikeBackInACounterTurnWhenTheirConditionAllows()
+	{
+		Player player = Battle(new[] { 100001 }, 500005);
+		Character knight = Ally(0), wolf = Enemy(0);
+
+		// The knight's (100%) answers the first blow after each of its turns.
+		player.OnDamage(0, 1, false, wolf, knight, false, false);
+		player.OnDamage(0, 1, false, wolf, knight, false, false);
+		string log = Frames(l => l.Contains("[counter]"));
+		Assert.Equal(1, Count(log, "[counter] CHA_ALDO -> mon_wolf"));
+		Assert.Matches(@"\[damage\] CHA_ALDO -> mon_wolf \d+ HP \d+/50", log);
+		Assert.DoesNotContain("[turn]", log);
+
+		// The wolf's (100%) answers every second blow.
+		player.OnDamage(0, 1, false, knight, wolf, false, false);
+		Assert.Null(PawnHandler.Instance.GetInstantObserver);
+		player.OnDamage(0, 1, false, knight, wolf, false, false);
+		Assert.Contains("[counter] mon_wolf -> CHA_ALDO", Frames(l => l.Contains("[counter]")));
+
+		player.OnDamage(0, 1, false, wolf, knight, false, false);
+		Assert.Null(PawnHandler.Instance.GetInstantObserver);
+		Frames(l => l.Contains("[turn] CHA_ALDO"));
+		player.OnDamage(0, 1, false, wolf, knight, false, false);
+		Assert.NotNull(PawnHandler.Instance.GetInstantObserver);
+	}
+
+	[Fact]
+	public void RegenPassivesHealEachAllyAtTurnStartAndShowTheValue()
+	{
+		// The priest's aura heals every ally by 5 at its turns; the magician hands the knight 3 at its turns.
+		Battle(new[] { 100001, 100003, 100004 }, 500003);
+		Character knight = Ally(0), mage = Ally(1), priest = Ally(2);
+		knight.ChangeHp(-30, false);
+		mage.ChangeHp(-30, false);
+		priest.ChangeHp(-30, false);
+		string log = Frames(l => l.Contains("[turn] CHA_ELLA"));
+
+		Assert.Equal(new[] { 1, 1, 1, 0, 1 }, new[] { "ALDO  3", "ALDO  5", "SOREN  5", "ELLA  3", "ELLA  5" }.Select(m => Count(log, "[effect] CHA_" + m)));
+		Assert.Equal(98, knight.GetHP());
+		Assert.Equal(45, mage.GetHP());
+		Assert.Equal(55, priest.GetHP());
+	}
+
+	[Fact]
+	public void DamageTrapOnRowZeroHurtsTheUnitsInItsAreaOnceAndGoes()
+	{
+		Player player = Battle(new[] { 100001, 100002 }, 500003);
+		Character knight = Ally(0), archer = Ally(1), ogre = Enemy(0);
+		VMTrap.Instance.AddDamageTrap(new IntVector2(1, 0), VMTrap.eTrapType.DealDmg, 406001);
+		player.KnockbackPlay(archer, ogre, 1, true);
+		Assert.Equal(90, archer.GetHP());
+
+		// The knight lands on it: it and the archer beside it lose 20-29% of their max HP.
+		player.KnockbackPlay(knight, ogre, 1, true);
+		Assert.Contains(Enumerable.Range(20, 10), p => 120 - knight.GetHP() == (int)(120 * p / 100f) && 90 - archer.GetHP() == (int)(90 * p / 100f));
+		Assert.Equal(300, ogre.GetHP());
+		Assert.Equal(0, VMTrap.Instance.LeftTrapCount);
+		Assert.False(VMTrap.Instance.CheckActiveTrap(VMTrap.eTrapType.DealDmg, new IntVector2(1, 0)));
+	}
+
+	[Fact]
+	public void SummonTrapBringsAWaveOfTheFieldsMonsters()
+	{
+		Player player = Battle(new[] { 100001, 100002 }, 500003);
+		VFieldManager.Instance.SetCreateLocalField(1, defGameMode.Explore);
+		VMTrap.Instance.AddDamageTrap(new IntVector2(1, 0), VMTrap.eTrapType.SummonEnemy, 406002);
+		player.KnockbackPlay(Ally(0), Enemy(0), 1, true);
+
+		// 2 or 3 of zone 1's monsters around the first ally; the trap is spent.
+		Assert.InRange(CharacterContainer.Instance.GetBattleEnemiesCount(), 3, 4);
+		Assert.True(CharacterContainer.Instance.GetBattleEnemies().Skip(1).All(m => m._name == "mon_rat" || m._name == "mon_slime"));
+		Assert.True(VMTrap.Instance.IsAllClearTrap());
+	}
+
+	[Fact]
+	public void FieldsTrapsSavedAtTheStageStartAreLaidAgainOnTheSameTiles()
+	{
+		EngineHost.Reset();
+		Host.Scenes.Register();
+		VPlayerManager.Instance.SetLoadData(new[] { 100001, 100002 }.Select((c, i) => VPlayerUnit.Create(i + 1, c, 0, 1, 1).m_Data).ToList());
+		VPlayerManager.Instance.SetDeckData(new List<VPlayerDeck> { new VPlayerDeck { m_deckType = defPartyDeckType.Explore, m_idList = { 1, 2 } } });
+		VFieldManager.Instance.SetCreateLocalField(102, defGameMode.Explore);
+		SceneManager.LoadScene("Stage");
+		Frames(l => l.Contains("[battle] start"));
+		Assert.InRange(VMTrap.Instance.LeftTrapCount, 1, 2);
+		List<IntVector2> tiles = DamageTrapTiles();
+
+		// The stage loads again on the same field: its damage traps (a summon trap is not kept) come back.
+		SceneManager.LoadScene("Stage");
+		Frames(l => l.Contains("[battle] start"));
+		Assert.Equal(tiles, DamageTrapTiles());
+	}
+
+	static List<IntVector2> DamageTrapTiles()
+	{
+		return Enumerable.Range(0, VMTrap.Instance.LeftTrapCount)
+			.Where(i => AssetManager.Instance.trap_box.FindID(VMTrap.Instance.GetTrapAIDByIndex(i))._trap_type == 0)
+			.Select(VMTrap.Instance.GetLocalTileIndex).ToList();
 	}
 }

@@ -34,6 +34,8 @@ namespace UnityEngine
         public bool isPlaying { get { return playing != null; } }
         public bool IsPlaying(string name) { return playing == name; }
         public bool Play(string animation) { playing = animation; return true; }
+        /// <summary>Plays the default clip.</summary>
+        public bool Play() { return Play(string.Empty); }
         public void CrossFade(string animation, float fadeLength) { Play(animation); }
         public AnimationState PlayQueued(string animation)
         {

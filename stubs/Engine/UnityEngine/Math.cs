@@ -73,6 +73,26 @@ namespace UnityEngine
         public float x, y, z, w;
         public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
         public static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
+
+        /// <summary>Rotation by z, then x, then y degrees (Unity's order).</summary>
+        public static Quaternion Euler(float x, float y, float z)
+        {
+            Quaternion qx = Axis(x, 1, 0, 0), qy = Axis(y, 0, 1, 0), qz = Axis(z, 0, 0, 1);
+            return Mul(Mul(qy, qx), qz);
+        }
+
+        static Quaternion Axis(float deg, float ax, float ay, float az)
+        {
+            double h = deg * Math.PI / 360;
+            float s = (float)Math.Sin(h);
+            return new Quaternion(ax * s, ay * s, az * s, (float)Math.Cos(h));
+        }
+
+        static Quaternion Mul(Quaternion a, Quaternion b)
+        {
+            return new Quaternion(a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y, a.w * b.y - a.x * b.z + a.y * b.w + a.z * b.x,
+                a.w * b.z + a.x * b.y - a.y * b.x + a.z * b.w, a.w * b.w - a.x * b.x - a.y * b.y - a.z * b.z);
+        }
     }
 
     public static class Mathf

@@ -109,6 +109,17 @@ namespace Assets.script.Turn
                 return iterator;
             }
         }
+        /// <summary>
+        /// The extra turn (counter, double-target or reservation) that runs before the queue's next
+        /// slot; its unit ends it on this copy.
+        /// </summary>
+        public PawnObserver GetInstantObserver
+        {
+            get
+            {
+                return instantObserver;
+            }
+        }
         public bool TurnStartFlag
         {
             get
