@@ -52,4 +52,10 @@ public class UIRefreshManager : Singleton<UIRefreshManager>
 			ui.transform.Find("bt_event/icon_new").gameObject.SetActive(_on);
 		}
 	}
+
+	/// <summary>The picture of the field's map that the mini map shows.</summary>
+	public Texture GetMiniMapTex()
+	{
+		return Resources.Load<Texture>("MiniMap");
+	}
 }

@@ -68,6 +68,7 @@ namespace GameAsset
 		public AssetHelper<T_Camp_Coffin> camp_coffin;
 		public AssetHelper<T_Camp_Coffin_Slot> coffinUnlock;
 		public AssetHelper<T_Achievement_Type> achieve_Type;
+		public AssetHelper<T_Field_Trap_Box> trap_box;
 
 		public AssetManager()
 		{
@@ -170,6 +171,8 @@ namespace GameAsset
 			coffinUnlock = LoadTable<T_Camp_Coffin_Slot>("T_Camp_Coffin_Slot");
 			achieve_Type = LoadTable<T_Achievement_Type>("T_Achievement_Type");
 			LoadTable("T_Field_Monster", field_Monster);
+			LoadTable("T_Field_Monster_Box", monster_Box);
+			trap_box = LoadTable<T_Field_Trap_Box>("T_Field_Trap_Box");
 		}
 
 		/// <summary>

@@ -165,5 +165,11 @@ namespace JalbeRa
 			List<VPacketAchieveInfo> list = GetAcheiveInfoList(_type);
 			return list == null ? 0 : list.Count;
 		}
+
+		/// <summary>Whether the mini map shows the field's objects: the player's setting, on unless turned off.</summary>
+		public bool GetMapDetailMode()
+		{
+			return UnityEngine.PlayerPrefs.GetInt("MapDetailMode", 1) != 0;
+		}
 	}
 }

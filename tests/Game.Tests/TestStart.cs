@@ -10,6 +10,8 @@ static class TestStart
 	public static void Start(LoginMng.eType _titleChoice)
 	{
 		EngineHost.Reset();
+		// Requests a test left unanswered would go to the next test's server.
+		HFramework.Net.Net.Instance.ClearSendPackage();
 		VAccountManager.Instance.ClearData();
 		GameManager.s_VersionName = "Hwanta";
 		GameManager.s_TitleLoginType = _titleChoice;
