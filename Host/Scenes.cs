@@ -107,9 +107,45 @@ namespace Host
             Wire(guide, "bt_setParty", guide.OnClick_GoPartySetup);
             Wire(guide, "bt_soulSearch", guide.OnClick_GoSoulSearch);
 
+            // The pet screen: child 0 the pet (icon, exp items, level, the level-up button with its
+            // price), child 1 the stamina (gauge, the two food buttons); the on/off switch.
+            UI_PetUpgrade pet = Screen<UI_PetUpgrade>(ui, eGUISetID.PetUpgrade, t =>
+            {
+                GameObject info = Child(t.gameObject, "set_pet");
+                Children(Child(info, "icon_pet"), "icon_on");
+                Children(Child(info, "num_expItem"), "icon_item");
+                Children(Child(info, "set_level"), "num_level", "txt_effect", "ef_levelUp");
+                GameObject levelUp = Child(info, "bt_levelUp");
+                Children(levelUp, "bg", "txt_levelUp");
+                Children(Child(levelUp, "num_price"), "icon_item", "txt_remain");
+                GameObject stamina = Child(t.gameObject, "set_stamina");
+                Children(Child(Child(stamina, "set_gauge"), "bar"), "fg", "bg", "num_stamina");
+                Children(stamina, "txt_stamina", "bt_food", "bt_bigFood");
+                Children(Child(Child(t.gameObject, "set_onOff"), "bt_switch"), "knob");
+                Children(t.Find("set_onOff").gameObject, "txt_onOff", "bg", "txt_state");
+                t.Find("set_pet/icon_pet/icon_on").gameObject.AddComponent<UISprite>().spriteName = "icon_on";
+                GameObject effect = t.Find("set_pet/set_level/ef_levelUp").gameObject;
+                effect.AddComponent<UISprite>().spriteName = "ef_levelUp";
+                effect.SetActive(false);
+            });
+            Wire(pet, "set_onOff/bt_switch", pet.OnClick_PetOnOff);
+            Wire(pet, "set_pet/bt_levelUp", pet.OnClick_UseExpItem);
+            Wire(pet, "set_stamina/bt_food", pet.OnClick_UseStaminaChargeItem);
+            Wire(pet, "set_stamina/bt_bigFood", pet.OnClick_UseBigStaminaChargeItem);
+            Wire(pet, "bt_wagonSetup", pet.OnClick_WagonSetupPopupOn);
+            Wire(pet, "bt_close", () => UI_Control.Instance.CloseUI(eGUISetID.PetUpgrade));
+
+            // The character market: child 0 the goods; a row: the portrait, its cost, the hired
+            // mark, the name.
+            UI_Market_Character market = Screen<UI_Market_Character>(ui, eGUISetID.Market_Character, t => Child(t.gameObject, "set_goods"));
+            Children(market.bt_goods, "img_cha", "set_cost", "set_complete", "txt_title");
+            Children(market.bt_goods.transform.Find("set_cost").gameObject, "num_cost");
+            market.bt_goods.transform.Find("set_complete").gameObject.AddComponent<UISprite>().spriteName = "stamp_complete";
+            Wire(market, "bt_close", () => UI_Control.Instance.CloseUI(eGUISetID.Market_Character));
+
             new GameObject("Player") { tag = "Player" };
-            new GameObject("Respawn") { tag = "Respawn" };
-            new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
+            new GameObject("Respawn") { tag = "Respawn" }.AddComponent<Respawn>();
+            new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>().gameObject.AddComponent<Cam_Move>();
 
             // A screen's tab bar: count tabs, each telling its index, with a new mark.
             static void Tabs(Transform screen, int count)

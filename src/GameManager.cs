@@ -78,7 +78,7 @@ public class GameManager : MonoBehaviour
 	/// </summary>
 	IEnumerator LoadPlayerData()
 	{
-		int[] loads = { defActionType.Load_UserInfo, defActionType.Load_PlayerUnit, defActionType.Load_PlayerDeck, defActionType.Load_ItemEquip, defActionType.Load_FMartInfo, defActionType.Load_GochiriMission, defActionType.Load_EventInfo, defActionType.Load_EventUserInfo };
+		int[] loads = { defActionType.Load_UserInfo, defActionType.Load_PlayerUnit, defActionType.Load_PlayerDeck, defActionType.Load_ItemEquip, defActionType.Load_FMartInfo, defActionType.Load_GochiriMission, defActionType.Load_EventInfo, defActionType.Load_EventUserInfo, defActionType.Load_UserPetInfo };
 		int answered = 0;
 		foreach (int actionId in loads)
 		{
@@ -197,5 +197,48 @@ public class GameManager : MonoBehaviour
 	public Vector3 SetIconArrayPosX(int _count, int _index, float _gap)
 	{
 		return new Vector3((_index - (_count - 1) / 2f) * _gap, 0f, 0f);
+	}
+
+	/// <summary>
+	/// Runs _bar from _from to _to in _duration seconds after _delay, passing its full _fullCount
+	/// times first (e.g. a gauge that fills past one level); _onEnd runs at the end.
+	/// </summary>
+	public void GaugeAnimation(UIProgressBar _bar, float _delay, float _duration, float _from, float _to, int _fullCount, System.Action _onEnd, int _fullCountEnd)
+	{
+		StartCoroutine(CoGaugeAnimation(_bar, _delay, _duration, _from, _to, _fullCountEnd - _fullCount, _onEnd));
+	}
+
+	IEnumerator CoGaugeAnimation(UIProgressBar _bar, float _delay, float _duration, float _from, float _to, int _fullCount, System.Action _onEnd)
+	{
+		yield return new WaitForSeconds(_delay);
+		for (int lap = 0; lap <= _fullCount; lap++)
+		{
+			float from = lap == 0 ? _from : 0f;
+			float to = lap == _fullCount ? _to : 1f;
+			for (float time = 0f; time < _duration; time += Time.deltaTime)
+			{
+				_bar.value = Mathf.Lerp(from, to, time / _duration);
+				yield return null;
+			}
+			_bar.value = to;
+		}
+		if (_onEnd != null)
+		{
+			_onEnd();
+		}
+	}
+
+	/// <summary>Shows _obj (an effect) for _duration seconds, after _delay.</summary>
+	public void ActiveGameObjectDuration(GameObject _obj, float _duration, float _delay)
+	{
+		StartCoroutine(CoActiveGameObjectDuration(_obj, _duration, _delay));
+	}
+
+	IEnumerator CoActiveGameObjectDuration(GameObject _obj, float _duration, float _delay)
+	{
+		yield return new WaitForSeconds(_delay);
+		_obj.SetActive(true);
+		yield return new WaitForSeconds(_duration);
+		_obj.SetActive(false);
 	}
 }

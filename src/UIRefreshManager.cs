@@ -42,4 +42,28 @@ public class UIRefreshManager : Singleton<UIRefreshManager>
 		List<VPacketAchieveInfo> list = VUserManager.Instance.GetAcheiveInfoList(_type);
 		return list != null && list.Exists(m => m.RewardType == 1);
 	}
+
+	/// <summary>Whether the stage's party moves on by itself (the wagon pulls it), as the stage's auto button sets.</summary>
+	public bool isAutoPlay { get; private set; }
+
+	public void OnClick_PlayerAutoStart()
+	{
+		isAutoPlay = true;
+	}
+
+	/// <summary>The stage's pet marks (set_pet): each pet in use shows with its stamina.</summary>
+	public void RefreshPetInfo()
+	{
+		GameObject ui = GameObject.FindWithTag("ui");
+		if (ui == null)
+		{
+			return;
+		}
+		foreach (int petType in new int[] { PetType.Dino, PetType.Hoochiri })
+		{
+			Transform mark = ui.transform.Find("set_pet/" + VMPet.Instance.GetPetIconSpriteName(petType));
+			mark.gameObject.SetActive(VMPet.Instance.GetIsPetUse(petType));
+			mark.GetComponent<UILabel>().text = string.Format("{0} / {1}", VMPet.Instance.GetPetCurStamina(petType), VMPet.Instance.GetPetMaxStamina(petType));
+		}
+	}
 }

@@ -106,4 +106,40 @@ public class UI_Control : HFramework.Singleton<UI_Control>
 	{
 		OpenUI(eGUISetID.SoulSearch);
 	}
+
+	SoundObj m_soundObj = new SoundObj();
+
+	/// <summary>The screens' sound effects.</summary>
+	public SoundObj GetSoundObj()
+	{
+		return m_soundObj;
+	}
+
+	/// <summary>The merchant NPC's shop on its tab _tab (0: the first).</summary>
+	public void UIOn_Shop( int _tab )
+	{
+		OpenUI(eGUISetID.Shop, _trans => _trans.SendMessage("SetTabIndex", _tab, SendMessageOptions.DontRequireReceiver));
+	}
+
+	/// <summary>The wagon's auto settings.</summary>
+	public void UIOn_WagonSetting()
+	{
+		OpenUI(eGUISetID.Popup_WagonSetting);
+	}
+
+	/// <summary>The member info of the unit _uID (the user's or a shop's).</summary>
+	public void UIOn_MemberInfo( long _uID )
+	{
+		OpenUI(eGUISetID.MemberInfo, _trans => _trans.SendMessage("SetUniqID", _uID, SendMessageOptions.DontRequireReceiver));
+	}
+
+	/// <summary>Hides the NPC's short speech bubble (the screen root's SpeechSimple), shown while its shop is open.</summary>
+	public void UIOff_SpeechSimple()
+	{
+		GameObject ui = GameObject.FindWithTag("ui");
+		if (ui != null)
+		{
+			ui.transform.Find("SpeechSimple").gameObject.SetActive(false);
+		}
+	}
 }

@@ -167,5 +167,11 @@ namespace JalbeRa
 		{
 			return new List<VPlayerUnit>(m_partyList);
 		}
+
+		/// <summary>A character's portrait (Portrait/&lt;its art name&gt;).</summary>
+		public UnityEngine.Texture GetPortrait(string _resName)
+		{
+			return UnityEngine.Resources.Load<UnityEngine.Texture>("Portrait/" + _resName);
+		}
 	}
 }

@@ -223,5 +223,23 @@ namespace JalbeRa
 		{
 			return VPlayerManager.Instance.m_partyList.Contains(this) && (_alive == false || HumanType >= 0);
 		}
+
+		/// <summary>The character's name (its strID's text).</summary>
+		public string GetChaNameString()
+		{
+			return Localization.Get(m_AssetInfo._strID);
+		}
+
+		/// <summary>
+		/// The gold that hires this unit from the character shop's goods at _index: its grade's base
+		/// (T_Scout_Hire_Cost) less the goods' discount.
+		/// </summary>
+		public int GetScoutCost(int _index)
+		{
+			T_Scout_Hire_Cost cost = Singleton<AssetManager>.Instance.scout_Hire_Cost.FindIndex(GetGrade());
+			VMart_Slot1 mart = VFieldManager.Instance.GetMartSlot1();
+			int salePct = _index < mart.m_itemList.Count ? mart.m_itemList[_index].m_Data.m_salePct : 0;
+			return cost == null ? 0 : cost._base_gold * (100 - salePct) / 100;
+		}
 	}
 }

@@ -117,5 +117,12 @@ namespace JalbeRa
 		{
 			VUserManager.Instance.SetEventUserInfo(_action.GetResponseData().Get<List<VPacketUserEventInfo>>("EventUserList"));
 		}
+
+		/// <summary>1229 (and each pet update, 1329): the pets and the items they eat.</summary>
+		public static void ResLoadUserPetInfo( eNetReceiveType _type, GameAction _action )
+		{
+			ActionResult result = _action.GetResponseData();
+			VMPet.Instance.SetLoadData(result.Get<List<VPacketPetInfo>>("PetList"), result.Get<Dictionary<string, int>>("ItemList"));
+		}
 	}
 }

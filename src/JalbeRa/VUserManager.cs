@@ -165,5 +165,11 @@ namespace JalbeRa
 			List<VPacketAchieveInfo> list = GetAcheiveInfoList(_type);
 			return list == null ? 0 : list.Count;
 		}
+
+		/// <summary>Whether the player is in the camp.</summary>
+		public bool IsCamp()
+		{
+			return SceneManager.GetActiveScene().name == "Camp";
+		}
 	}
 }

@@ -485,6 +485,8 @@ namespace JalbeRa
 		public const int Create	= 1;
 		public const int Active	= 2;
 		public const int UseStamina	= 3;
+		public const int UseStaminaItem	= 4;	// 활력도 먹이 (VMPet.UseStaminaItem)
+		public const int UseExpItem	= 5;	// 경험치 아이템 (VMPet.UseExpItem)
 	}
 
 	/// <summary>

@@ -76,6 +76,7 @@ namespace GameServer
 				{ defActionType.InAppBuy_Apple, InAppBuyVerify },
 				{ defActionType.Chat, Chat }, { defActionType.ChatRoomJoin, ChatRoomJoin },
 				{ defActionType.Load_MailInfo, LoadMailInfo }, { defActionType.Update_MailInfo, UpdateMailInfo }, { defActionType.Load_AchieveInfo, LoadAchieveInfo }, { defActionType.Load_EventInfo, LoadEventInfo }, { defActionType.Load_EventUserInfo, LoadEventUserInfo },
+				{ defActionType.Load_UserPetInfo, LoadUserPetInfo }, { defActionType.Update_UserPetInfo, UpdateUserPetInfo },
 			};
 		}
 

@@ -24,6 +24,12 @@ public class UIScrollView : MonoBehaviour
     {
         transform.localPosition = pos;
     }
+
+    /// <summary>Puts the view back at its content's start.</summary>
+    public void ResetPosition()
+    {
+        transform.localPosition = Vector3.zero;
+    }
 }
 
 /// <summary>

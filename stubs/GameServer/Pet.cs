@@ -1,0 +1,127 @@
+// Stand-in for the game server's pets (1229, 1329): a user's pets and items start from
+// Files/newuser.json (Pets, Items); feeding takes the items, with the level and stamina rules of
+// the game's tables (VMPet): stamina never goes above the level's max, a pet with no stamina is not
+// turned on.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using HFramework;
+using HFramework.Net;
+using JalbeRa;
+using LitJson;
+
+namespace GameServer
+{
+	class NewPetFile
+	{
+		public List<VPacketPetInfo> Pets;
+		public Dictionary<string, int> Items;
+	}
+
+	partial class UserStore
+	{
+		public List<VPacketPetInfo> Pets;	// null until first loaded
+		public Dictionary<string, int> Items = new Dictionary<string, int>();
+	}
+
+	public sealed partial class Server
+	{
+		public const int ErrorNoPetStamina = 10146;
+
+		/// <summary>The user's pets; the first look gives the new user's pets and their items.</summary>
+		List<VPacketPetInfo> Pets(UserStore _user)
+		{
+			if (_user.Pets == null)
+			{
+				NewPetFile file = JsonMapper.ToObject<NewPetFile>(File.ReadAllText(Path.Combine(FilesDir, "newuser.json")));
+				_user.Pets = file.Pets;
+				foreach (KeyValuePair<string, int> item in file.Items)
+				{
+					_user.Items[item.Key] = ItemCount(_user, item.Key) + item.Value;
+				}
+			}
+			return _user.Pets;
+		}
+
+		static int ItemCount(UserStore _user, string _strID)
+		{
+			int count;
+			return _user.Items.TryGetValue(_strID, out count) ? count : 0;
+		}
+
+		int WritePets(UserStore _user, NetReplyWriter _body)
+		{
+			_body.writeString(MathUtils.ToJson(Pets(_user)));
+			_body.writeString(MathUtils.ToJson(_user.Items));
+			return 0;
+		}
+
+		int LoadUserPetInfo(NetRequest _req, NetReplyWriter _body)
+		{
+			UserStore user;
+			int status = FindGameUser(_req, out user);
+			return status != 0 ? status : WritePets(user, _body);
+		}
+
+		/// <summary>1329: turns a pet on or off, or feeds it stamina food or exp items the user has.</summary>
+		int UpdateUserPetInfo(NetRequest _req, NetReplyWriter _body)
+		{
+			UserStore user;
+			int status = FindGameUser(_req, out user);
+			if (status != 0)
+			{
+				return status;
+			}
+			VPacketPetInfo pet = Pets(user).Find(m => m.Type == _req.Params.Get("PetType", 0));
+			int param1 = _req.Params.Get("Param1", 0);
+			int param2 = _req.Params.Get("Param2", 0);
+			if (pet == null || param1 < 0 || param2 < 0)
+			{
+				return ErrorBadRequest;
+			}
+			string food = VMPet.GetStaminaItemID(VMPet.FoodStamina);
+			string bigFood = VMPet.GetStaminaItemID(VMPet.BigFoodStamina);
+			string expItem = VMPet.GetExpItemID(pet.Type);
+			int maxStamina = VMPet.GetMaxStamina(pet.Type, pet.Level);
+			switch (_req.Params.Get("Cmd", 0))
+			{
+				case defUpdatePetInfo.Active:
+					if (param1 != 0 && pet.Stamina <= 0)
+					{
+						return ErrorNoPetStamina;
+					}
+					pet.IsUse = param1 != 0;
+					break;
+				case defUpdatePetInfo.UseStaminaItem:
+					if (param1 + param2 == 0 || pet.Stamina >= maxStamina)
+					{
+						return ErrorBadRequest;
+					}
+					if (ItemCount(user, food) < param1 || ItemCount(user, bigFood) < param2)
+					{
+						return ErrorCannotPay;
+					}
+					user.Items[food] = ItemCount(user, food) - param1;
+					user.Items[bigFood] = ItemCount(user, bigFood) - param2;
+					pet.Stamina = Math.Min(maxStamina, pet.Stamina + param1 * VMPet.FoodStamina + param2 * VMPet.BigFoodStamina);
+					break;
+				case defUpdatePetInfo.UseExpItem:
+					if (param1 == 0 || pet.Exp + param1 > VMPet.GetMaxExp(pet.Type))
+					{
+						return ErrorBadRequest;
+					}
+					if (ItemCount(user, expItem) < param1)
+					{
+						return ErrorCannotPay;
+					}
+					user.Items[expItem] = ItemCount(user, expItem) - param1;
+					pet.Exp += param1;
+					pet.Level = VMPet.GetLevelOfExp(pet.Type, pet.Exp);
+					break;
+				default:
+					return ErrorBadRequest;
+			}
+			return WritePets(user, _body);
+		}
+	}
+}
