@@ -8,7 +8,8 @@ using UnityEngine;
 /// <summary>
 /// The field of the Stage (the current field's rows: the first stage of its zone): the map objects laid
 /// on its map (by its map object box), its monsters (drawn from its monster boxes) and, as VMTrap's
-/// respawner, its traps' objects and the waves its summon traps bring into the battle.
+/// respawner, its traps' objects and the waves its summon traps bring into the battle. In the camp
+/// it shows the pets that stand there, the wagon Hoochiri and the Dino, while the player uses them.
 /// </summary>
 public class Respawn : MonoBehaviour, iTrapRespawn
 {
@@ -112,5 +113,15 @@ public class Respawn : MonoBehaviour, iTrapRespawn
 		{
 			_delayedAction();
 		}
+	}
+
+	void HoochiriActive(bool _isOn)
+	{
+		transform.Find("Hoochiri").gameObject.SetActive(_isOn);
+	}
+
+	void DinoActive(bool _isOn)
+	{
+		transform.Find("Dino").gameObject.SetActive(_isOn);
 	}
 }

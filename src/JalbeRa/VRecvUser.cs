@@ -161,5 +161,12 @@ namespace JalbeRa
 			ActionResult result = _action.GetResponseData();
 			VMColosseum.Instance.SetHistoryList(result.Get<int>("ReqStartIndex"), result.Get<List<VPacketPvpHistory>>("HistoryList"), result.Get<int>("RecvDefenceCount"));
 		}
+
+		/// <summary>1229 (and each pet update, 1329): the pets and the items they eat.</summary>
+		public static void ResLoadUserPetInfo( eNetReceiveType _type, GameAction _action )
+		{
+			ActionResult result = _action.GetResponseData();
+			VMPet.Instance.SetLoadData(result.Get<List<VPacketPetInfo>>("PetList"), result.Get<Dictionary<string, int>>("ItemList"));
+		}
 	}
 }

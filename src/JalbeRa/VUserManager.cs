@@ -171,5 +171,11 @@ namespace JalbeRa
 		{
 			return UnityEngine.PlayerPrefs.GetInt("MapDetailMode", 1) != 0;
 		}
+
+		/// <summary>Whether the player is in the camp.</summary>
+		public bool IsCamp()
+		{
+			return SceneManager.GetActiveScene().name == "Camp";
+		}
 	}
 }

@@ -61,7 +61,7 @@ namespace GameServer
 					_user.Gem += _value;
 					break;
 				default:
-					_user.Items[_strID] = (_user.Items.TryGetValue(_strID, out int count) ? count : 0) + _value;
+					_user.Items[_strID] = ItemCount(_user, _strID) + _value;
 					break;
 			}
 		}

@@ -79,6 +79,7 @@ namespace GameServer
 				{ defActionType.Load_GemEventInfo, LoadGemEventInfo }, { defActionType.Load_ColosseumHistoryList, LoadColosseumHistoryList },
 				{ defActionType.Load_ColosseumUI, LoadColosseumUI }, { defActionType.Load_ColosseumRankInfo, LoadColosseumRankInfo },
 				{ defActionType.Load_ColosseumRankUserInfo, LoadColosseumRankUserInfo }, { defActionType.Req_ColosseumRankUser, ReqColosseumRankUser },
+				{ defActionType.Load_UserPetInfo, LoadUserPetInfo }, { defActionType.Update_UserPetInfo, UpdateUserPetInfo },
 			};
 		}
 

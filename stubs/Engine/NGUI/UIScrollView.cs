@@ -31,6 +31,7 @@ public class UIScrollView : MonoBehaviour
     /// <summary>The game's own: runs when the view is dragged past its content's edge.</summary>
     public System.Action OnRestrictWithPannel;
 
+    /// <summary>Puts the view back at its content's start.</summary>
     public void ResetPosition()
     {
         transform.localPosition = Vector3.zero;
