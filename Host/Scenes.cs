@@ -192,14 +192,25 @@ namespace Host
         }
 
         /// <summary>
-        /// The stage: the screen root (tagged "ui") with UI_Stage and the mini map (its point is the
-        /// player's marker), the battle's Player (tagged "Player"), the field (Respawn) and the camera.
+        /// The stage: the screen root (tagged "ui") with UI_Stage, the mini map (its point is the player's
+        /// marker) and the Bachiri shop, the battle's Player (tagged "Player"), the field (Respawn) and the camera.
         /// </summary>
         static void BuildStage()
         {
             GameObject ui = new GameObject("UIRoot") { tag = "ui" };
             ui.AddComponent<UI_Stage>();
             Screen<UI_Map>(ui, eGUISetID.Map, t => Child(t.gameObject, "point").AddComponent<UISprite>().spriteName = "icon_player");
+
+            // The Bachiri shop: child 0 the goods; a row: the icon (0/0), the name, the description,
+            // the cost, the sold mark and the buy button.
+            UI_Market_Bachiri shop = Screen<UI_Market_Bachiri>(ui, eGUISetID.Market_Item, t => Child(t.gameObject, "set_goods"));
+            Child(Child(shop.bt_goods, "icon"), "img_icon");
+            foreach (string name in new[] { "txt_name", "txt_desc", "num_cost", "set_complete", "bt_buy" })
+            {
+                Child(shop.bt_goods, name);
+            }
+            shop.bt_goods.transform.Find("set_complete").gameObject.AddComponent<UISprite>().spriteName = "stamp_complete";
+            Wire(shop, "bt_close", () => UI_Control.Instance.CloseUI(eGUISetID.Market_Item));
             new GameObject("Player") { tag = "Player" }.AddComponent<Player>();
             new GameObject("Respawn") { tag = "Respawn" }.AddComponent<Respawn>();
             new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();

@@ -241,4 +241,10 @@ public class GameManager : MonoBehaviour
 		yield return new WaitForSeconds(_duration);
 		_obj.SetActive(false);
 	}
+
+	/// <summary>Where icon _index of _count goes in a column centred on 0, _gap apart, the first on top.</summary>
+	public Vector3 SetIconArrayPosY(int _count, int _index, float _gap)
+	{
+		return new Vector3(0f, ((_count - 1) / 2f - _index) * _gap, 0f);
+	}
 }

@@ -474,4 +474,15 @@ public class Player : MonoBehaviour, iBuffPresenter, iTurnSystemInterfacer, iPla
 		}
 		VMTrap.Instance.SaveLocalObjTileIndex();
 	}
+
+	/// <summary>
+	/// What a purchase from the field's merchant (NPC) shows: the party stands still by the merchant
+	/// while its leader takes the goods.
+	/// </summary>
+	public void StartNpcPurchaseAction()
+	{
+		StopMoveAll();
+		Transform leader = FindMainCha();
+		Debug.Log("[purchase] " + (leader == null ? string.Empty : leader.name));
+	}
 }

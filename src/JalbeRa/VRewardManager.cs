@@ -19,6 +19,7 @@ namespace JalbeRa
 		public const int Pacthin	= 11;
 		public const int FieldKey	= 40;	// 열쇠 (FieldKey..CashKey)
 		public const int CashKey	= 41;
+		public const int Tornad		= Gold;	// the gold, as the field merchants price their goods
 
 		public static int GetType(string _rewardType)
 		{

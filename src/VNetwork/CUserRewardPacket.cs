@@ -9,6 +9,7 @@ namespace VNetwork
 		public enum TYPE
 		{
 			COFFIN_EXPAND = 8,					// 관 슬롯 확장: resultStr1 = new slot value
+			MART_BACHIRI_BUY = 10,				// 바치리 상점 구매: paramStr = the goods' mart aID, resultStr1 = its bought count
 			COFFIN_IMMEDIATE_RECOVERY = 37,		// paramStr = unit ID
 			COFFIN_DEC_TIME = 38,				// paramStr = unit ID, resultStr1 = uses, then the new start
 			REQUEST_ACHIEVE_REWARD = 52,		// 도전과제 보상: paramStr = its AssetID

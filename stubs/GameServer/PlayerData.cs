@@ -400,6 +400,22 @@ namespace GameServer
 					packet.resultStr1 = MathUtils.ToJson(user.Gochiri);
 					break;
 				}
+				case CUserRewardPacket.TYPE.MART_BACHIRI_BUY:
+				{
+					// Goods of the user's saved village shop, at their price, once.
+					VPacketFMartInfo mart = user.Marts.Find(m => m.MartID == defFieldMartType.Bachiri);
+					VDataBachiriMart goods = mart == null ? null : (MathUtils.ParseJson<List<VDataBachiriMart>>(mart.MartInfoJson) ?? new List<VDataBachiriMart>()).Find(m => m.m_aID == packet.paramStr.ToInt());
+					if (goods == null || goods.m_count > 0)
+					{
+						return ErrorBadRequest;
+					}
+					if (Pay(user, "GOLD", goods.m_cost) == false)
+					{
+						return ErrorCannotPay;
+					}
+					packet.resultStr1 = (goods.m_count + 1).ToString();
+					break;
+				}
 				case CUserRewardPacket.TYPE.COLOSSEUM_DEFENCE_REWARD:
 					status = ClaimDefenceReward(user, packet);
 					break;
