@@ -10,8 +10,10 @@ static class TestStart
 	public static void Start(LoginMng.eType _titleChoice)
 	{
 		EngineHost.Reset();
-		// Requests a test left unanswered would go to the next test's server.
+		// Requests a test left unanswered would go to the next test's server, and its battle's
+		// units would stand in the next Stage until that Stage's battle starts.
 		HFramework.Net.Net.Instance.ClearSendPackage();
+		HFramework.Singleton<CharacterContainer>.Instance.Clear();
 		VAccountManager.Instance.ClearData();
 		GameManager.s_VersionName = "Hwanta";
 		GameManager.s_TitleLoginType = _titleChoice;
