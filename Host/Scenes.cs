@@ -107,9 +107,106 @@ namespace Host
             Wire(guide, "bt_setParty", guide.OnClick_GoPartySetup);
             Wire(guide, "bt_soulSearch", guide.OnClick_GoSoulSearch);
 
-            new GameObject("Player") { tag = "Player" };
+            // The unit list (party, coffin, breed, extractor, collection dungeon). Child 0 the list (rows
+            // under grid), 1 the deck (slots under grid; set_info's buttons, its child 3 the list's
+            // count), 2 the coffin slots, 3 the breed panel, 4 the extractor's, 5 the colosseum day; the
+            // sort tabs (level, grade, job, party, kind) tell the sort (defSort*) they pick.
+            UI_CharSelectList select = Screen<UI_CharSelectList>(ui, eGUISetID.CharacterSelect, t =>
+            {
+                GameObject list = Child(t.gameObject, "set_chaList");
+                Child(Child(list, "scroll"), "grid");
+                Child(list, "txt_empty").AddComponent<UILabel>().text = "No units";
+                Child(list, "bt_expandSlot");
+                GameObject deck = Child(t.gameObject, "set_deck");
+                Child(deck, "grid");
+                Children(Child(deck, "set_info"), "bt_confirm", "bt_recommand", "bt_unselect", "set_count");
+                GameObject coffin = Child(t.gameObject, "set_coffin");
+                Child(coffin, "grid");
+                Children(Child(coffin, "set_info"), "bt_expand", "txt_title", "num_count");
+                GameObject breed = Child(t.gameObject, "set_breed");
+                GameObject picked = Child(breed, "set_selectedCha");
+                Slots(Child(picked, "grid"), 5);
+                Child(picked, "num_exp");
+                Child(Child(breed, "bts"), "bt_breed");
+                Children(breed, "num_level", "icon_mainCha", "txt_name", "num_remainExp");
+                GameObject fire = Child(t.gameObject, "set_extractor");
+                Slots(Child(Child(fire, "set_fireCha"), "grid"), 10);
+                GameObject stones = Child(Child(fire, "set_reward"), "grid");
+                for (int i = 0; i < 5; i++)
+                {
+                    Children(Child(stones, "stone"), "icon", "num");
+                }
+                Child(fire, "bt_fire");
+                Children(Child(t.gameObject, "set_colosseumDataInfo"), "title", "set_job");
+                Tabs(t, 5);
+                Children(Child(t.gameObject, "set_subMenu"), "bt_info", "bt_join", "bt_vamp");
+            });
+            select.transform.Find("tabs/0").GetComponent<ButtonHelper>().index = 1;
+            select.transform.Find("tabs/1").GetComponent<ButtonHelper>().index = 0;
+            for (int i = 0; i < 5; i++)
+            {
+                Wire(select, "tabs/" + i, select.SetTab);
+            }
+            Children(select.bt_charSelect, "img_cha", "set_join", "set_check", "set_recovery", "icon_dead", "txt_new", "set_lock", "set_request", "bg_total", "set_status");
+            Badges(select.bt_charSelect, "set_join", "set_check", "icon_dead", "set_lock", "set_request");
+            select.bt_charSelect.transform.Find("txt_new").gameObject.AddComponent<UILabel>().text = "NEW";
+            Children(select.bt_charSelect.transform.Find("set_status").gameObject, "icon_job", "icon_grade", "num_level", "txt_name", "set_gauge");
+            GameObject info = Child(select.bt_charDeck, "info");
+            Children(info, "cha", "set_status", "icon_dead", "set_gauge");
+            Badges(info, "icon_dead");
+            Children(Child(select.bt_charDeck, "bg"), "sprite");
+            Children(select.bt_coffinSlot, "cha", "plus", "lock");
+            Badges(select.bt_coffinSlot, "plus", "lock");
+            Children(select.bt_coffinSlot.transform.Find("cha").gameObject, "icon_heal", "txt_time");
+            Wire(select, "set_chaList/bt_expandSlot", select.OnClick_ExpandChaSlot);
+            Wire(select, "set_deck/set_info/bt_confirm", select.OnClick_ConfirmSetParty);
+            Wire(select, "set_deck/set_info/bt_recommand", select.OnClick_SetRecommandParty);
+            Wire(select, "set_deck/set_info/bt_unselect", select.OnClick_UnselectAllparty);
+            Wire(select, "set_coffin/set_info/bt_expand", select.ExpendCoffinSlot);
+            Wire(select, "set_breed/bts/bt_breed", select.Breed);
+            Wire(select, "set_extractor/bt_fire", select.FireUnits);
+            Wire(select, "set_subMenu/bt_info", select.OnClick_MemberInfo);
+            Wire(select, "set_subMenu/bt_join", select.OnClick_Join);
+            Wire(select, "set_subMenu/bt_vamp", select.OnClick_VampUnit);
+            foreach (UIButton slot in select.GetComponentsInChildren<UIButton>(true))
+            {
+                if (slot.name == "slot")
+                {
+                    EventDelegate.Add(slot.onClick, select.OnClick_UnselectCharacter);
+                }
+            }
+
+            // The camp's buttons that open the unit list in its other modes.
+            Hud("bt_coffin", () => UI_Control.Instance.UIOn_CharSelect(UI_CharSelectList.defCoffinMode));
+            Hud("bt_breed", UI_Control.Instance.UIOn_Breed);
+            Hud("bt_extractor", () => UI_Control.Instance.UIOn_CharSelect(UI_CharSelectList.defExtractorMode));
+
+            new GameObject("Player") { tag = "Player" }.AddComponent<Player>();
             new GameObject("Respawn") { tag = "Respawn" };
             new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
+
+            void Hud(string name, EventDelegate.Callback open)
+            {
+                EventDelegate.Add(Child(ui, name).AddComponent<UIButton>().onClick, open);
+            }
+
+            // Picked units' slots: a tap gives the unit back.
+            static void Slots(GameObject grid, int count)
+            {
+                for (int i = 0; i < count; i++)
+                {
+                    Child(grid, "slot").AddComponent<UIButton>();
+                }
+            }
+
+            // Marks a row shows or hides: a sprite named after each.
+            static void Badges(GameObject parent, params string[] names)
+            {
+                foreach (string name in names)
+                {
+                    parent.transform.Find(name).gameObject.AddComponent<UISprite>().spriteName = name;
+                }
+            }
 
             // A screen's tab bar: count tabs, each telling its index, with a new mark.
             static void Tabs(Transform screen, int count)

@@ -2,7 +2,8 @@ using HFramework.Net;
 using JalbeRa;
 
 /// <summary>
-/// Loads the user's info: the coffin slots opened beyond the first and the scenario reached.
+/// Loads the user's info: the coffin slots opened beyond the first, the scenario reached and the
+/// unit slots.
 /// </summary>
 public class Action1202 : GameAction
 {
@@ -16,6 +17,7 @@ public class Action1202 : GameAction
 		actionResult = new ActionResult();
 		actionResult["CoffinSlot"] = reader.getInt();
 		actionResult["ScenarioID"] = reader.getInt();
+		actionResult["MemberSlot"] = reader.getInt();
 	}
 
 	public override ActionResult GetResponseData()

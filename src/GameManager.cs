@@ -198,4 +198,17 @@ public class GameManager : MonoBehaviour
 	{
 		return new Vector3((_index - (_count - 1) / 2f) * _gap, 0f, 0f);
 	}
+
+	/// <summary>Where icon _index of _count goes in a column centred on 0, _gap apart, the first at the top.</summary>
+	public Vector3 SetIconArrayPosY(int _count, int _index, float _gap)
+	{
+		return new Vector3(0f, ((_count - 1) / 2f - _index) * _gap, 0f);
+	}
+
+	/// <summary>Shows the object anew: it is turned off and on, so what it does when shown runs again.</summary>
+	public void InitActiveGameObject(GameObject _go)
+	{
+		_go.SetActive(false);
+		_go.SetActive(true);
+	}
 }

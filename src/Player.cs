@@ -385,4 +385,18 @@ public class Player : MonoBehaviour, iBuffPresenter, iTurnSystemInterfacer, iPla
 		Singleton<CharacterContainer>.Instance.LoopAllies(c => c.PlayingMoveAnim(false));
 	}
 	#endregion
+
+	/// <summary>The party changed (a deck saved): its units' models are loaded, those of units that left it let go.</summary>
+	public void RefreshAllCha()
+	{
+		List<string> party = Singleton<VPlayerManager>.Instance.GetPartyList().ConvertAll(m => m.GetResName());
+		foreach (string chaName in new List<string>(m_loadedCha.Keys))
+		{
+			if (party.Contains(chaName) == false)
+			{
+				RemoveLoadedMannequin(chaName);
+			}
+		}
+		party.ForEach(m => LoadCha(m));
+	}
 }

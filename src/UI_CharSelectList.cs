@@ -2721,20 +2721,12 @@ public class UI_CharSelectList : MonoBehaviour
             string message = Localization.Get("confirm_highGradeDismiss", true);
             CommonPopupManager.Instance.StartPopup(CommonPopupManager.ePopupType.YESNO, message, () =>
             {
-                Singleton<VPlayerManager>.Instance.Dismiss(extractIDs, () =>
-                {
-                    RefreshExtractCha();
-                    selectUnitList.Clear();
-                });
+                Singleton<VPlayerManager>.Instance.Dismiss(extractIDs, SetList);
             });
         }
         else
         {
-            Singleton<VPlayerManager>.Instance.Dismiss(extractIDs, () =>
-            {
-                RefreshExtractCha();
-                selectUnitList.Clear();
-            });
+            Singleton<VPlayerManager>.Instance.Dismiss(extractIDs, SetList);
         }
     }
 

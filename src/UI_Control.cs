@@ -78,7 +78,8 @@ public class UI_Control : HFramework.Singleton<UI_Control>
 
 	/// <summary>
 	/// What the camp's button for a screen sets before the screen starts, when the opener sets
-	/// nothing: the mail box opens on its first tab, loading the mail.
+	/// nothing: the mail box opens on its first tab, loading the mail; the unit list picks the
+	/// party.
 	/// </summary>
 	System.Action<Transform> GetDefaultSetup( eGUISetID _id )
 	{
@@ -86,6 +87,8 @@ public class UI_Control : HFramework.Singleton<UI_Control>
 		{
 			case eGUISetID.MailBox:
 				return _trans => _trans.GetComponent<UI_MailBox>().SetTabIndex_Send(0);
+			case eGUISetID.CharacterSelect:
+				return _trans => _trans.GetComponent<UI_CharSelectList>().SetUIMode(UI_CharSelectList.defChaSelectMode);
 		}
 		return null;
 	}
@@ -105,5 +108,48 @@ public class UI_Control : HFramework.Singleton<UI_Control>
 	public void UIOn_SoulSearch()
 	{
 		OpenUI(eGUISetID.SoulSearch);
+	}
+
+	/// <summary>The unit list feeding units to the main hero.</summary>
+	public void UIOn_Breed()
+	{
+		UIOn_CharSelect(UI_CharSelectList.defBreedMode);
+	}
+
+	/// <summary>The unit's info screen (not in this build: nothing opens).</summary>
+	public void UIOn_MemberInfo( long _uID )
+	{
+		OpenUI(eGUISetID.MemberInfo);
+	}
+
+	/// <summary>The merchant NPC's shop (not in this build: nothing opens).</summary>
+	public void UIOn_Shop()
+	{
+		OpenUI(eGUISetID.Shop);
+	}
+
+	/// <summary>
+	/// The revive popup (Popup_ImmediateRevive is not in this build; the common popup asks): yes
+	/// lays the dead unit to rest in a coffin, _onRevive(_uID).
+	/// </summary>
+	public void UIOn_ImmediateRevive( long _uID, System.Action<long> _onRevive )
+	{
+		CommonPopupManager.Instance.StartPopup(CommonPopupManager.ePopupType.YESNO, Localization.Get("coffin_rest_ask"), () => _onRevive(_uID));
+	}
+
+	/// <summary>
+	/// The resting unit's coffin popup (Popup_Coffin is not in this build; the common popup asks):
+	/// yes buys its recovery at once with gems, and the unit list shows it recovered.
+	/// </summary>
+	public void UIOn_CoffinRecover( long _uID )
+	{
+		CommonPopupManager.Instance.StartPopup(CommonPopupManager.ePopupType.YESNO, Localization.Get("coffin_immediate_ask"), () =>
+			VCoffinManager.Instance.ImmediateRecover(_uID, () =>
+			{
+				if (IsOpenUI(eGUISetID.CharacterSelect))
+				{
+					m_uiList[eGUISetID.CharacterSelect].transScript.SendMessage("RefreshUI");
+				}
+			}));
 	}
 }

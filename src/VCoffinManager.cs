@@ -64,7 +64,7 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 		return availCoffinSlotCount > 0;
 	}
 
-	public void AddCoffinUnit(VPlayerUnit _pUnit, Action _successCallBack, Action _failCallBack)
+	public void AddCoffinUnit(VPlayerUnit _pUnit, Action _successCallBack, Action _failCallBack = null)
 	{
 		// Request 9 returns the unit ID in strParam1 and the recovery start timestamp in
 		// strParam2. Local state changes only in the success callback.

@@ -68,6 +68,9 @@ namespace GameAsset
 		public AssetHelper<T_Camp_Coffin> camp_coffin;
 		public AssetHelper<T_Camp_Coffin_Slot> coffinUnlock;
 		public AssetHelper<T_Achievement_Type> achieve_Type;
+		public AssetHelper<T_Character_Dismissal_Reward> character_Dismissal;
+		public AssetHelper<T_Item_Material_Info> item_Material_Info;
+		public AssetHelper<T_Character_Acq_Exp> character_Acq_Exp;
 
 		public AssetManager()
 		{
@@ -169,6 +172,9 @@ namespace GameAsset
 			camp_coffin = LoadTable<T_Camp_Coffin>("T_Camp_Coffin");
 			coffinUnlock = LoadTable<T_Camp_Coffin_Slot>("T_Camp_Coffin_Slot");
 			achieve_Type = LoadTable<T_Achievement_Type>("T_Achievement_Type");
+			character_Dismissal = LoadTable<T_Character_Dismissal_Reward>("T_Character_Dismissal_Reward");
+			item_Material_Info = LoadTable<T_Item_Material_Info>("T_Item_Material_Info");
+			character_Acq_Exp = LoadTable<T_Character_Acq_Exp>("T_Character_Acq_Exp");
 			LoadTable("T_Field_Monster", field_Monster);
 		}
 

@@ -13,7 +13,7 @@ namespace HFramework
         /// <summary>
         /// Empty or invalid JSON gives default(T), so callers null-check the result.
         /// </summary>
-        public static T ParseJson<T>( string _json )
+        public static T ParseJson<T>( this string _json )
         {
             if (string.IsNullOrEmpty(_json))
             {

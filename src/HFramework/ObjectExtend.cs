@@ -79,5 +79,16 @@ namespace HFramework
         {
             return (T)Enum.ToObject(typeof(T), _value);
         }
+
+        public static bool IsEmpty( this string _str )
+        {
+            return string.IsNullOrEmpty(_str);
+        }
+
+        /// <summary>Shows the sprite grayed (a locked or waiting slot) or in its colours.</summary>
+        public static void GrayScale( this UISprite _sprite, bool _gray )
+        {
+            _sprite.color = _gray ? UnityEngine.Color.gray : UnityEngine.Color.white;
+        }
     }
 }

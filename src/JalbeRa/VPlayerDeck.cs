@@ -17,9 +17,28 @@ namespace JalbeRa
 			return m_idList.Contains(_uniqID);
 		}
 
+		/// <summary>A copy of the IDs (the character list removes them from the deck one by one).</summary>
 		public List<long> GetIDList()
 		{
-			return m_idList;
+			return new List<long>(m_idList);
+		}
+
+		/// <summary>The deck's units in slot order (IDs no unit has are left out).</summary>
+		public List<VPlayerUnit> RtnUnitList()
+		{
+			return m_idList.ConvertAll(VPlayerManager.Instance.FindUniqID).FindAll(m => m != null);
+		}
+
+		/// <summary>The deck's slots: the party size of the game mode of its type.</summary>
+		public int GetMaxSlotCount()
+		{
+			return VPlayerManager.Instance.GetMaxPartyMemberCountInGameMode(m_deckType);
+		}
+
+		/// <summary>The unit in the slot; null for an empty slot.</summary>
+		public VPlayerUnit GetPlayer(int _slot)
+		{
+			return _slot < m_idList.Count ? VPlayerManager.Instance.FindUniqID(m_idList[_slot]) : null;
 		}
 	}
 }

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using GameAsset;
 using HFramework;
 using HFramework.Net;
+using UnityEngine;
+using VNetwork;
 
 namespace JalbeRa
 {
@@ -38,6 +40,7 @@ namespace JalbeRa
 		public void SetDeckData(List<VPlayerDeck> _deckList)
 		{
 			m_DeckList = _deckList;
+			m_selectDeck = null;
 			m_partyList = GetDeck().m_idList.ConvertAll(FindUniqID).FindAll(m => m != null);
 		}
 
@@ -106,6 +109,10 @@ namespace JalbeRa
 			if (_unit != null)
 			{
 				GetList(_playerType).Add(_unit);
+				if (_playerType == (int)PlayerType.USER)
+				{
+					m_newIDList.Add(_unit.GetUniqID());
+				}
 			}
 			return _unit;
 		}
@@ -166,6 +173,243 @@ namespace JalbeRa
 		public List<VPlayerUnit> GetPartyList()
 		{
 			return new List<VPlayerUnit>(m_partyList);
+		}
+
+		// 캐릭터 선택: the decks of the game modes, the party edits of the character list, and the
+		// roster requests (bite, dismissal, slot expansion).
+
+		VPlayerDeck m_selectDeck;
+		HashSet<long> m_newIDList = new HashSet<long>();
+
+		/// <summary>
+		/// The deck type (defPartyDeckType) a game mode (VGConstant) plays with: the same number where
+		/// the modes match; the camp (no mode) plays the explore deck, the collection dungeon the
+		/// academy's, and the vampires' story the deck type 3 that SaveCurrentDeck keeps to vampires.
+		/// </summary>
+		public int GetDeckTypeToGameMode(int _gameMode)
+		{
+			switch (_gameMode)
+			{
+				case defGameMode.None:					return defPartyDeckType.Explore;
+				case VGConstant.GAMEMODE_COLLECTION:	return defPartyDeckType.Academy;
+				case VGConstant.GAMEMODE_STORY_VK:		return defPartyDeckType.PVP;
+			}
+			return _gameMode;
+		}
+
+		/// <summary>How many units the party of the game mode takes (the deck's slots).</summary>
+		public int GetMaxPartyMemberCountInGameMode(int _gameMode)
+		{
+			switch (_gameMode)
+			{
+				case VGConstant.GAMEMODE_HARD:			return 8;
+				case VGConstant.GAMEMODE_COLLECTION:	return Singleton<VMCollection>.Instance.MaxUnitCount;
+				case VGConstant.GAMEMODE_COLOSSEUM:		return Singleton<VGConfig>.Instance.GetInt("Max_Colosseum_Unit", 6);
+			}
+			return Singleton<VGConfig>.Instance.GetInt("Max_GAME_CHA", 4);
+		}
+
+		/// <summary>The stored deck (a new empty one is kept when the user has none).</summary>
+		VPlayerDeck FindDeck(int _deckType, int _deckIndex)
+		{
+			VPlayerDeck deck = m_DeckList.Find(m => m.m_deckType == _deckType && m.m_deckIndex == _deckIndex);
+			if (deck == null)
+			{
+				deck = new VPlayerDeck { m_deckType = _deckType, m_deckIndex = _deckIndex };
+				m_DeckList.Add(deck);
+			}
+			return deck;
+		}
+
+		/// <summary>The deck the game mode plays: the one last selected for its type, else its first.</summary>
+		VPlayerDeck SelectDeck(int _gameMode)
+		{
+			int deckType = GetDeckTypeToGameMode(_gameMode);
+			return m_selectDeck != null && m_selectDeck.m_deckType == deckType ? m_selectDeck : FindDeck(deckType, 0);
+		}
+
+		/// <summary>The party: the units of the deck the game mode plays.</summary>
+		public void RefreshPartyList(int _gameMode)
+		{
+			m_partyList = SelectDeck(_gameMode).RtnUnitList();
+		}
+
+		/// <summary>The deck scenarioDeck (named so by its callers) of the game mode becomes the party, and the game server keeps it (1305).</summary>
+		public void SetSelectDeck(int _gameMode, int scenarioDeck = 0)
+		{
+			m_selectDeck = FindDeck(GetDeckTypeToGameMode(_gameMode), scenarioDeck);
+			m_partyList = m_selectDeck.RtnUnitList();
+			NetSaveDeck(m_selectDeck);
+		}
+
+		void NetSaveDeck(VPlayerDeck _deck)
+		{
+			ActionParam param = new ActionParam();
+			param["DeckJson"] = MathUtils.ToJson(_deck);
+			VNetManager.Instance.SendTcp(defActionType.Update_PlayerDeck, param, true, null, null);
+		}
+
+		public bool Deck_IsExistID(long _uID)
+		{
+			return SelectDeck(VUserManager.Instance.GameMode).IsExistID(_uID);
+		}
+
+		public int Deck_PlayerCount()
+		{
+			return SelectDeck(VUserManager.Instance.GameMode).m_idList.Count;
+		}
+
+		/// <summary>The unit leaves the deck scenarioDeck of the game mode played (kept here until SetSelectDeck saves it).</summary>
+		public void Deck_RemovePlayerID(long _uID, int scenarioDeck = 0)
+		{
+			FindDeck(GetDeckTypeToGameMode(VUserManager.Instance.GameMode), scenarioDeck).m_idList.Remove(_uID);
+		}
+
+		/// <summary>The unit takes the next slot of the deck scenarioDeck of the game mode played.</summary>
+		public void Deck_AddPlayerID(long _uID, int scenarioDeck = 0)
+		{
+			VPlayerDeck deck = FindDeck(GetDeckTypeToGameMode(VUserManager.Instance.GameMode), scenarioDeck);
+			if (deck.IsExistID(_uID) == false)
+			{
+				deck.m_idList.Add(_uID);
+			}
+		}
+
+		/// <summary>The unit leaves every deck and the party; _isSave: the game server keeps the decks it left.</summary>
+		public void Deck_RemoveAll_PlayerID(long _uID, bool _isSave)
+		{
+			foreach (VPlayerDeck deck in m_DeckList)
+			{
+				if (deck.m_idList.Remove(_uID) && _isSave)
+				{
+					NetSaveDeck(deck);
+				}
+			}
+			m_partyList.RemoveAll(m => m.GetUniqID() == _uID);
+		}
+
+		/// <summary>A unit the user got since the game started (shown with a new mark until looked at).</summary>
+		public bool IsNewItemID(long _uID)
+		{
+			return m_newIDList.Contains(_uID);
+		}
+
+		public void RemoveNewItemID(long _uID)
+		{
+			m_newIDList.Remove(_uID);
+		}
+
+		public Texture GetPortrait(string _resName)
+		{
+			return Resources.Load<Texture>("Portrait/" + _resName);
+		}
+
+		/// <summary>A unit's name colour by its kind (defHumanType): the main hero's, a vampire's, the dead's.</summary>
+		public Color GetNameColor(int _humanType)
+		{
+			switch (_humanType)
+			{
+				case defHumanType.VampireMan:	return Color.magenta;
+				case defHumanType.Vampire:		return Color.red;
+			}
+			return _humanType < defHumanType.Human ? Color.gray : Color.white;
+		}
+
+		/// <summary>The main hero (defHumanType.VampireMan), who bites the others; null before the units load.</summary>
+		public VPlayerUnit GetMainUnit()
+		{
+			return m_UnitList.Find(m => m.HumanType == defHumanType.VampireMan);
+		}
+
+		public int GetMainLevel()
+		{
+			VPlayerUnit main = GetMainUnit();
+			return main == null ? 0 : main.GetLevel();
+		}
+
+		/// <summary>The exp the main hero acquires by biting a unit of that level and grade (T_Character_Acq_Exp; 0 with no row).</summary>
+		public int GetGainExpByBreed(int _level, int _grade)
+		{
+			T_Character_Acq_Exp row = Singleton<AssetManager>.Instance.character_Acq_Exp.Find(m => m._lv == _level);
+			if (row == null)
+			{
+				return 0;
+			}
+			switch (_grade)
+			{
+				case 1:	return row._grade_1;
+				case 2:	return row._grade_2;
+				case 3:	return row._grade_3;
+				case 4:	return row._grade_4;
+				case 5:	return row._grade_5;
+			}
+			return 0;
+		}
+
+		/// <summary>
+		/// The main hero bites the units (defUpdatePlayerCmd.BiteHuman): they are gone, and it gains
+		/// their exp; the reply answers its data (strParam1).
+		/// </summary>
+		public void BreedOn(List<long> _uIDList)
+		{
+			NetRequest(defUpdatePlayerCmd.BiteHuman, MathUtils.ToJson(_uIDList), string.Empty, string.Empty, true, delegate(NetPackage package)
+			{
+				VDataPlayerUnit data = MathUtils.ParseJson<VDataPlayerUnit>(package.GetResponseData().Get<string>("strParam1"));
+				VPlayerUnit main = GetMainUnit();
+				main.m_Data.m_level = data.m_level;
+				main.m_Data.m_exp = data.m_exp;
+				RemoveUnits(_uIDList);
+			}, null);
+		}
+
+		/// <summary>The units are dismissed for sealed stones (the dismissal table's, by grade); then _onDone runs.</summary>
+		public void Dismiss(List<long> _uIDList, Action _onDone)
+		{
+			CUserRewardPacket packet = new CUserRewardPacket();
+			packet.reqType = (int)CUserRewardPacket.TYPE.CHARACTER_DISMISS;
+			packet.paramStr = MathUtils.ToJson(_uIDList);
+			Singleton<VRewardManager>.Instance.SendRequest(packet, delegate
+			{
+				RemoveUnits(_uIDList);
+				if (_onDone != null)
+				{
+					_onDone();
+				}
+			}, null, 1);
+		}
+
+		/// <summary>
+		/// Buys more unit slots (config Add_Member_Slot for Add_Member_Slot_Gem gems), asked in a
+		/// popup; the reply answers the new slot count.
+		/// </summary>
+		public void ExpendSlot()
+		{
+			int cost = Singleton<VGConfig>.Instance.GetInt("Add_Member_Slot_Gem", 0);
+			CommonPopupManager.Instance.StartPopup(CommonPopupManager.ePopupType.YESNO, Localization.Get("member_slot_ask"), delegate
+			{
+				if (Singleton<VRewardManager>.Instance.IsValid(defRewardType.Gem, string.Empty, -cost, 1))
+				{
+					CUserRewardPacket packet = new CUserRewardPacket();
+					packet.reqType = (int)CUserRewardPacket.TYPE.CHARACTER_SLOT_EXPAND;
+					Singleton<VRewardManager>.Instance.SendRequest(packet, delegate(NetPackage package)
+					{
+						CUserRewardPacket result = MathUtils.ParseJson<CUserRewardPacket>(package.GetResponseData().Get<string>("RewardJson"));
+						Singleton<VUserManager>.Instance.m_userInfo.m_Data.m_memberSlot = result.resultStr1.ToInt();
+					}, null, 1);
+				}
+			}, null, "icon_gem", cost.ToString());
+		}
+
+		/// <summary>Units gone from the game server: out of the list, the decks and the party; their equipment went to the bag (reloaded).</summary>
+		void RemoveUnits(List<long> _uIDList)
+		{
+			foreach (long uID in _uIDList)
+			{
+				Deck_RemoveAll_PlayerID(uID, false);
+				RemoveNewItemID(uID);
+			}
+			m_UnitList.RemoveAll(m => _uIDList.Contains(m.GetUniqID()));
+			VNetManager.Instance.SendTcp(defActionType.Load_ItemEquip, null, true, null, null);
 		}
 	}
 }

@@ -22,6 +22,8 @@ namespace JalbeRa
 		public int m_mp;
 		public DateTime m_coffinDate;	// 코핀 휴면 시작
 		public int[] m_skillLv = { 1, 1, 1, 1 };
+		public int m_lockType;			// NCharacter.eLockType
+		public int m_workType;			// NCharacter.eWORKTYPE (캠프 요청 중)
 	}
 
 	/// <summary>A unit a reward or a shop gives, as its JSON names it.</summary>
@@ -222,6 +224,61 @@ namespace JalbeRa
 		public bool IsPartyMember(bool _alive)
 		{
 			return VPlayerManager.Instance.m_partyList.Contains(this) && (_alive == false || HumanType >= 0);
+		}
+
+		public bool IsAliveType()
+		{
+			return HumanType >= defHumanType.Human;
+		}
+
+		public bool IsDeadType()
+		{
+			return HumanType == defHumanType.Dead;
+		}
+
+		/// <summary>Locked (NCharacter.eLockType): the unit can't be fed or dismissed.</summary>
+		public int GetLockType()
+		{
+			return m_Data.m_lockType;
+		}
+
+		/// <summary>Working (NCharacter.eWORKTYPE) on a camp request: the unit can't join a party, be fed or dismissed.</summary>
+		public int GetWorkType()
+		{
+			return m_Data.m_workType;
+		}
+
+		/// <summary>The job's string ID, the name of its icon sprite.</summary>
+		public string GetJobKeyString()
+		{
+			return m_AssetJob._strID;
+		}
+
+		/// <summary>The character's name (the text "&lt;asset ID&gt;_name").</summary>
+		public string GetChaNameString()
+		{
+			return Localization.Get(m_AssetInfo.ID + "_name");
+		}
+
+		/// <summary>
+		/// The total exp at which the unit reaches _level: 100 for level 2, then 100 more each level
+		/// than the one before; 0 (no next level) past its level cap.
+		/// </summary>
+		public int GetNeedExp(int _level)
+		{
+			return _level <= GetMaxLevel() ? 50 * _level * (_level - 1) : 0;
+		}
+
+		/// <summary>The party member's own buff pack is kept by the container, for the party skills that apply to it.</summary>
+		public void InitPartySkillUpdate()
+		{
+			Singleton<CharacterContainer>.Instance.RegistByAID(m_AssetInfo.ID);
+		}
+
+		/// <summary>Checks again which of its items the unit's job can use: only those count in its stats.</summary>
+		public void RefreshOptionList()
+		{
+			m_Equip.SetUseableCheck(m_AssetJob);
 		}
 	}
 }

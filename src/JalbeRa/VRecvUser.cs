@@ -38,6 +38,7 @@ namespace JalbeRa
 			VDataUserInfo data = VUserManager.Instance.m_userInfo.m_Data;
 			data.m_coffinSlot = result.Get<int>("CoffinSlot");
 			data.m_scenarioID = result.Get<int>("ScenarioID");
+			data.m_memberSlot = result.Get<int>("MemberSlot");
 		}
 
 		/// <summary>1204: the user's units, then the coffins that hold some of them.</summary>

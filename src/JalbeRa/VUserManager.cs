@@ -10,6 +10,7 @@ namespace JalbeRa
 	{
 		public int m_coffinSlot;	// 관 슬롯 확장 횟수: 0 = 1 slot
 		public int m_scenarioID;
+		public int m_memberSlot;	// 캐릭터 슬롯: how many units the user can keep
 	}
 
 	public class VGUserInfo
@@ -164,6 +165,25 @@ namespace JalbeRa
 		{
 			List<VPacketAchieveInfo> list = GetAcheiveInfoList(_type);
 			return list == null ? 0 : list.Count;
+		}
+
+		/// <summary>The modes of the camp and the field, which the working units sit out.</summary>
+		public bool IsNormalGameMode()
+		{
+			return GameMode == defGameMode.None || GameMode == VGConstant.GAMEMODE_NORMAL;
+		}
+
+		/// <summary>How many units the user can keep (the unit list's slots).</summary>
+		public int GetMaxSlot_Member()
+		{
+			return m_userInfo.m_Data.m_memberSlot;
+		}
+
+		/// <summary>The main hero's gender (its character's).</summary>
+		public int GetSexType()
+		{
+			VPlayerUnit main = VPlayerManager.Instance.GetMainUnit();
+			return main == null ? 0 : main.m_AssetInfo._gender;
 		}
 	}
 }

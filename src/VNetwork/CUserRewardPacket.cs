@@ -8,6 +8,8 @@ namespace VNetwork
 	{
 		public enum TYPE
 		{
+			CHARACTER_DISMISS = 6,				// 방생: paramStr = the units' IDs (JSON), resultStr1 = the materials given (JSON)
+			CHARACTER_SLOT_EXPAND = 7,			// 캐릭터 슬롯 확장: resultStr1 = the new slot count
 			COFFIN_EXPAND = 8,					// 관 슬롯 확장: resultStr1 = new slot value
 			COFFIN_IMMEDIATE_RECOVERY = 37,		// paramStr = unit ID
 			COFFIN_DEC_TIME = 38,				// paramStr = unit ID, resultStr1 = uses, then the new start

@@ -27,6 +27,7 @@ namespace GameServer
 		public List<VPlayerDeck> Decks;
 		public List<int> Marts;
 		public VPacketGochiriMission Gochiri;
+		public int MemberSlot;
 	}
 
 	class NewUserEquip
@@ -63,6 +64,7 @@ namespace GameServer
 			{
 				VPlayerUnit unit = VPlayerUnit.Create(VGenerateID.NewUniqID(eUniqIDType.CHARACTER), start.m_assetID, (int)VPlayerManager.PlayerType.USER, start.m_grade, start.m_level);
 				unit.m_Data.m_maxLv = start.m_maxLv;
+				unit.m_Data.m_humanType = start.m_humanType;
 				_user.Units.Add(unit.m_Data);
 			}
 			foreach (NewUserEquip start in file.Equips)
@@ -77,6 +79,7 @@ namespace GameServer
 			}
 			_user.Marts = file.Marts.ConvertAll(id => new VPacketFMartInfo { MartID = id });
 			_user.Gochiri = file.Gochiri;
+			_user.MemberSlot = file.MemberSlot;
 		}
 
 		int LoadUserInfo(NetRequest _req, NetReplyWriter _body)
@@ -87,6 +90,7 @@ namespace GameServer
 			{
 				_body.writeInt(user.CoffinSlot);
 				_body.writeInt(user.ScenarioID);
+				_body.writeInt(user.MemberSlot);
 			}
 			return status;
 		}
@@ -198,7 +202,7 @@ namespace GameServer
 		/// 1304: SaveUnitList takes the units' HP, MP and state (a rest in a coffin starts and ends
 		/// only by the coffin commands); CoffinEnter puts a dead unit in a free slot (answering its ID
 		/// and the rest's start), CoffinCancel takes it out dead, CoffinComplete heals it once its
-		/// grade's time has passed.
+		/// grade's time has passed; BiteHuman: Roster.cs.
 		/// </summary>
 		int UpdatePlayerUnit(NetRequest _req, NetReplyWriter _body)
 		{
@@ -263,6 +267,13 @@ namespace GameServer
 					}
 					Recover(unit);
 					result[0] = param1;
+					break;
+				case defUpdatePlayerCmd.BiteHuman:
+					status = BiteHuman(user, param1, result);	// Roster.cs
+					if (status != 0)
+					{
+						return status;
+					}
 					break;
 				default:
 					return ErrorBadRequest;
@@ -398,6 +409,14 @@ namespace GameServer
 					packet.resultStr1 = MathUtils.ToJson(user.Gochiri);
 					break;
 				}
+				case CUserRewardPacket.TYPE.CHARACTER_DISMISS:
+				case CUserRewardPacket.TYPE.CHARACTER_SLOT_EXPAND:
+					status = RequestRosterReward(user, packet);	// Roster.cs
+					if (status != 0)
+					{
+						return status;
+					}
+					break;
 				default:
 					status = RequestEventReward(user, packet);	// Events.cs
 					if (status != 0)

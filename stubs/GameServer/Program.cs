@@ -75,6 +75,7 @@ namespace GameServer
 				{ defActionType.InAppBuy_Google, InAppBuyVerify },
 				{ defActionType.InAppBuy_Apple, InAppBuyVerify },
 				{ defActionType.Chat, Chat }, { defActionType.ChatRoomJoin, ChatRoomJoin },
+				{ defActionType.Update_PlayerDeck, UpdatePlayerDeck },
 				{ defActionType.Load_MailInfo, LoadMailInfo }, { defActionType.Update_MailInfo, UpdateMailInfo }, { defActionType.Load_AchieveInfo, LoadAchieveInfo }, { defActionType.Load_EventInfo, LoadEventInfo }, { defActionType.Load_EventUserInfo, LoadEventUserInfo },
 			};
 		}

@@ -105,4 +105,6 @@ public class UIInput : MonoBehaviour
 public class UICamera : MonoBehaviour
 {
     public static bool ignoreAllEvents;
+    /// <summary>The camera that sees the event: the main camera.</summary>
+    public static Camera currentCamera { get { return Camera.main; } }
 }

@@ -11,7 +11,11 @@ public class UIPanel : MonoBehaviour
 
 public class UIScrollView : MonoBehaviour
 {
+    public delegate void OnDragNotification();
+
     public UIPanel panel { get { return GetComponent<UIPanel>(); } }
+    /// <summary>Runs when the player starts dragging the view.</summary>
+    public OnDragNotification onDragStarted;
 
     /// <summary>Puts the view at its content's start; no content is measured, so every amount does that.</summary>
     public void SetDragAmount(float x, float y, bool updateScrollbars)
@@ -56,6 +60,12 @@ public class UIWrapContent : MonoBehaviour
         if (!keepPosition) mFirst = Mathf.Max(0, startIndex);
         for (int i = 0; i < transform.childCount && onInitializeItem != null; i++)
             onInitializeItem(transform.GetChild(i).gameObject, i, mFirst + i);
+    }
+
+    /// <summary>The game's own: fills the pooled row item for the real index.</summary>
+    public void UpdateItem(Transform item, int realIndex)
+    {
+        if (onInitializeItem != null) onInitializeItem(item.gameObject, transform.children.IndexOf(item), realIndex);
     }
 
     /// <summary>Shows the list from that real index on (within the list).</summary>

@@ -122,19 +122,47 @@ namespace UnityEngine
             UIButton.current = null;
             UIInput.current = null;
             UICamera.ignoreAllEvents = false;
+            Input.anyKey = false;
             watch.Restart();
         }
 
         /// <summary>The active scene object at this path from a root ("UIRoot/Popup/bt_ok"), or null; nothing is made.</summary>
         public static GameObject FindPath(string path) { return FindLive(path, true); }
 
-        /// <summary>A tap: OnClick goes to every script on the object (UIButton runs its onClick with UIButton.current set), unless UICamera ignores input. False if not found.</summary>
+        /// <summary>
+        /// A tap: OnPress(true), OnPress(false), then OnClick go to every script on the object (UIButton runs its
+        /// onClick with UIButton.current set), unless UICamera ignores input. False if not found.
+        /// </summary>
         public static bool Click(string path)
         {
             GameObject go = FindPath(path);
             if (go == null) return false;
-            if (!UICamera.ignoreAllEvents) AsInput(() => go.SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver));
+            if (!UICamera.ignoreAllEvents) AsInput(() =>
+            {
+                go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
+                go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
+                go.SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
+            });
             return true;
+        }
+
+        /// <summary>
+        /// The pointer held down at screen point at; on path (when given) it is a press there (OnPress(true)), which
+        /// Release ends. False if path is given and not found.
+        /// </summary>
+        public static bool Hold(string path, Vector3 at)
+        {
+            GameObject go = path == null ? null : FindPath(path);
+            if (path != null && go == null) return false;
+            Input.anyKey = true;
+            Input.mousePosition = at;
+            if (go != null && !UICamera.ignoreAllEvents) AsInput(() => go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver));
+            return true;
+        }
+
+        public static void Release()
+        {
+            Input.anyKey = false;
         }
 
         /// <summary>Types text into the UIInput at path and submits it, unless UICamera ignores input. False if there is none.</summary>

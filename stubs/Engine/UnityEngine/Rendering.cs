@@ -20,6 +20,9 @@ namespace UnityEngine
                 return tagged == null ? null : tagged.GetComponent<Camera>();
             }
         }
+
+        /// <summary>Screen and world share one scale here: a screen point is the world point.</summary>
+        public Vector3 ScreenToWorldPoint(Vector3 position) { return position; }
     }
 
     /// <summary>Parameters and the playing state are kept as set; nothing animates.</summary>
@@ -70,7 +73,10 @@ namespace UnityEngine
 
     public class Material : Object
     {
+        readonly System.Collections.Generic.Dictionary<int, Color> colors = new System.Collections.Generic.Dictionary<int, Color>();
+
         public Texture mainTexture { get; set; }
+        public void SetColor(int nameID, Color value) { colors[nameID] = value; }
     }
 
     public class MeshRenderer : Component

@@ -5,6 +5,10 @@ public class Pair<T1, T2>
     public T1 item1 = default(T1);
     public T2 item2 = default(T2);
 
+    public Pair()
+    {
+    }
+
     public Pair(T1 _key, T2 _value)
     {
         item1 = _key;
