@@ -247,4 +247,11 @@ public class GameManager : MonoBehaviour
 	{
 		return new Vector3(0f, ((_count - 1) / 2f - _index) * _gap, 0f);
 	}
+
+	/// <summary>Shows the object anew: it is turned off and on, so what it does when shown runs again.</summary>
+	public void InitActiveGameObject(GameObject _go)
+	{
+		_go.SetActive(false);
+		_go.SetActive(true);
+	}
 }

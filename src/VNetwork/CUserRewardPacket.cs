@@ -8,6 +8,8 @@ namespace VNetwork
 	{
 		public enum TYPE
 		{
+			CHARACTER_DISMISS = 6,				// 방생: paramStr = the units' IDs (JSON), resultStr1 = the materials given (JSON)
+			CHARACTER_SLOT_EXPAND = 7,			// 캐릭터 슬롯 확장: resultStr1 = the new slot count
 			COFFIN_EXPAND = 8,					// 관 슬롯 확장: resultStr1 = new slot value
 			MART_BACHIRI_BUY = 10,				// 바치리 상점 구매: paramStr = the goods' mart aID, resultStr1 = its bought count
 			COFFIN_IMMEDIATE_RECOVERY = 37,		// paramStr = unit ID

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Assets.script.Turn;
 using JalbeRa;
 using UnityEngine;
 using Xunit;
@@ -10,7 +9,7 @@ public class MarketBachiriTests
 {
 	const string Shop = "UIRoot/Market_Item/set_goods/bt_goods/";
 
-	/// <summary>A new user in the Stage of zone 1, its battle over with the party at 1 HP. Answers the party's units.</summary>
+	/// <summary>A new user in the Stage of zone 1, its battle held still with the party at 1 HP. Answers the party's units.</summary>
 	static List<Character> StartInStage()
 	{
 		PlayerPrefs.DeleteAll();
@@ -19,7 +18,8 @@ public class MarketBachiriTests
 		VFieldManager.Instance.SetCreateLocalField(1, defGameMode.Explore);
 		GameManager.Instance.MoveScene("Stage");
 		RunUntil(() => CharacterContainer.Instance.GetAlliesCount() > 0);
-		PawnHandler.Instance.EndTurnSystem();
+		// The battle stands still while the test shops: Player runs no more turns.
+		GameObject.FindWithTag("Player").GetComponent<Player>().enabled = false;
 		List<Character> party = new List<Character>(CharacterContainer.Instance.GetAllies());
 		party.ForEach(c => c.ChangeHp(1 - c.GetHP(), false));
 		return party;

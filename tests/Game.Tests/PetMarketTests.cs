@@ -116,7 +116,7 @@ public class PetMarketTests
 		{
 			// Grade 2 recruits: 6000 gold less the goods' discount.
 			VPlayerUnit unit = VPlayerManager.Instance.FindIndex(defInvenType.TempBox, i);
-			Assert.Equal(Localization.Get(unit.m_AssetInfo._strID), goods.GetChild(i).Find("txt_title").GetComponent<UILabel>().text);
+			Assert.Equal(Localization.Get(unit.m_AssetInfo.ID + "_name"), goods.GetChild(i).Find("txt_title").GetComponent<UILabel>().text);
 			Assert.Equal((6000 * (100 - mart.m_itemList[i].m_Data.m_salePct) / 100).ToString(), goods.GetChild(i).Find("set_cost/num_cost").GetComponent<UILabel>().text);
 		}
 

@@ -14,7 +14,11 @@ public class UIPanel : MonoBehaviour
 
 public class UIScrollView : MonoBehaviour
 {
+    public delegate void OnDragNotification();
+
     public UIPanel panel { get { return GetComponent<UIPanel>(); } }
+    /// <summary>Runs when the player starts dragging the view.</summary>
+    public OnDragNotification onDragStarted;
 
     /// <summary>Puts the view at its content's start; no content is measured, so every amount does that.</summary>
     public void SetDragAmount(float x, float y, bool updateScrollbars)
@@ -70,6 +74,12 @@ public class UIWrapContent : MonoBehaviour
             onInitializeItem(transform.GetChild(i).gameObject, i, mFirst + i);
     }
 
+    /// <summary>The game's own: fills the pooled row item for the real index.</summary>
+    public void UpdateItem(Transform item, int realIndex)
+    {
+        if (onInitializeItem != null) onInitializeItem(item.gameObject, transform.children.IndexOf(item), realIndex);
+    }
+
     /// <summary>Shows the list from that real index on (within the list).</summary>
     public void Jump(int realIndex)
     {
@@ -81,14 +91,6 @@ public class UIWrapContent : MonoBehaviour
     {
         for (int i = 0; i < transform.childCount; i++)
             transform.GetChild(i).localPosition = new Vector3(0f, clipOffsetY - i * itemSize, 0f);
-    }
-
-    /// <summary>The game's own: fills the row item (a child) for the real index.</summary>
-    public void UpdateItem(Transform item, int index)
-    {
-        int wrapIndex = 0;
-        while (wrapIndex < transform.childCount && transform.GetChild(wrapIndex) != item) wrapIndex++;
-        if (onInitializeItem != null) onInitializeItem(item.gameObject, wrapIndex, index);
     }
 }
 
