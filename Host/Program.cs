@@ -27,7 +27,7 @@ namespace Host
             Scenes.Register();
             SceneManager.LoadScene("Intro");
             JalbeRa.VNetManager.Instance.SetProcessUICallback(step => Console.WriteLine("login step " + step));
-            string scene = SceneManager.GetActiveScene().name;
+            scene = SceneManager.GetActiveScene().name;
 
             var lines = new BlockingCollection<string>();
             var reader = new Thread(() =>
@@ -58,18 +58,21 @@ namespace Host
                     return 0;
                 }
                 Frame();
-                if (scene != SceneManager.GetActiveScene().name)
-                {
-                    scene = SceneManager.GetActiveScene().name;
-                    Console.WriteLine("scene " + scene);
-                }
             }
         }
 
+        static string scene;
+
+        /// <summary>One frame; a scene that loaded in it is told.</summary>
         static void Frame()
         {
             EngineHost.RunFrame();
             Thread.Sleep((int)(FrameTime * 1000));
+            if (scene != SceneManager.GetActiveScene().name)
+            {
+                scene = SceneManager.GetActiveScene().name;
+                Console.WriteLine("scene " + scene);
+            }
         }
 
         static bool Run(string line)

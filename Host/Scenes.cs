@@ -162,6 +162,17 @@ namespace Host
             market.bt_goods.transform.Find("set_complete").gameObject.AddComponent<UISprite>().spriteName = "stamp_complete";
             Wire(market, "bt_close", () => UI_Control.Instance.CloseUI(eGUISetID.Market_Character));
 
+            // The world map: child 0 the scroll view over the zones (0/0, the rows). A zone (the
+            // prefab): its picture (child 0, with the centred mark), the lock, the level short, the
+            // clear stamp, the cubes, the name and the difficulty.
+            UI_World world = Screen<UI_World>(ui, eGUISetID.World, t => Child(Child(t.gameObject, "scroll"), "grid"));
+            Children(world.bt_area, "img", "set_lock", "set_shortLv", "set_complete", "num_cube", "txt_title", "txt_grade");
+            Child(world.bt_area.transform.Find("img").gameObject, "mark").AddComponent<UISprite>().spriteName = "icon_select";
+            world.bt_area.transform.Find("set_lock").gameObject.AddComponent<UISprite>().spriteName = "icon_lock";
+            world.bt_area.transform.Find("set_complete").gameObject.AddComponent<UISprite>().spriteName = "stamp_complete";
+            Wire(world, "bt_modeSwap", world.ModeChange);
+            Wire(world, "bt_cubeReward", world.OnClick_GoCubeReward);
+
             new GameObject("Player") { tag = "Player" };
             new GameObject("Respawn") { tag = "Respawn" }.AddComponent<Respawn>();
             new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>().gameObject.AddComponent<Cam_Move>();

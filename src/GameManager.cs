@@ -78,7 +78,7 @@ public class GameManager : MonoBehaviour
 	/// </summary>
 	IEnumerator LoadPlayerData()
 	{
-		int[] loads = { defActionType.Load_UserInfo, defActionType.Load_PlayerUnit, defActionType.Load_PlayerDeck, defActionType.Load_ItemEquip, defActionType.Load_FMartInfo, defActionType.Load_GochiriMission, defActionType.Load_EventInfo, defActionType.Load_EventUserInfo, defActionType.Load_UserPetInfo };
+		int[] loads = { defActionType.Load_UserInfo, defActionType.Load_PlayerUnit, defActionType.Load_PlayerDeck, defActionType.Load_ItemEquip, defActionType.Load_FMartInfo, defActionType.Load_GochiriMission, defActionType.Load_EventInfo, defActionType.Load_EventUserInfo, defActionType.Load_UserPetInfo, defActionType.Load_ZoneRecord };
 		int answered = 0;
 		foreach (int actionId in loads)
 		{

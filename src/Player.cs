@@ -36,8 +36,9 @@ public class Player : MonoBehaviour, iBuffPresenter, iTurnSystemInterfacer, iPla
 
 	/// <summary>
 	/// The stage of the current field (VFieldManager; with none the battle waits for StartBattle): the
-	/// explore deck's party against the field's monsters, between _monster_min and _monster_max of its
-	/// monster box and, by _boss_pct, one of its boss box; then the field's traps are laid.
+	/// party (VPlayerManager.m_partyList) against the field's monsters, between _monster_min and
+	/// _monster_max of its monster box and, by _boss_pct, one of its boss box; then the field's traps
+	/// are laid.
 	/// </summary>
 	void Start()
 	{
@@ -52,7 +53,7 @@ public class Player : MonoBehaviour, iBuffPresenter, iTurnSystemInterfacer, iPla
 		{
 			monsters.AddRange(respawn.GetMonsters(field._boss_box_ID, 1));
 		}
-		StartBattle(Singleton<VPlayerManager>.Instance.GetDeck().GetIDList().ConvertAll(Singleton<VPlayerManager>.Instance.FindUniqID), monsters);
+		StartBattle(Singleton<VPlayerManager>.Instance.GetPartyList(), monsters);
 		LayTraps(field);
 	}
 
@@ -231,7 +232,11 @@ public class Player : MonoBehaviour, iBuffPresenter, iTurnSystemInterfacer, iPla
 		}
 	}
 
-	/// <summary>The units' triggers are released; the party's units are saved, the fallen ones as dead.</summary>
+	/// <summary>
+	/// The units' triggers are released; the party's units are saved, the fallen ones as dead. The
+	/// field's result (a win clears its zone) goes to the game server (a field played offline has
+	/// none), then the camp loads.
+	/// </summary>
 	void EndBattle(bool _isWin)
 	{
 		battleMode = false;
@@ -253,6 +258,18 @@ public class Player : MonoBehaviour, iBuffPresenter, iTurnSystemInterfacer, iPla
 			saveList.Add(unit.GetUniqID());
 		});
 		Singleton<VPlayerManager>.Instance.NetSaveUnitList(saveList, 1);
+		if (Singleton<VFieldManager>.Instance.GetFieldInfo().IsValidData() == false)
+		{
+			return;
+		}
+		if (Singleton<VAccountManager>.Instance.IsLoadCharacter())
+		{
+			Singleton<VFieldManager>.Instance.NetResultGameMode(_isWin, _package => GameManager.Instance.MoveScene("Camp"));
+		}
+		else
+		{
+			GameManager.Instance.MoveScene("Camp");
+		}
 	}
 
 	public void EndRound(int _curRound, int _maxRound)

@@ -151,4 +151,22 @@ public class UI_Control : HFramework.Singleton<UI_Control>
 			ui.transform.Find("SpeechSimple").gameObject.SetActive(false);
 		}
 	}
+
+	/// <summary>The unit list in its breed mode (UI_CharSelectList.defBreedMode), where units feed the main character's level.</summary>
+	public void UIOn_Breed()
+	{
+		UIOn_CharSelect(2);
+	}
+
+	/// <summary>The explore-start popup: _msg with go (OK, which runs _onGo) and cancel.</summary>
+	public void UIOn_ExploreStart( string _msg, System.Action _onGo )
+	{
+		CommonPopupManager.Instance.StartPopup(CommonPopupManager.ePopupType.YESNO, _msg, _onGo);
+	}
+
+	/// <summary>The cubes of the cleared zones, to open.</summary>
+	public void UIOn_CubeReward()
+	{
+		OpenUI(eGUISetID.CubeReward);
+	}
 }

@@ -579,8 +579,6 @@ public class UI_World : MonoBehaviour
 				}
 			}
 
-			GameManager.Instance.MoveScene ("Stage");
-
 			// default active index
 			VPlayerManager.Instance.SetSelectDeck( VUserManager.Instance.GetGameMode() );
 			
@@ -590,7 +588,8 @@ public class UI_World : MonoBehaviour
 			{
 				if(VPlayerManager.Instance.m_partyList[i] != null) 
 				{
-					// One member at 0 HP or below stops the loop before the party save.
+					// One member at 0 HP or below stops the start before the party save and the
+					// scene move.
 					if(VPlayerManager.Instance.m_partyList[i].GetHP() <= 0)
 					{
 						CommonPopupManager.Instance.SimpleError(Localization.Get("error_partyMemberDead"));
@@ -610,6 +609,8 @@ public class UI_World : MonoBehaviour
 			VPlayerManager.Instance.SavePrefs();
 			
 			VFieldManager.Instance.SetMaxTorchlight();
+
+			GameManager.Instance.MoveScene ("Stage");
 		}
 		
 	}

@@ -43,7 +43,7 @@ namespace GameAsset
         /// <summary>
         /// Fills the store with the built-in stage table, one RegistData call per row, in ascending
         /// ID. Normal zones 1 to 20 use IDs 400001 to 400173, with gaps in the index from zone 6
-        /// on. Hidden zones 100 and 102 use IDs 400500 to 400699 with no gaps. In the normal zones
+        /// on. Hidden zones 100 and 102 use IDs 400500 to 400699 with no gaps; story zones 1001 and 1002, 401001 and 401002. In the normal zones
         /// the stage number restarts at 1 in each zone. In the hidden zones it rises without
         /// restarting.
         /// </summary>
@@ -604,6 +604,9 @@ namespace GameAsset
             // block with filled rewards, three MATERIAL_BOX and MATERIAL_DIMENSION slots. Its
             // traps stay at the M layout range of 3 to 6.
             RegistData(400699, 699, "FIELD_STAGE_BLACK_M", "FIELD_MAP_OBJECT_BOX_29", 9, 12, "FIELD_MONSTER_400", "FIELD_BOSS_200", 0, 37, 47, 0, "MART_020", 102, 200, "TOMB_001", 25, "MATERIAL_BOX", "MATERIAL_DIMENSION", 1, "MATERIAL_BOX", "MATERIAL_DIMENSION", 1, "MATERIAL_BOX", "MATERIAL_DIMENSION", 1, "TRAP_001", 3, 6);
+            // The story chapters the World map opens, zones 1001 and 1002: one stage each.
+            RegistData(401001, 1001, "STORY_STAGE_1", "FIELD_MAP_OBJECT_SMALL", 2, 3, "FIELD_MONSTER_1", "FIELD_BOSS_1", 0, 3, 4, 0, "MART_001", 1001, 1, "TOMB_001", 4, "", "", 1, "", "", 1, "", "", 1, "TRAP_001", 0, 0);
+            RegistData(401002, 1002, "STORY_STAGE_2", "FIELD_MAP_OBJECT_SMALL", 2, 3, "FIELD_MONSTER_1", "FIELD_BOSS_1", 0, 5, 6, 0, "MART_002", 1002, 1, "TOMB_001", 4, "", "", 1, "", "", 1, "", "", 1, "TRAP_001", 0, 0);
         }
         /// <summary>
         /// This is an explicit interface member, so it can only be reached through an IAssetHelper

@@ -161,5 +161,52 @@ namespace JalbeRa
 			m_FieldInfo.GameMode = _gameMode;
 			VMTrap.Instance.ClearLocalData();
 		}
+
+		const int c_MaxTorchlight = 1000;
+
+		/// <summary>Whether the zone (a T_Field_Info._zone) is a story chapter's.</summary>
+		public bool IsStoryMode(int _fieldAID)
+		{
+			GameAsset.T_Field_Zone_Info zone = Singleton<GameAsset.AssetManager>.Instance.zoneInfo.Find(m => m._zone == _fieldAID);
+			return zone != null && zone._mode == defGameMode.Scenario;
+		}
+
+		public bool IsStoryMode(GameAsset.T_Field_Info _field)
+		{
+			return _field != null && IsStoryMode(_field._zone);
+		}
+
+		/// <summary>
+		/// 1309 GameModeStart: the game server records the field (the zone) the user sets out to in the
+		/// mode, with the deck _activeIdx; the answered field is then the one the Stage plays, with
+		/// none of the last field's traps (VRecvUser.ResUpdateFieldInfo), and _callback runs.
+		/// </summary>
+		public void NetStartGameMode(int _gameMode, int _fieldAID, int _activeIdx, System.Action<NetPackage> _callback)
+		{
+			SendFieldInfo(defUpdateFieldCmd.GameModeStart, _gameMode, _fieldAID, _activeIdx, 0, _callback);
+		}
+
+		/// <summary>1309 GameModeResult: the field ends; a clear counts on the zone's record. None is played after it.</summary>
+		public void NetResultGameMode(bool _isClear, System.Action<NetPackage> _callback)
+		{
+			SendFieldInfo(defUpdateFieldCmd.GameModeResult, m_FieldInfo.GameMode, m_FieldInfo.CurrentFieldAID, 0, _isClear ? 1 : 0, _callback);
+		}
+
+		void SendFieldInfo(int _cmd, int _gameMode, int _fieldAID, int _deckIndex, int _isClear, System.Action<NetPackage> _callback)
+		{
+			ActionParam param = new ActionParam();
+			param["Cmd"] = _cmd;
+			param["GameMode"] = _gameMode;
+			param["FieldAID"] = _fieldAID;
+			param["DeckIndex"] = _deckIndex;
+			param["IsClear"] = _isClear;
+			VNetManager.Instance.SendTcp(defActionType.Update_FieldInfo, param, true, null, _callback);
+		}
+
+		/// <summary>The field's torch burns at its brightest.</summary>
+		public void SetMaxTorchlight()
+		{
+			m_FieldInfo.Torchlight = c_MaxTorchlight;
+		}
 	}
 }

@@ -8,6 +8,7 @@ namespace JalbeRa
 	{
 		public int CurrentFieldAID;
 		public int GameMode;
+		public int Torchlight;		// the torch's light left
 
 		public bool IsValidData()
 		{

@@ -21,5 +21,28 @@ namespace JalbeRa
 		{
 			return m_idList;
 		}
+
+		/// <summary>The deck's units in slot order (empty slots left out).</summary>
+		public List<VPlayerUnit> RtnUnitList()
+		{
+			return m_idList.ConvertAll(VPlayerManager.Instance.FindUniqID).FindAll(m => m != null);
+		}
+	}
+
+	/// <summary>The deck of each deck type that the party plays with: its index among that type's decks (0 until one is chosen).</summary>
+	public class VPartyDeck
+	{
+		Dictionary<int, int> m_activeIndex = new Dictionary<int, int>();
+
+		public int GetActiveIndex(int _deckType)
+		{
+			int index;
+			return m_activeIndex.TryGetValue(_deckType, out index) ? index : 0;
+		}
+
+		public void SetActiveIndex(int _deckType, int _index)
+		{
+			m_activeIndex[_deckType] = _index;
+		}
 	}
 }

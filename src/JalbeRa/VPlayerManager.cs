@@ -173,5 +173,54 @@ namespace JalbeRa
 		{
 			return UnityEngine.Resources.Load<UnityEngine.Texture>("Portrait/" + _resName);
 		}
+
+		/// <summary>Which deck of each type the party plays with.</summary>
+		public VPartyDeck m_partyDeck = new VPartyDeck();
+
+		/// <summary>The main character's level (the first level while the user has none).</summary>
+		public int GetMainLevel()
+		{
+			VPlayerUnit main = m_UnitList.Find(m => m.HumanType == defHumanType.VampireMan);
+			return main == null ? 1 : main.GetLevel();
+		}
+
+		/// <summary>The deck type a game mode plays with: the same number where the modes match (defPartyDeckType), else the explore deck.</summary>
+		public int GetDeckTypeToGameMode(int _gameMode)
+		{
+			switch (_gameMode)
+			{
+				case defGameMode.Explore:
+				case defGameMode.PVP:
+				case defGameMode.DarkMode:
+				case defGameMode.Colosseum:
+					return _gameMode;
+				case defGameMode.Academy:
+					return defPartyDeckType.Academy;
+			}
+			return defPartyDeckType.Explore;
+		}
+
+		/// <summary>The party is the deck scenarioDeck of the game mode's deck type.</summary>
+		public void SetSelectDeck(int _gameMode, int scenarioDeck = 0)
+		{
+			int deckType = GetDeckTypeToGameMode(_gameMode);
+			m_partyDeck.SetActiveIndex(deckType, scenarioDeck);
+			m_partyList = GetDeck(deckType, scenarioDeck).RtnUnitList();
+		}
+
+		/// <summary>Chapter 1's character (the stand-in for the main character) joins a user who lacks it, as the explore party.</summary>
+		public void NewTutorialData()
+		{
+			T_Character_Info info = Singleton<AssetManager>.Instance.character_Info.Find(m => m._res_name == VUserManager.Instance.GetFakeMainChaRes);
+			VPlayerUnit unit = Add(VPlayerUnit.Create(VGenerateID.NewUniqID(eUniqIDType.CHARACTER), info.ID, (int)PlayerType.USER, 1, 1), (int)PlayerType.USER);
+			m_DeckList.RemoveAll(m => m.m_deckType == defPartyDeckType.Explore && m.m_deckIndex == 0);
+			m_DeckList.Add(new VPlayerDeck { m_deckType = defPartyDeckType.Explore, m_idList = { unit.GetUniqID() } });
+		}
+
+		/// <summary>The player's values kept on this device are written.</summary>
+		public void SavePrefs()
+		{
+			UnityEngine.PlayerPrefs.Save();
+		}
 	}
 }

@@ -241,5 +241,17 @@ namespace JalbeRa
 			int salePct = _index < mart.m_itemList.Count ? mart.m_itemList[_index].m_Data.m_salePct : 0;
 			return cost == null ? 0 : cost._base_gold * (100 - salePct) / 100;
 		}
+
+		/// <summary>The stats the unit's passive skills gave it in the last stage go.</summary>
+		public void ResetCharPassiveSkill()
+		{
+			buffStat.Clear();
+		}
+
+		/// <summary>A unit setting out to a stage has its action power (MP) back in full.</summary>
+		public void SetRecovery()
+		{
+			m_Data.m_mp = GetMaxMP();
+		}
 	}
 }

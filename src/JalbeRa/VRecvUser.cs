@@ -168,5 +168,19 @@ namespace JalbeRa
 			ActionResult result = _action.GetResponseData();
 			VMPet.Instance.SetLoadData(result.Get<List<VPacketPetInfo>>("PetList"), result.Get<Dictionary<string, int>>("ItemList"));
 		}
+
+		/// <summary>1211: the user's zone records.</summary>
+		public static void ResLoadZoneRecord( eNetReceiveType _type, GameAction _action )
+		{
+			VFieldRewardManager.Instance.SetLoadData(_action.GetResponseData().Get<List<VPacketZoneRecord>>("ZoneRecordList"));
+		}
+
+		/// <summary>1309: the field the server recorded is the one played (none after a result); the zone records.</summary>
+		public static void ResUpdateFieldInfo( eNetReceiveType _type, GameAction _action )
+		{
+			ActionResult result = _action.GetResponseData();
+			VFieldManager.Instance.SetCreateLocalField(result.Get<int>("FieldAID"), result.Get<int>("GameMode"));
+			VFieldRewardManager.Instance.SetLoadData(result.Get<List<VPacketZoneRecord>>("ZoneRecordList"));
+		}
 	}
 }

@@ -177,5 +177,32 @@ namespace JalbeRa
 		{
 			return SceneManager.GetActiveScene().name == "Camp";
 		}
+
+		public void SetGameMode(int _gameMode)
+		{
+			GameMode = _gameMode;
+		}
+
+		/// <summary>The zone's cubes not yet opened (each clear of the zone gives its _cube_value).</summary>
+		public int GetCubeRewardCount(GameAsset.T_Field_Zone_Info _zone)
+		{
+			VPacketZoneRecord record = VFieldRewardManager.Instance.GetRecordByAID(_zone.ID);
+			return record == null ? 0 : record.CubeCount;
+		}
+
+		/// <summary>A new field starts: what was counted in the last one starts again.</summary>
+		public void OnNewField()
+		{
+			m_DamageMeter = 0;
+		}
+
+		/// <summary>The art of the character that stands in for the main character in chapter 1 (the first character).</summary>
+		public string GetFakeMainChaRes
+		{
+			get { return Singleton<GameAsset.AssetManager>.Instance.character_Info.FindIndex(1)._res_name; }
+		}
+
+		/// <summary>The story step (T_Story_Trigger_Table.ID) the story stage plays from.</summary>
+		public int CurrentScenarioID { get; set; }
 	}
 }

@@ -80,6 +80,7 @@ namespace GameServer
 				{ defActionType.Load_ColosseumUI, LoadColosseumUI }, { defActionType.Load_ColosseumRankInfo, LoadColosseumRankInfo },
 				{ defActionType.Load_ColosseumRankUserInfo, LoadColosseumRankUserInfo }, { defActionType.Req_ColosseumRankUser, ReqColosseumRankUser },
 				{ defActionType.Load_UserPetInfo, LoadUserPetInfo }, { defActionType.Update_UserPetInfo, UpdateUserPetInfo },
+				{ defActionType.Load_ZoneRecord, LoadZoneRecord }, { defActionType.Update_FieldInfo, UpdateFieldInfo },
 			};
 		}
 

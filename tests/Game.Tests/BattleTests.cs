@@ -169,8 +169,7 @@ public class BattleTests
 		PlayerPrefs.DeleteAll();
 		TestStart.Start(LoginMng.eType.Guest);
 		TestStart.RunUntil(TestStart.Settled);
-		VFieldManager.Instance.SetCreateLocalField(1, defGameMode.Explore);
-		GameManager.Instance.MoveScene("Stage");
+		VFieldManager.Instance.NetStartGameMode(defGameMode.Explore, 1, 0, _ => GameManager.Instance.MoveScene("Stage"));
 
 		// Zone 1 (its first stage): the new user's deck against 16 to 18 of its box's monsters.
 		string log = Frames(l => l.Contains("[battle] start"));

@@ -16,12 +16,16 @@ public class UILabel : UIWidget
 
     /// <summary>Readies NGUIText for this label; the stand-in measures no glyphs, so there is nothing to set.</summary>
     public void UpdateNGUIText() { }
+    /// <summary>Whether the label's colour runs into its gradient's.</summary>
+    public bool applyGradient { get; set; } = true;
 }
 
 public class UISprite : UIWidget
 {
     public string spriteName { get; set; }
     public UIAtlas atlas { get; set; } = new UIAtlas();
+    /// <summary>The game's own: shows the sprite grey (a disabled look), or in its colours again.</summary>
+    public void GrayScale(bool gray) { color = gray ? Color.gray : Color.white; }
 }
 
 /// <summary>A sprite sheet; the art is not here, so it holds no sprites.</summary>

@@ -1,0 +1,81 @@
+// Stand-in for the game server's fields (1309) and zone records (1211): a field start records the
+// zone the user sets out to (with its game mode and deck); its result ends it, and a clear counts
+// on the zone's record with the zone's cubes (T_Field_Zone_Info._cube_value).
+using System.Collections.Generic;
+using GameAsset;
+using HFramework;
+using HFramework.Net;
+using JalbeRa;
+
+namespace GameServer
+{
+	partial class UserStore
+	{
+		public int FieldAID;	// the zone being played, 0: none
+		public int GameMode;
+		public int DeckIndex;
+		public List<VPacketZoneRecord> ZoneRecords = new List<VPacketZoneRecord>();
+	}
+
+	public sealed partial class Server
+	{
+		int LoadZoneRecord(NetRequest _req, NetReplyWriter _body)
+		{
+			UserStore user;
+			int status = FindGameUser(_req, out user);
+			if (status == 0)
+			{
+				_body.writeString(MathUtils.ToJson(user.ZoneRecords));
+			}
+			return status;
+		}
+
+		int UpdateFieldInfo(NetRequest _req, NetReplyWriter _body)
+		{
+			UserStore user;
+			int status = FindGameUser(_req, out user);
+			if (status != 0)
+			{
+				return status;
+			}
+			switch (_req.Params.Get("Cmd", 0))
+			{
+				case defUpdateFieldCmd.GameModeStart:
+					int fieldAID = _req.Params.Get("FieldAID", 0);
+					if (Singleton<AssetManager>.Instance.zoneInfo.Find(m => m._zone == fieldAID) == null)
+					{
+						return ErrorBadRequest;
+					}
+					user.FieldAID = fieldAID;
+					user.GameMode = _req.Params.Get("GameMode", 0);
+					user.DeckIndex = _req.Params.Get("DeckIndex", 0);
+					break;
+				case defUpdateFieldCmd.GameModeResult:
+					T_Field_Zone_Info zone = Singleton<AssetManager>.Instance.zoneInfo.Find(m => m._zone == user.FieldAID);
+					if (zone == null)
+					{
+						return ErrorBadRequest;
+					}
+					if (_req.Params.Get("IsClear", 0) == 1)
+					{
+						VPacketZoneRecord record = user.ZoneRecords.Find(m => m.ZoneAID == zone.ID);
+						if (record == null)
+						{
+							record = new VPacketZoneRecord { ZoneAID = zone.ID };
+							user.ZoneRecords.Add(record);
+						}
+						record.ClearCount++;
+						record.CubeCount += zone._cube_value;
+					}
+					user.FieldAID = 0;
+					break;
+				default:
+					return ErrorBadRequest;
+			}
+			_body.writeInt(user.FieldAID);
+			_body.writeInt(user.GameMode);
+			_body.writeString(MathUtils.ToJson(user.ZoneRecords));
+			return 0;
+		}
+	}
+}
