@@ -191,4 +191,16 @@ public class UI_Control : HFramework.Singleton<UI_Control>
 				}
 			}));
 	}
+
+	/// <summary>The explore-start popup: _msg with go (OK, which runs _onGo) and cancel.</summary>
+	public void UIOn_ExploreStart( string _msg, System.Action _onGo )
+	{
+		CommonPopupManager.Instance.StartPopup(CommonPopupManager.ePopupType.YESNO, _msg, _onGo);
+	}
+
+	/// <summary>The cubes of the cleared zones, to open.</summary>
+	public void UIOn_CubeReward()
+	{
+		OpenUI(eGUISetID.CubeReward);
+	}
 }

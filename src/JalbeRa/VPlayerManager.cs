@@ -238,6 +238,7 @@ namespace JalbeRa
 		public void SetSelectDeck(int _gameMode, int scenarioDeck = 0)
 		{
 			m_selectDeck = FindDeck(GetDeckTypeToGameMode(_gameMode), scenarioDeck);
+			m_partyDeck.SetActiveIndex(m_selectDeck.m_deckType, scenarioDeck);
 			m_partyList = m_selectDeck.RtnUnitList();
 			NetSaveDeck(m_selectDeck);
 		}
@@ -410,6 +411,24 @@ namespace JalbeRa
 			}
 			m_UnitList.RemoveAll(m => _uIDList.Contains(m.GetUniqID()));
 			VNetManager.Instance.SendTcp(defActionType.Load_ItemEquip, null, true, null, null);
+		}
+
+		/// <summary>Which deck of each type the party plays with.</summary>
+		public VPartyDeck m_partyDeck = new VPartyDeck();
+
+		/// <summary>Chapter 1's character (the stand-in for the main character) joins a user who lacks it, as the explore party.</summary>
+		public void NewTutorialData()
+		{
+			T_Character_Info info = Singleton<AssetManager>.Instance.character_Info.Find(m => m._res_name == VUserManager.Instance.GetFakeMainChaRes);
+			VPlayerUnit unit = Add(VPlayerUnit.Create(VGenerateID.NewUniqID(eUniqIDType.CHARACTER), info.ID, (int)PlayerType.USER, 1, 1), (int)PlayerType.USER);
+			m_DeckList.RemoveAll(m => m.m_deckType == defPartyDeckType.Explore && m.m_deckIndex == 0);
+			m_DeckList.Add(new VPlayerDeck { m_deckType = defPartyDeckType.Explore, m_idList = { unit.GetUniqID() } });
+		}
+
+		/// <summary>The player's values kept on this device are written.</summary>
+		public void SavePrefs()
+		{
+			UnityEngine.PlayerPrefs.Save();
 		}
 	}
 }

@@ -292,5 +292,17 @@ namespace JalbeRa
 		{
 			m_Equip.SetUseableCheck(m_AssetJob);
 		}
+
+		/// <summary>The stats the unit's passive skills gave it in the last stage go.</summary>
+		public void ResetCharPassiveSkill()
+		{
+			buffStat.Clear();
+		}
+
+		/// <summary>A unit setting out to a stage has its action power (MP) back in full.</summary>
+		public void SetRecovery()
+		{
+			m_Data.m_mp = GetMaxMP();
+		}
 	}
 }

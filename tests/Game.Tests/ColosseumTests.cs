@@ -79,45 +79,34 @@ public class ColosseumTests
 	public void GemsSpentInTheEventReachATierClaimedOnce()
 	{
 		using var server = GameServer.Server.Start();
-		VGConfig config = VGConfig.Instance;
-		string startDate = config.Get("UseGemEventStartDate");
+		StartNewUser();
+		// The event started an hour ago; the first tier asks for the 10 gems of a recovery at once.
+		VGConfig.Instance.Set("UseGemEventStartDate", DateTime.Now.AddHours(-1).ToString("yyyy-MM-dd HH:mm:ss"));
 		T_Camp_Consume_Gem_Reward tier = AssetManager.Instance.consume_Gem_Reward.FindIndex(1);
-		int need = tier._need_value;
-		try
-		{
-			// The event started an hour ago; the first tier asks for the 10 gems of a recovery at once.
-			config.Set("UseGemEventStartDate", DateTime.Now.AddHours(-1).ToString("yyyy-MM-dd HH:mm:ss"));
-			tier._need_value = 10;
-			StartNewUser();
-			VPlayerUnit unit = VPlayerManager.Instance.GetList()[0];
-			unit.HumanType = defHumanType.Dead;
-			VPlayerManager.Instance.NetSaveUnitList(new List<long> { unit.GetUniqID() }, 1);
-			int done = 0;
-			VCoffinManager.Instance.AddCoffinUnit(unit, () => VCoffinManager.Instance.ImmediateRecover(unit.GetUniqID(), () => done++), null);
-			RunUntil(() => done == 1);
+		tier._need_value = 10;
+		VPlayerUnit unit = VPlayerManager.Instance.GetList()[0];
+		unit.HumanType = defHumanType.Dead;
+		VPlayerManager.Instance.NetSaveUnitList(new List<long> { unit.GetUniqID() }, 1);
+		int done = 0;
+		VCoffinManager.Instance.AddCoffinUnit(unit, () => VCoffinManager.Instance.ImmediateRecover(unit.GetUniqID(), () => done++), null);
+		RunUntil(() => done == 1);
 
-			UI_Control.Instance.OpenUI(eGUISetID.ConsumedGemRewardEvent);
-			RunUntil(Settled);
-			string screen = EngineHost.DescribeScreen();
-			Assert.Contains("set_myUseGem/0: \"icon_gem 10\"", screen);
-			Assert.Contains("num_myRank: \"1\"", screen);
-			Assert.Contains("set_rank/0/0/0/0/2: \"icon_gem 10\"", screen);
-			Assert.Contains("mRewardBtn/bt_receive/0: \"" + Localization.Get("reward2") + "\"", screen);
+		UI_Control.Instance.OpenUI(eGUISetID.ConsumedGemRewardEvent);
+		RunUntil(Settled);
+		string screen = EngineHost.DescribeScreen();
+		Assert.Contains("set_myUseGem/0: \"icon_gem 10\"", screen);
+		Assert.Contains("num_myRank: \"1\"", screen);
+		Assert.Contains("set_rank/0/0/0/0/2: \"icon_gem 10\"", screen);
+		Assert.Contains("mRewardBtn/bt_receive/0: \"" + Localization.Get("reward2") + "\"", screen);
 
-			EngineHost.Click("UIRoot/ConsumedGemRewardEvent/set_reward/0/0/0/mRewardBtn/bt_receive");
-			RunUntil(Settled);
-			Assert.Equal(1, VMInGameEvent.Instance.GetProgressIndexForGemReward());
-			Assert.Contains("mRewardBtn/bt_receive/0: \"" + Localization.Get("receivedReward") + "\"", EngineHost.DescribeScreen());
+		EngineHost.Click("UIRoot/ConsumedGemRewardEvent/set_reward/0/0/0/mRewardBtn/bt_receive");
+		RunUntil(Settled);
+		Assert.Equal(1, VMInGameEvent.Instance.GetProgressIndexForGemReward());
+		Assert.Contains("mRewardBtn/bt_receive/0: \"" + Localization.Get("receivedReward") + "\"", EngineHost.DescribeScreen());
 
-			NetPackage refused = null;
-			VRewardManager.Instance.SendRequest(new CUserRewardPacket { reqType = (int)CUserRewardPacket.TYPE.CONSUME_GEM_REWARD, paramStr = tier.ID.ToString() }, null, p => refused = p, 1);
-			RunUntil(() => refused != null);
-			Assert.Equal(GameServer.Server.ErrorBadRequest, refused.ErrorCode);
-		}
-		finally
-		{
-			config.Set("UseGemEventStartDate", startDate);
-			tier._need_value = need;
-		}
+		NetPackage refused = null;
+		VRewardManager.Instance.SendRequest(new CUserRewardPacket { reqType = (int)CUserRewardPacket.TYPE.CONSUME_GEM_REWARD, paramStr = tier.ID.ToString() }, null, p => refused = p, 1);
+		RunUntil(() => refused != null);
+		Assert.Equal(GameServer.Server.ErrorBadRequest, refused.ErrorCode);
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Threading;
 using JalbeRa;
 using UnityEngine;
@@ -10,11 +11,16 @@ static class TestStart
 	public static void Start(LoginMng.eType _titleChoice)
 	{
 		EngineHost.Reset();
-		// Requests a test left unanswered would go to the next test's server, and its battle's
-		// units would stand in the next Stage until that Stage's battle starts.
+		// A start is a new process: the game's singletons are made anew, and the requests a test
+		// left unanswered would go to the next test's server.
+		foreach (Type type in typeof(GameManager).Assembly.GetTypes())
+		{
+			if (type.IsClass && type.ContainsGenericParameters == false && type.GetConstructor(Type.EmptyTypes) != null)
+			{
+				typeof(HFramework.Singleton<>).MakeGenericType(type).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+			}
+		}
 		HFramework.Net.Net.Instance.ClearSendPackage();
-		HFramework.Singleton<CharacterContainer>.Instance.Clear();
-		VAccountManager.Instance.ClearData();
 		GameManager.s_VersionName = "Hwanta";
 		GameManager.s_TitleLoginType = _titleChoice;
 		Host.Scenes.Register();
