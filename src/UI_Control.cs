@@ -70,10 +70,11 @@ public class UI_Control : HFramework.Singleton<UI_Control>
 		}
 	}
 
+	/// <summary>A screen of a scene that has been left is not open.</summary>
 	public bool IsOpenUI( eGUISetID _id )
 	{
 		BaseTwinUIData data;
-		return m_uiList.TryGetValue(_id, out data) && data.IsOpen();
+		return m_uiList.TryGetValue(_id, out data) && data.transUI != null && data.IsOpen();
 	}
 
 	/// <summary>

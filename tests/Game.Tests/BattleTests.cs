@@ -268,10 +268,13 @@ public class BattleTests
 		VPlayerManager.Instance.SetLoadData(new[] { 100001, 100002 }.Select((c, i) => VPlayerUnit.Create(i + 1, c, 0, 1, 1).m_Data).ToList());
 		VPlayerManager.Instance.SetDeckData(new List<VPlayerDeck> { new VPlayerDeck { m_deckType = defPartyDeckType.Explore, m_idList = { 1, 2 } } });
 		VFieldManager.Instance.SetCreateLocalField(102, defGameMode.Explore);
+		T_Field_Trap_Box summon = AssetManager.Instance.trap_box.FindID(406002);
+		summon._pdf = 0;  // only damage traps are drawn, so there are tiles to compare
 		SceneManager.LoadScene("Stage");
 		Frames(l => l.Contains("[battle] start"));
-		Assert.InRange(VMTrap.Instance.LeftTrapCount, 1, 2);
+		summon._pdf = 3000;
 		List<IntVector2> tiles = DamageTrapTiles();
+		Assert.InRange(tiles.Count, 1, 2);
 
 		// The stage loads again on the same field: its damage traps (a summon trap is not kept) come back.
 		SceneManager.LoadScene("Stage");
