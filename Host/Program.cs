@@ -82,6 +82,12 @@ namespace Host
             {
                 return true;
             }
+            if (UICamera.ignoreAllEvents && (words[0] == "open" || words[0] == "click" || words[0] == "type"))
+            {
+                // The game has turned input off (e.g. while the mail box receives all): a tap reaches nothing.
+                Console.WriteLine("input is off; try frames N");
+                return true;
+            }
             switch (words[0])
             {
                 case "frames":
