@@ -97,10 +97,8 @@ public class DefenceData
 
 public class AccData
 {
-	public int m_value;
 }
 
 public class EvaData
 {
-	public int m_value;
 }

@@ -8,7 +8,7 @@ using UnityEngine;
 /// <summary>
 /// A unit in battle on its tile: its unit data (HP, MP, stats and skills live there), its camp, the buffs
 /// and statuses on it and the battle stat changes they make. Its turn: the buffs count down and a rest
-/// ends, then, unless a status skips the turn, it casts its active skill (its first skill slot) when the
+/// ends, then, unless a status skips the turn, it casts its active skill (in its first filled skill slot) when the
 /// cool time is over and it is neither silenced nor provoked, else it makes a plain attack on the
 /// provoker or the nearest visible enemy; then its statuses count down and the turn ends. Its turn-start
 /// triggers go off before it acts. A counter turn only strikes back at the one that struck it.
@@ -173,16 +173,12 @@ public class Character : AnimObj, iPawn
 
 	public AccData GetAccData()
 	{
-		AccData data = new AccData();
-		data.m_value = GetAccData(0, 0);
-		return data;
+		return new AccData();
 	}
 
 	public EvaData GetEvaData()
 	{
-		EvaData data = new EvaData();
-		data.m_value = GetEvaData(0);
-		return data;
+		return new EvaData();
 	}
 
 	/// <summary>The skill's factor 1 at the unit's level of it, with ATK for an ATK value.</summary>
