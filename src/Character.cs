@@ -353,8 +353,8 @@ public class Character : AnimObj, iPawn
 
 	#region 턴
 	/// <summary>
-	/// Runs the turn of the queue entry that started it: this unit's own entry, an extra turn's copy of it
-	/// there, or (a stolen or summoned turn) its own observer.
+	/// Runs the turn of the queue entry that started it: the counter turn's copy, this unit's own entry, an
+	/// extra turn's copy of it there, or (a stolen or summoned turn) its own observer.
 	/// </summary>
 	public void StartTurn(PawnObserver.TurnType _turnType, PawnObserver _forceTarget)
 	{
