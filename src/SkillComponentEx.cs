@@ -12,7 +12,6 @@ public class skillLightOfPeace : SkillDealDamage
 	public override void Setup(T_Skill_Info info, Character _caster)
 	{
 		base.Setup(info, _caster);
-		caster = _caster;
 		int val1;
 		Singleton<SkillComponentFactory>.Instance.SetFactorValue(info, _caster, out val1, out val);
 	}
@@ -22,7 +21,7 @@ public class skillLightOfPeace : SkillDealDamage
 		int damage = base.SkillActive(_totCount, _curCount, tile, caster, targetChar, ui, player, isDebug);
 		if (IsFirstHit(_totCount, _curCount) && targetChar == defaultTarget)
 		{
-			foreach (Character ally in Singleton<CharacterContainer>.Instance.GetAllies(caster).ToArray())
+			foreach (Character ally in Singleton<CharacterContainer>.Instance.GetAllies(caster))
 			{
 				ally.Recovery_HpValue(val, false);
 			}
@@ -37,7 +36,6 @@ public class skillLightOfPeace : SkillDealDamage
 /// </summary>
 public class DAMAGE_TURN_DOT : SkillDealDamage
 {
-	private T_Skill_Info m_info;
 	private int val;
 	private ushort lifeTime;
 
@@ -74,8 +72,6 @@ public class DAMAGE_TURN_DOT : SkillDealDamage
 	public override void Setup(T_Skill_Info info, Character _caster)
 	{
 		base.Setup(info, _caster);
-		caster = _caster;
-		m_info = info;
 		int val1;
 		Singleton<SkillComponentFactory>.Instance.SetFactorValue(info, _caster, out val1, out val);
 	}
@@ -87,7 +83,7 @@ public class DAMAGE_TURN_DOT : SkillDealDamage
 		{
 			if (IsFindApplyedBuff(targetChar) == false)
 			{
-				BuffElement buff = new BuffElement(m_info.ID, caster._activeSkillIndex, caster, targetChar.RemoveBuff, player.ShowHitActiveEffect, val, lifeTime);
+				BuffElement buff = new BuffElement(ID, caster._activeSkillIndex, caster, targetChar.RemoveBuff, player.ShowHitActiveEffect, val, lifeTime);
 				buff.SetComp(targetChar, new DotDamageComp(caster, player, caster.GetUnitData().GetSkillDamageType(caster._activeSkillIndex), val), true);
 				targetChar.AddNewBuff(buff);
 			}
@@ -126,7 +122,6 @@ public class DAMAGE_MAGIC_AREA : SkillDealDamage
 /// </summary>
 public class HEAL : SkillCompoenent
 {
-	protected T_Skill_Info m_info;
 	private bool isPercent;
 	private bool isDot;
 	protected int val;
@@ -141,8 +136,6 @@ public class HEAL : SkillCompoenent
 	public override void Setup(T_Skill_Info info, Character _caster)
 	{
 		base.Setup(info, _caster);
-		caster = _caster;
-		m_info = info;
 		int val2;
 		Singleton<SkillComponentFactory>.Instance.SetFactorValue(info, _caster, out val, out val2);
 	}
@@ -151,7 +144,7 @@ public class HEAL : SkillCompoenent
 	{
 		if (isDot)
 		{
-			BuffElement buff = new BuffElement(m_info.ID, caster._activeSkillIndex, caster, targetChar.RemoveBuff, player.ShowHitActiveEffect, val, 3);
+			BuffElement buff = new BuffElement(ID, caster._activeSkillIndex, caster, targetChar.RemoveBuff, player.ShowHitActiveEffect, val, 3);
 			buff.SetComp(targetChar, new DotHealComp(val, isPercent), true);
 			targetChar.AddNewBuff(buff);
 		}
@@ -190,7 +183,7 @@ public class HEAL_PCT_SILENCE : HEAL
 		{
 			return base.SkillActive(_totCount, _curCount, tile, _caster, targetChar, ui, player, isDebug);
 		}
-		AbnormalComp.SetSilence(m_info.ID, caster._activeSkillIndex, targetChar, player.ShowHitActiveEffect, 1);
+		AbnormalComp.SetSilence(ID, caster._activeSkillIndex, targetChar, player.ShowHitActiveEffect, 1);
 		return 0;
 	}
 }
@@ -202,7 +195,7 @@ public class IMMUNE_AND_HEAL_3 : HEAL
 
 	public override int SkillActive(int _totCount, int _curCount, IntVector2 tile, Character _caster, Character targetChar, UI_Stage ui, Player player, bool isDebug = false)
 	{
-		AbnormalComp.SetImmune(m_info.ID, caster._activeSkillIndex, targetChar, player.ShowHitActiveEffect, 3);
+		AbnormalComp.SetImmune(ID, caster._activeSkillIndex, targetChar, player.ShowHitActiveEffect, 3);
 		return base.SkillActive(_totCount, _curCount, tile, _caster, targetChar, ui, player, isDebug);
 	}
 }
@@ -225,7 +218,6 @@ public class SUMMON : SkillCompoenent
 	public override void Setup(T_Skill_Info info, Character _caster)
 	{
 		base.Setup(info, _caster);
-		caster = _caster;
 		int assetID, val2;
 		Singleton<SkillComponentFactory>.Instance.SetFactorValue(info, _caster, out assetID, out val2);
 		m_asset = Singleton<AssetManager>.Instance.field_Monster.FindID(assetID);
@@ -280,7 +272,6 @@ public class SUMMON_SUPPORTER : SUMMON
 /// <summary>The caster changes shape (a bear): ATK up by factor value 1 and DEF up by factor value 2 for 3 turns.</summary>
 public class CHANGE : SkillCompoenent
 {
-	private T_Skill_Info m_info;
 	private int atkVal;
 	private int defVal;
 
@@ -292,8 +283,6 @@ public class CHANGE : SkillCompoenent
 	public override void Setup(T_Skill_Info info, Character _caster)
 	{
 		base.Setup(info, _caster);
-		caster = _caster;
-		m_info = info;
 		Singleton<SkillComponentFactory>.Instance.SetFactorValue(info, _caster, out atkVal, out defVal);
 	}
 
@@ -308,7 +297,7 @@ public class CHANGE : SkillCompoenent
 			caster.UpdateBuffTime(ID, 3);
 			return 0;
 		}
-		BuffElement buff = new BuffElement(m_info.ID, caster._activeSkillIndex, caster, caster.RemoveBuff, player.ShowHitActiveEffect, atkVal, 3);
+		BuffElement buff = new BuffElement(ID, caster._activeSkillIndex, caster, caster.RemoveBuff, player.ShowHitActiveEffect, atkVal, 3);
 		buff.SetComp(caster, new ATKComp(atkVal, false, true, true), true);
 		buff.SetComp(caster, new DefComp(defVal, false, true, true), true);
 		caster.AddNewBuff(buff);
@@ -341,7 +330,6 @@ public class SkillHitEventHeal : SkillDealDamage
 	public override void Setup(T_Skill_Info info, Character _caster)
 	{
 		base.Setup(info, _caster);
-		caster = _caster;
 		int val1;
 		Singleton<SkillComponentFactory>.Instance.SetFactorValue(info, _caster, out val1, out val);
 	}
@@ -368,7 +356,6 @@ public class SkillHitEventHeal : SkillDealDamage
 /// <summary>Raises the allies' ATK by factor value 1 and accuracy by factor value 2 for 3 turns.</summary>
 public class ATK_AND_ACC_UP_ACTIVE : SkillCompoenent
 {
-	private T_Skill_Info m_info;
 	private int atkVal;
 	private int accVal;
 
@@ -380,8 +367,6 @@ public class ATK_AND_ACC_UP_ACTIVE : SkillCompoenent
 	public override void Setup(T_Skill_Info info, Character _caster)
 	{
 		base.Setup(info, _caster);
-		caster = _caster;
-		m_info = info;
 		Singleton<SkillComponentFactory>.Instance.SetFactorValue(info, _caster, out atkVal, out accVal);
 	}
 
@@ -392,7 +377,7 @@ public class ATK_AND_ACC_UP_ACTIVE : SkillCompoenent
 			targetChar.UpdateBuffTime(ID, 3);
 			return 0;
 		}
-		BuffElement buff = new BuffElement(m_info.ID, caster._activeSkillIndex, caster, targetChar.RemoveBuff, player.ShowHitActiveEffect, atkVal, 3);
+		BuffElement buff = new BuffElement(ID, caster._activeSkillIndex, caster, targetChar.RemoveBuff, player.ShowHitActiveEffect, atkVal, 3);
 		buff.SetComp(targetChar, new ATKComp(atkVal, false, true, true), true);
 		buff.SetComp(targetChar, new AccComp(accVal, false, true), true);
 		targetChar.AddNewBuff(buff);
@@ -413,7 +398,6 @@ public class HIDE : SkillCompoenent
 	public override void Setup(T_Skill_Info info, Character _caster)
 	{
 		base.Setup(info, _caster);
-		caster = _caster;
 		int val2;
 		Singleton<SkillComponentFactory>.Instance.SetFactorValue(info, _caster, out lifeTime, out val2);
 	}
