@@ -65,23 +65,16 @@ public class SkillTrigger
 		m_chaList.Clear();
 	}
 
-	/// <summary>Hides (or shows again) the trigger's effect on the units it is set on.</summary>
+	/// <summary>Hides the trigger's effect on the units it is set on (every caller hides).</summary>
 	protected void hideAreaEf(bool _isHide)
 	{
-		if (m_isShowEf == false)
+		if (m_isShowEf == false || _isHide == false)
 		{
 			return;
 		}
 		foreach (Character c in m_chaList)
 		{
-			if (_isHide)
-			{
-				PassiveEffectManager.Instance.ClearSkillEffect(skillInfo._strID, c._uniqID.ToString());
-			}
-			else
-			{
-				PassiveEffectManager.Instance.ShowSkillEffect(skillInfo._strID, c._trans, c._uniqID.ToString());
-			}
+			PassiveEffectManager.Instance.ClearSkillEffect(skillInfo._strID, c._uniqID.ToString());
 		}
 	}
 

@@ -12,7 +12,7 @@ namespace SkillTriggerSys
 	{
 		public System.Func<Character, Character, bool> preCalcFunc;
 		public TriggerCondition condition;
-		protected System.Delegate handler;
+		protected EventCall_char_char handler;
 
 		public CharCharTriggerEvent(EventCall_char_char _handler)
 		{
@@ -29,7 +29,7 @@ namespace SkillTriggerSys
 			{
 				return;
 			}
-			((EventCall_char_char)handler)(ID, c, val);
+			handler(ID, c, val);
 		}
 
 		void OnTurnStart(Character c)
