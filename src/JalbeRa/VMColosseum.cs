@@ -28,9 +28,6 @@ namespace JalbeRa
 		public VPacketColosseumRecord m_recordInfo = new VPacketColosseumRecord();
 		public List<VPacketColosseumRank> m_targetUserList = new List<VPacketColosseumRank>();
 		public List<VPacketColosseumRank> m_rankList = new List<VPacketColosseumRank>();
-		public int m_userLeague;
-		public int m_leaguePoint;
-		public int m_leagueRank;
 		public VPacketColosseumRank m_rankUserInfo;
 		public VPacketColosseumRank m_userData;
 
@@ -88,17 +85,12 @@ namespace JalbeRa
 			m_historyDay = NetDateTime.Now.Date;
 		}
 
-		/// <summary>The colosseum data shown with the history is loaded again.</summary>
-		public void UpdateHistroyInfo(Action<NetPackage> _done)
-		{
-			LoadColosseumInfo(_done);
-		}
-
 		/// <summary>
-		/// Sends 1235 (record and opponents), 1236 (the ranking's first page, then 1237 for its top
-		/// ranker's team) and 1403 (the user's own team); _done gets the last reply.
+		/// The colosseum data shown with the history is loaded again: 1235 (record and opponents),
+		/// 1236 (the ranking's first page, then 1237 for its top ranker's team) and 1403 (the user's
+		/// own team); _done gets the last reply.
 		/// </summary>
-		public void LoadColosseumInfo(Action<NetPackage> _done)
+		public void UpdateHistroyInfo(Action<NetPackage> _done)
 		{
 			ActionParam ui = new ActionParam();
 			ui["ReqType"] = 0;
@@ -217,9 +209,9 @@ namespace JalbeRa
 		}
 
 		/// <summary>The jobs (T_Character_Job_Info IDs) the day's league takes.</summary>
-		public System.Collections.Generic.List<int> GetPickableJobListFromDay(int _day)
+		public List<int> GetPickableJobListFromDay(int _day)
 		{
-			System.Collections.Generic.List<int> jobs = new System.Collections.Generic.List<int>();
+			List<int> jobs = new List<int>();
 			for (int i = 0; i < Singleton<GameAsset.AssetManager>.Instance.character_Job.GetCount(); i++)
 			{
 				jobs.Add(Singleton<GameAsset.AssetManager>.Instance.character_Job[i].ID);
@@ -228,14 +220,14 @@ namespace JalbeRa
 		}
 
 		/// <summary>The user's units the day's league takes.</summary>
-		public System.Collections.Generic.List<VPlayerUnit> GetPickableCharList(int _day)
+		public List<VPlayerUnit> GetPickableCharList(int _day)
 		{
-			System.Collections.Generic.List<int> jobs = GetPickableJobListFromDay(_day);
+			List<int> jobs = GetPickableJobListFromDay(_day);
 			return VPlayerManager.Instance.GetList().FindAll(m => jobs.Contains(m.m_AssetJob.ID));
 		}
 
 		/// <summary>A copy of the day's deck units (callers may change it).</summary>
-		public System.Collections.Generic.List<VPlayerUnit> GetColosseumDeckFromDay(int _day)
+		public List<VPlayerUnit> GetColosseumDeckFromDay(int _day)
 		{
 			return VPlayerManager.Instance.GetDeck(defPartyDeckType.Colosseum, GetDeckIndexFromDay(_day)).RtnUnitList();
 		}

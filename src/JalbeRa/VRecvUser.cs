@@ -133,15 +133,10 @@ namespace JalbeRa
 			VMColosseum.Instance.m_targetUserList = result.Get<List<VPacketColosseumRank>>("TargetUserList");
 		}
 
-		/// <summary>1236: a page of the ranking with the user's league, points and rank.</summary>
+		/// <summary>1236: a page of the ranking.</summary>
 		public static void ResColosseumRankInfo( eNetReceiveType _type, GameAction _action )
 		{
-			ActionResult result = _action.GetResponseData();
-			VMColosseum colosseum = VMColosseum.Instance;
-			colosseum.m_rankList = result.Get<List<VPacketColosseumRank>>("ColosseumRankList");
-			colosseum.m_userLeague = result.Get<int>("UserLeague");
-			colosseum.m_leaguePoint = result.Get<int>("LeaguePoint");
-			colosseum.m_leagueRank = result.Get<int>("LeagueRank");
+			VMColosseum.Instance.m_rankList = _action.GetResponseData().Get<List<VPacketColosseumRank>>("ColosseumRankList");
 		}
 
 		/// <summary>1237: a ranked user's team.</summary>
