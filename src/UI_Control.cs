@@ -12,7 +12,7 @@ public class UI_Control : HFramework.Singleton<UI_Control>
 	Dictionary<eGUISetID, BaseTwinUIData> m_uiList = new Dictionary<eGUISetID, BaseTwinUIData>();
 
 	/// <summary>The screen _trans (its root, which holds its script) is closed until opened.</summary>
-	public BaseTwinUIData AddUI( eGUISetID _id, Transform _trans )
+	public void AddUI( eGUISetID _id, Transform _trans )
 	{
 		BaseTwinUIData data = new BaseTwinUIData(_id);
 		data.transUI = _trans;
@@ -21,7 +21,6 @@ public class UI_Control : HFramework.Singleton<UI_Control>
 		data.offFuncName = "OnCloseUI";
 		_trans.gameObject.SetActive(false);
 		m_uiList[_id] = data;
-		return data;
 	}
 
 	/// <summary>Does nothing when the scene holds no such screen. With no _setup, the screen's own first state is set (GetDefaultSetup).</summary>
@@ -103,7 +102,7 @@ public class UI_Control : HFramework.Singleton<UI_Control>
 	/// <summary>The party setup: the unit list in the mode _mode (UI_CharSelectList's, 0: picking the party).</summary>
 	public void UIOn_CharSelect( int _mode = 0 )
 	{
-		OpenUI(eGUISetID.CharacterSelect, _trans => _trans.SendMessage("SetUIMode", _mode, SendMessageOptions.DontRequireReceiver));
+		OpenUI(eGUISetID.CharacterSelect, _trans => _trans.GetComponent<UI_CharSelectList>().SetUIMode(_mode));
 	}
 
 	public void UIOn_SoulSearch()
