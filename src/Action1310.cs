@@ -1,4 +1,5 @@
 using HFramework.Net;
+using JalbeRa;
 
 /// <summary>
 /// A mail command (defUpdateMailCmd in Cmd) on the mail MailID; Receive answers the mail's ID, the
@@ -9,7 +10,7 @@ public class Action1310 : GameAction
 {
 	ActionResult actionResult;
 
-	public Action1310() : base(1310, null)
+	public Action1310() : base(1310, VRecvUser.ResRequestReward)
 	{}
 
 	protected override void SendParameter( NetWriter writer, ActionParam actionParam )

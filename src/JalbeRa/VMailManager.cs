@@ -31,7 +31,8 @@ namespace JalbeRa
 
 		/// <summary>
 		/// The server gives the mail's reward and deletes the mail; the reply brings the user's gold
-		/// and gems and a received equipment item (its asset, and its JSON for the bag).
+		/// and gems (kept by 1310's handler) and a received equipment item (its asset, and its JSON
+		/// for the bag).
 		/// </summary>
 		public void SendReceiveMail( long _uID )
 		{
@@ -41,8 +42,6 @@ namespace JalbeRa
 			VNetManager.Instance.SendTcp(defActionType.Update_MailInfo, param, true, null, _package =>
 			{
 				ActionResult result = _package.GetResponseData();
-				VUserManager user = VUserManager.Instance;
-				user.SetUserInfo(user.GetNickName(), result.Get<int>("Gold"), result.Get<int>("Gem"), user.GetNoAdsMode());
 				if (result.Get<int>("ItemAssetID") != 0)
 				{
 					VEquipManager.Instance.AddNewItem(result.Get<string>("ItemJson"), defInvenType.Bag, result.Get<int>("ItemAssetID"), 1, false, true);

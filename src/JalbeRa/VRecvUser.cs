@@ -72,7 +72,7 @@ namespace JalbeRa
 			VMGochiriMission.Instance.ChangePacketData(_action.GetResponseData().Get<VPacketGochiriMission>("GochiriMission"));
 		}
 
-		/// <summary>1400: a granted reward request answers the user's gold and gems after it.</summary>
+		/// <summary>1400, 1310: a granted reward request, or a mail's, answers the user's gold and gems after it.</summary>
 		public static void ResRequestReward( eNetReceiveType _type, GameAction _action )
 		{
 			ActionResult result = _action.GetResponseData();
