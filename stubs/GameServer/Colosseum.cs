@@ -4,12 +4,10 @@
 // their teams (the first deck).
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using HFramework;
 using HFramework.Net;
 using JalbeRa;
-using LitJson;
 using VNetwork;
 
 namespace GameServer
@@ -23,7 +21,7 @@ namespace GameServer
 	}
 
 	/// <summary>What Files/newuser.json gives a new user of the colosseum.</summary>
-	class NewUserColosseum
+	partial class NewUserFile
 	{
 		public int ColosseumLeague;
 		public int ColosseumPoint;
@@ -44,14 +42,13 @@ namespace GameServer
 	{
 		public const int ErrorDefenceRewardLimit = 10036;
 
-		void SetNewColosseum(UserStore _user)
+		static void SetNewColosseum(UserStore _user, NewUserFile _file)
 		{
-			NewUserColosseum file = JsonMapper.ToObject<NewUserColosseum>(File.ReadAllText(Path.Combine(FilesDir, "newuser.json")));
 			long now = NetDateTime.NowTick;
-			_user.ColosseumLeague = file.ColosseumLeague;
-			_user.ColosseumPoint = file.ColosseumPoint;
+			_user.ColosseumLeague = _file.ColosseumLeague;
+			_user.ColosseumPoint = _file.ColosseumPoint;
 			_user.ColosseumDate = now;
-			foreach (DefenceRecord record in file.Defences)
+			foreach (DefenceRecord record in _file.Defences)
 			{
 				record.uID = _user.Defences.Count + 1;
 				record.PvpDate = now - record.Age;

@@ -50,22 +50,6 @@ namespace GameServer
 			}
 		}
 
-		static void Grant(UserStore _user, string _rewardType, string _strID, int _value)
-		{
-			switch (_rewardType)
-			{
-				case "GOLD":
-					_user.Gold += _value;
-					break;
-				case "GEM":
-					_user.Gem += _value;
-					break;
-				default:
-					_user.Items[_strID] = ItemCount(_user, _strID) + _value;
-					break;
-			}
-		}
-
 		/// <summary>1233: the user's spent gems and claimed tiers, its rank, then the first places.</summary>
 		int LoadGemEventInfo(NetRequest _req, NetReplyWriter _body)
 		{
@@ -104,7 +88,7 @@ namespace GameServer
 			{
 				return ErrorBadRequest;
 			}
-			Grant(_user, tier._reward_type, tier._reward_strID, tier._reward_value);
+			GiveReward(_user, tier._reward_type, tier._reward_strID, tier._reward_value);
 			_user.GemRewardIndex++;
 			_packet.resultStr1 = _user.GemRewardIndex.ToString();
 			return 0;

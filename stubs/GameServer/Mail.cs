@@ -95,8 +95,8 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// Credits a reward as the tables name it: gold, gems, or a new piece of equipment in the bag
-		/// (a box draws one by its rows); answers the piece, or null.
+		/// Credits a reward as the tables name it: gold, gems, a new piece of equipment in the bag
+		/// (a box draws one by its rows), or else items by strID; answers the piece, or null.
 		/// </summary>
 		VDataEquipInfo GiveReward(UserStore _user, string _type, string _strID, int _value)
 		{
@@ -108,6 +108,9 @@ namespace GameServer
 					return null;
 				case defRewardType.Gem:
 					_user.Gem += reward.m_Count;
+					return null;
+				case defRewardType.None:
+					_user.Items[_strID] = _user.Items.GetValueOrDefault(_strID) + _value;
 					return null;
 			}
 			VDataEquipInfo item = reward.IsValid() ? VEquipManager.CreateData(VGenerateID.NewUniqID(eUniqIDType.EQUIPITEM), reward.m_ID, defInvenType.Bag) : null;

@@ -4,15 +4,13 @@
 // turned on.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using HFramework;
 using HFramework.Net;
 using JalbeRa;
-using LitJson;
 
 namespace GameServer
 {
-	class NewPetFile
+	partial class NewUserFile
 	{
 		public List<VPacketPetInfo> Pets;
 		public Dictionary<string, int> Items;
@@ -20,37 +18,16 @@ namespace GameServer
 
 	partial class UserStore
 	{
-		public List<VPacketPetInfo> Pets;	// null until first loaded
+		public List<VPacketPetInfo> Pets;
 	}
 
 	public sealed partial class Server
 	{
 		public const int ErrorNoPetStamina = 10146;
 
-		/// <summary>The user's pets; the first look gives the new user's pets and their items.</summary>
-		List<VPacketPetInfo> Pets(UserStore _user)
-		{
-			if (_user.Pets == null)
-			{
-				NewPetFile file = JsonMapper.ToObject<NewPetFile>(File.ReadAllText(Path.Combine(FilesDir, "newuser.json")));
-				_user.Pets = file.Pets;
-				foreach (KeyValuePair<string, int> item in file.Items)
-				{
-					_user.Items[item.Key] = ItemCount(_user, item.Key) + item.Value;
-				}
-			}
-			return _user.Pets;
-		}
-
-		static int ItemCount(UserStore _user, string _strID)
-		{
-			int count;
-			return _user.Items.TryGetValue(_strID, out count) ? count : 0;
-		}
-
 		int WritePets(UserStore _user, NetReplyWriter _body)
 		{
-			_body.writeString(MathUtils.ToJson(Pets(_user)));
+			_body.writeString(MathUtils.ToJson(_user.Pets));
 			_body.writeString(MathUtils.ToJson(_user.Items));
 			return 0;
 		}
@@ -71,7 +48,7 @@ namespace GameServer
 			{
 				return status;
 			}
-			VPacketPetInfo pet = Pets(user).Find(m => m.Type == _req.Params.Get("PetType", 0));
+			VPacketPetInfo pet = user.Pets.Find(m => m.Type == _req.Params.Get("PetType", 0));
 			int param1 = _req.Params.Get("Param1", 0);
 			int param2 = _req.Params.Get("Param2", 0);
 			if (pet == null || param1 < 0 || param2 < 0)
@@ -96,12 +73,12 @@ namespace GameServer
 					{
 						return ErrorBadRequest;
 					}
-					if (ItemCount(user, food) < param1 || ItemCount(user, bigFood) < param2)
+					if (user.Items.GetValueOrDefault(food) < param1 || user.Items.GetValueOrDefault(bigFood) < param2)
 					{
 						return ErrorCannotPay;
 					}
-					user.Items[food] = ItemCount(user, food) - param1;
-					user.Items[bigFood] = ItemCount(user, bigFood) - param2;
+					user.Items[food] = user.Items.GetValueOrDefault(food) - param1;
+					user.Items[bigFood] = user.Items.GetValueOrDefault(bigFood) - param2;
 					pet.Stamina = Math.Min(maxStamina, pet.Stamina + param1 * VMPet.FoodStamina + param2 * VMPet.BigFoodStamina);
 					break;
 				case defUpdatePetInfo.UseExpItem:
@@ -109,11 +86,11 @@ namespace GameServer
 					{
 						return ErrorBadRequest;
 					}
-					if (ItemCount(user, expItem) < param1)
+					if (user.Items.GetValueOrDefault(expItem) < param1)
 					{
 						return ErrorCannotPay;
 					}
-					user.Items[expItem] = ItemCount(user, expItem) - param1;
+					user.Items[expItem] = user.Items.GetValueOrDefault(expItem) - param1;
 					pet.Exp += param1;
 					pet.Level = VMPet.GetLevelOfExp(pet.Type, pet.Exp);
 					break;

@@ -16,9 +16,10 @@ namespace GameServer
 	/// <summary>
 	/// What a new game user starts with: gold, gems, units (character, grade, level, level cap),
 	/// equipment (worn by the unit at Owner's place in Units, or in the bag at -1), decks (m_idList
-	/// gives places in Units), the village's merchants (defFieldMartType) and the Gochiri mission.
+	/// gives places in Units), the village's merchants (defFieldMartType) and the Gochiri mission;
+	/// its colosseum: Colosseum.cs, its pets: Pet.cs.
 	/// </summary>
-	class NewUserFile
+	partial class NewUserFile
 	{
 		public int Gold;
 		public int Gem;
@@ -79,7 +80,9 @@ namespace GameServer
 			}
 			_user.Marts = file.Marts.ConvertAll(id => new VPacketFMartInfo { MartID = id });
 			_user.Gochiri = file.Gochiri;
-			SetNewColosseum(_user);
+			SetNewColosseum(_user, file);
+			_user.Pets = file.Pets;
+			_user.Items = file.Items;
 			_user.MemberSlot = file.MemberSlot;
 		}
 
@@ -395,14 +398,7 @@ namespace GameServer
 					{
 						return ErrorBadRequest;
 					}
-					if (mission._reward_type == "GOLD")
-					{
-						user.Gold += mission._reward_value;
-					}
-					else if (mission._reward_type == "GEM")
-					{
-						user.Gem += mission._reward_value;
-					}
+					GiveReward(user, mission._reward_type, mission._reward_strID, mission._reward_value);
 					T_Achievement_Gochiri_Mission next = Singleton<AssetManager>.Instance.gochiri_Mission.FindIndex(mission._index + 1);
 					user.Gochiri.Level++;
 					user.Gochiri.Achieve = 0;

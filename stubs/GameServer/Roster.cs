@@ -12,7 +12,6 @@ namespace GameServer
 	partial class UserStore
 	{
 		public int MemberSlot;
-		public Dictionary<string, int> Materials = new Dictionary<string, int>();	// by T_Item_Material_Info._str_ID
 	}
 
 	public sealed partial class Server
@@ -116,7 +115,7 @@ namespace GameServer
 				if (reward != null)
 				{
 					stones[reward._reward_strID] = stones.GetValueOrDefault(reward._reward_strID) + reward._reward_value;
-					_user.Materials[reward._reward_strID] = _user.Materials.GetValueOrDefault(reward._reward_strID) + reward._reward_value;
+					_user.Items[reward._reward_strID] = _user.Items.GetValueOrDefault(reward._reward_strID) + reward._reward_value;
 				}
 			}
 			RemoveUnits(_user, dismissed);
