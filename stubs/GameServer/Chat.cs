@@ -41,37 +41,33 @@ namespace GameServer
 		}
 
 		/// <summary>5001: the line goes back to the sender and to everyone else in its room.</summary>
-		int Chat(NetRequest _req, NetReplyWriter _body)
+		int Chat(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
-			UserStore user;
 			ChatSeat seat;
-			int status = FindGameUser(_req, out user);
-			if (status != 0 || m_seats.TryGetValue(user.AccountID, out seat) == false)
+			if (m_seats.TryGetValue(_user.AccountID, out seat) == false)
 			{
-				return status != 0 ? status : ErrorNoGameUser;
+				return ErrorNoGameUser;
 			}
 			int type = _req.Params.Get("ChatType", 0);
 			string msg = _req.Params.Get("Msg", string.Empty);
-			WriteChat(_body, type, user.NickName, msg);
+			WriteChat(_body, type, _user.NickName, msg);
 			foreach (KeyValuePair<long, ChatSeat> other in m_seats)
 			{
-				if (other.Key != user.AccountID && other.Value.RoomNo == seat.RoomNo)
+				if (other.Key != _user.AccountID && other.Value.RoomNo == seat.RoomNo)
 				{
-					Push(other.Value, defActionType.Chat, body => WriteChat(body, type, user.NickName, msg));
+					Push(other.Value, defActionType.Chat, body => WriteChat(body, type, _user.NickName, msg));
 				}
 			}
 			return 0;
 		}
 
 		/// <summary>5003: moves the user to the room it asks for.</summary>
-		int ChatRoomJoin(NetRequest _req, NetReplyWriter _body)
+		int ChatRoomJoin(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
-			UserStore user;
 			ChatSeat seat;
-			int status = FindGameUser(_req, out user);
-			if (status != 0 || m_seats.TryGetValue(user.AccountID, out seat) == false)
+			if (m_seats.TryGetValue(_user.AccountID, out seat) == false)
 			{
-				return status != 0 ? status : ErrorNoGameUser;
+				return ErrorNoGameUser;
 			}
 			seat.RoomNo = _req.Params.Get("RoomNo", 0);
 			_body.writeInt(seat.RoomNo);

@@ -104,26 +104,20 @@ namespace GameServer
 		}
 
 		/// <summary>1235: the user's record (one round, mode 0), then the opponents nearest in points.</summary>
-		int LoadColosseumUI(NetRequest _req, NetReplyWriter _body)
+		int LoadColosseumUI(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
-			UserStore user;
-			int status = FindGameUser(_req, out user);
-			if (status != 0)
-			{
-				return status;
-			}
 			List<UserStore> ranking = ColosseumRanking();
 			_body.writeInt(_req.Params.Get("ReqType", 0));
 			_body.writeInt(1);
 			_body.writeInt(0);
-			_body.writeInt(user.ColosseumLeague);
-			_body.writeInt(user.ColosseumPoint);
-			_body.writeLong(user.ColosseumDate);
-			_body.writeInt(ranking.IndexOf(user) + 1);
+			_body.writeInt(_user.ColosseumLeague);
+			_body.writeInt(_user.ColosseumPoint);
+			_body.writeLong(_user.ColosseumDate);
+			_body.writeInt(ranking.IndexOf(_user) + 1);
 			_body.writeInt(0);
 			_body.writeInt(0);
-			List<UserStore> targets = ranking.FindAll(m => m != user);
-			targets.Sort((a, b) => Math.Abs(a.ColosseumPoint - user.ColosseumPoint).CompareTo(Math.Abs(b.ColosseumPoint - user.ColosseumPoint)));
+			List<UserStore> targets = ranking.FindAll(m => m != _user);
+			targets.Sort((a, b) => Math.Abs(a.ColosseumPoint - _user.ColosseumPoint).CompareTo(Math.Abs(b.ColosseumPoint - _user.ColosseumPoint)));
 			targets = targets.GetRange(0, Math.Min(targets.Count, Singleton<VGConfig>.Instance.GetInt("ColosseumOpponentCount", 3)));
 			_body.writeInt(targets.Count);
 			foreach (UserStore target in targets)
@@ -136,23 +130,17 @@ namespace GameServer
 		}
 
 		/// <summary>1236: the page of the ranking asked for, after the user's league, points and rank.</summary>
-		int LoadColosseumRankInfo(NetRequest _req, NetReplyWriter _body)
+		int LoadColosseumRankInfo(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
-			UserStore user;
-			int status = FindGameUser(_req, out user);
-			if (status != 0)
-			{
-				return status;
-			}
 			List<UserStore> ranking = ColosseumRanking();
 			int start = Math.Clamp(_req.Params.Get("ReqStartIndex", 0), 0, ranking.Count);
 			List<UserStore> page = ranking.GetRange(start, Math.Clamp(_req.Params.Get("ReqCount", 10), 0, ranking.Count - start));
 			_body.writeInt(_req.Params.Get("ReqModeIndex", 0));
 			_body.writeInt(start);
 			_body.writeInt(_req.Params.Get("ReqCount", 10));
-			_body.writeInt(user.ColosseumLeague);
-			_body.writeInt(user.ColosseumPoint);
-			_body.writeInt(ranking.IndexOf(user) + 1);
+			_body.writeInt(_user.ColosseumLeague);
+			_body.writeInt(_user.ColosseumPoint);
+			_body.writeInt(ranking.IndexOf(_user) + 1);
 			_body.writeInt(page.Count);
 			foreach (UserStore ranker in page)
 			{
@@ -164,14 +152,12 @@ namespace GameServer
 		}
 
 		/// <summary>1237: a ranked user's rank and team.</summary>
-		int LoadColosseumRankUserInfo(NetRequest _req, NetReplyWriter _body)
+		int LoadColosseumRankUserInfo(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
-			UserStore user;
-			int status = FindGameUser(_req, out user);
 			UserStore target = FindUserSerial(_req.Params.Get("ReqPlayerID", 0L));
-			if (status != 0 || target == null)
+			if (target == null)
 			{
-				return status != 0 ? status : ErrorBadRequest;
+				return ErrorBadRequest;
 			}
 			_body.writeInt(_req.Params.Get("ReqModeIndex", 0));
 			_body.writeLong(target.UserSerial);
@@ -181,14 +167,12 @@ namespace GameServer
 		}
 
 		/// <summary>1403: a colosseum user's team.</summary>
-		int ReqColosseumRankUser(NetRequest _req, NetReplyWriter _body)
+		int ReqColosseumRankUser(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
-			UserStore user;
-			int status = FindGameUser(_req, out user);
 			UserStore target = FindUserSerial(_req.Params.Get("ReqPlayerID", 0L));
-			if (status != 0 || target == null)
+			if (target == null)
 			{
-				return status != 0 ? status : ErrorBadRequest;
+				return ErrorBadRequest;
 			}
 			_body.writeInt(_req.Params.Get("ReqType", 0));
 			_body.writeLong(target.UserSerial);
@@ -198,18 +182,12 @@ namespace GameServer
 		}
 
 		/// <summary>1238: the page of the defence history asked for, after today's claimed rewards.</summary>
-		int LoadColosseumHistoryList(NetRequest _req, NetReplyWriter _body)
+		int LoadColosseumHistoryList(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
-			UserStore user;
-			int status = FindGameUser(_req, out user);
-			if (status != 0)
-			{
-				return status;
-			}
-			int start = Math.Clamp(_req.Params.Get("ReqStartIndex", 0), 0, user.Defences.Count);
-			List<DefenceRecord> page = user.Defences.GetRange(start, Math.Clamp(_req.Params.Get("ReqCount", 10), 0, user.Defences.Count - start));
+			int start = Math.Clamp(_req.Params.Get("ReqStartIndex", 0), 0, _user.Defences.Count);
+			List<DefenceRecord> page = _user.Defences.GetRange(start, Math.Clamp(_req.Params.Get("ReqCount", 10), 0, _user.Defences.Count - start));
 			_body.writeInt(start);
-			_body.writeInt(DefenceRewardsToday(user));
+			_body.writeInt(DefenceRewardsToday(_user));
 			_body.writeInt(page.Count);
 			foreach (DefenceRecord record in page)
 			{

@@ -90,17 +90,11 @@ namespace GameServer
 		}
 
 		/// <summary>1213: the achievements or daily missions (ReqType) of a game mode (ModeType, 0: every mode), each record's columns as text.</summary>
-		int LoadAchieveInfo(NetRequest _req, NetReplyWriter _body)
+		int LoadAchieveInfo(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
-			UserStore user;
-			int status = FindGameUser(_req, out user);
-			if (status != 0)
-			{
-				return status;
-			}
 			int type = _req.Params.Get("ReqType", 0);
 			int modeType = _req.Params.Get("ModeType", 0);
-			List<VPacketAchieveInfo> list = AchieveList(user, type).FindAll(m => modeType == 0 || m.ModeType == modeType);
+			List<VPacketAchieveInfo> list = AchieveList(_user, type).FindAll(m => modeType == 0 || m.ModeType == modeType);
 			_body.writeInt(type);
 			_body.writeInt(list.Count);
 			foreach (VPacketAchieveInfo info in list)
@@ -116,14 +110,8 @@ namespace GameServer
 		}
 
 		/// <summary>1214: the day rewards of the check events running.</summary>
-		int LoadEventInfo(NetRequest _req, NetReplyWriter _body)
+		int LoadEventInfo(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
-			UserStore user;
-			int status = FindGameUser(_req, out user);
-			if (status != 0)
-			{
-				return status;
-			}
 			List<VPacketEventReward> rewards = RunningRewards(0);
 			_body.writeInt(rewards.Count);
 			foreach (VPacketEventReward reward in rewards)
@@ -142,14 +130,8 @@ namespace GameServer
 		}
 
 		/// <summary>1215: for each check event type running, the days received and whether today's is still to receive.</summary>
-		int LoadEventUserInfo(NetRequest _req, NetReplyWriter _body)
+		int LoadEventUserInfo(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
-			UserStore user;
-			int status = FindGameUser(_req, out user);
-			if (status != 0)
-			{
-				return status;
-			}
 			List<int> types = new List<int>();
 			foreach (VPacketEventReward reward in RunningRewards(0))
 			{
@@ -163,8 +145,8 @@ namespace GameServer
 			{
 				_body.recordBegin();
 				_body.writeInt(type);
-				_body.writeInt(Days(user, type));
-				_body.writeInt(CanCheck(user, type) ? 1 : 0);
+				_body.writeInt(Days(_user, type));
+				_body.writeInt(CanCheck(_user, type) ? 1 : 0);
 				_body.recordEnd();
 			}
 			return 0;

@@ -51,21 +51,15 @@ namespace GameServer
 		}
 
 		/// <summary>1233: the user's spent gems and claimed tiers, its rank, then the first places.</summary>
-		int LoadGemEventInfo(NetRequest _req, NetReplyWriter _body)
+		int LoadGemEventInfo(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
-			UserStore user;
-			int status = FindGameUser(_req, out user);
-			if (status != 0)
-			{
-				return status;
-			}
 			long end;
-			bool on = GemEventOf(user, out end);
-			List<UserStore> ranking = new List<UserStore>(m_users.Values).FindAll(m => on && m.GemEventStart == user.GemEventStart && m.GemSpent > 0);
+			bool on = GemEventOf(_user, out end);
+			List<UserStore> ranking = new List<UserStore>(m_users.Values).FindAll(m => on && m.GemEventStart == _user.GemEventStart && m.GemSpent > 0);
 			ranking.Sort((a, b) => b.GemSpent.CompareTo(a.GemSpent));
-			_body.writeLong(on ? user.GemSpent : 0);
-			_body.writeInt(on ? user.GemRewardIndex : 0);
-			_body.writeInt(ranking.IndexOf(user) + 1);
+			_body.writeLong(on ? _user.GemSpent : 0);
+			_body.writeInt(on ? _user.GemRewardIndex : 0);
+			_body.writeInt(ranking.IndexOf(_user) + 1);
 			ranking = ranking.GetRange(0, Math.Min(ranking.Count, c_GemRankCount));
 			_body.writeInt(ranking.Count);
 			foreach (UserStore ranker in ranking)

@@ -42,16 +42,10 @@ namespace GameServer
 		}
 
 		/// <summary>1210: the mails of the MailType asked for (0: every mail).</summary>
-		int LoadMailInfo(NetRequest _req, NetReplyWriter _body)
+		int LoadMailInfo(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
-			UserStore user;
-			int status = FindGameUser(_req, out user);
-			if (status != 0)
-			{
-				return status;
-			}
 			int mailType = _req.Params.Get("MailType", 0);
-			List<VPacketMailInfo> mails = MailBox(user).FindAll(m => mailType == 0 || m.MailType == mailType);
+			List<VPacketMailInfo> mails = MailBox(_user).FindAll(m => mailType == 0 || m.MailType == mailType);
 			_body.writeInt(mails.Count);
 			foreach (VPacketMailInfo mail in mails)
 			{
@@ -71,24 +65,18 @@ namespace GameServer
 		}
 
 		/// <summary>1310, Receive: the mail's reward goes to the user, and the mail goes.</summary>
-		int UpdateMailInfo(NetRequest _req, NetReplyWriter _body)
+		int UpdateMailInfo(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
-			UserStore user;
-			int status = FindGameUser(_req, out user);
-			if (status != 0)
-			{
-				return status;
-			}
-			VPacketMailInfo mail = MailBox(user).Find(m => m.uID == _req.Params.Get("MailID", 0L));
+			VPacketMailInfo mail = MailBox(_user).Find(m => m.uID == _req.Params.Get("MailID", 0L));
 			if (mail == null || _req.Params.Get("Cmd", 0) != defUpdateMailCmd.Receive)
 			{
 				return ErrorBadRequest;
 			}
-			VDataEquipInfo item = GiveReward(user, mail.ItemType, mail.ItemCode, mail.ItemCount);
-			user.Mails.Remove(mail);
+			VDataEquipInfo item = GiveReward(_user, mail.ItemType, mail.ItemCode, mail.ItemCount);
+			_user.Mails.Remove(mail);
 			_body.writeLong(mail.uID);
-			_body.writeInt(user.Gold);
-			_body.writeInt(user.Gem);
+			_body.writeInt(_user.Gold);
+			_body.writeInt(_user.Gem);
 			_body.writeInt(item == null ? 0 : item.m_assetID);
 			_body.writeString(item == null ? string.Empty : MathUtils.ToJson(new VReward_EquipInfo { UniqID = item.m_uniqID, invenType = item.m_invenType }));
 			return 0;

@@ -25,30 +25,17 @@ namespace GameServer
 	{
 		public const int ErrorNoPetStamina = 10146;
 
-		int WritePets(UserStore _user, NetReplyWriter _body)
+		int LoadUserPetInfo(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
 			_body.writeString(MathUtils.ToJson(_user.Pets));
 			_body.writeString(MathUtils.ToJson(_user.Items));
 			return 0;
 		}
 
-		int LoadUserPetInfo(NetRequest _req, NetReplyWriter _body)
-		{
-			UserStore user;
-			int status = FindGameUser(_req, out user);
-			return status != 0 ? status : WritePets(user, _body);
-		}
-
 		/// <summary>1329: turns a pet on or off, or feeds it stamina food or exp items the user has.</summary>
-		int UpdateUserPetInfo(NetRequest _req, NetReplyWriter _body)
+		int UpdateUserPetInfo(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
-			UserStore user;
-			int status = FindGameUser(_req, out user);
-			if (status != 0)
-			{
-				return status;
-			}
-			VPacketPetInfo pet = user.Pets.Find(m => m.Type == _req.Params.Get("PetType", 0));
+			VPacketPetInfo pet = _user.Pets.Find(m => m.Type == _req.Params.Get("PetType", 0));
 			int param1 = _req.Params.Get("Param1", 0);
 			int param2 = _req.Params.Get("Param2", 0);
 			if (pet == null || param1 < 0 || param2 < 0)
@@ -73,12 +60,12 @@ namespace GameServer
 					{
 						return ErrorBadRequest;
 					}
-					if (user.Items.GetValueOrDefault(food) < param1 || user.Items.GetValueOrDefault(bigFood) < param2)
+					if (_user.Items.GetValueOrDefault(food) < param1 || _user.Items.GetValueOrDefault(bigFood) < param2)
 					{
 						return ErrorCannotPay;
 					}
-					user.Items[food] = user.Items.GetValueOrDefault(food) - param1;
-					user.Items[bigFood] = user.Items.GetValueOrDefault(bigFood) - param2;
+					_user.Items[food] = _user.Items.GetValueOrDefault(food) - param1;
+					_user.Items[bigFood] = _user.Items.GetValueOrDefault(bigFood) - param2;
 					pet.Stamina = Math.Min(maxStamina, pet.Stamina + param1 * VMPet.FoodStamina + param2 * VMPet.BigFoodStamina);
 					break;
 				case defUpdatePetInfo.UseExpItem:
@@ -86,18 +73,18 @@ namespace GameServer
 					{
 						return ErrorBadRequest;
 					}
-					if (user.Items.GetValueOrDefault(expItem) < param1)
+					if (_user.Items.GetValueOrDefault(expItem) < param1)
 					{
 						return ErrorCannotPay;
 					}
-					user.Items[expItem] = user.Items.GetValueOrDefault(expItem) - param1;
+					_user.Items[expItem] = _user.Items.GetValueOrDefault(expItem) - param1;
 					pet.Exp += param1;
 					pet.Level = VMPet.GetLevelOfExp(pet.Type, pet.Exp);
 					break;
 				default:
 					return ErrorBadRequest;
 			}
-			return WritePets(user, _body);
+			return LoadUserPetInfo(_user, _req, _body);
 		}
 	}
 }

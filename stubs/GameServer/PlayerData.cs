@@ -86,62 +86,36 @@ namespace GameServer
 			_user.MemberSlot = file.MemberSlot;
 		}
 
-		int LoadUserInfo(NetRequest _req, NetReplyWriter _body)
+		int LoadUserInfo(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
-			UserStore user;
-			int status = FindGameUser(_req, out user);
-			if (status == 0)
-			{
-				_body.writeInt(user.CoffinSlot);
-				_body.writeInt(user.ScenarioID);
-				_body.writeInt(user.MemberSlot);
-			}
-			return status;
+			_body.writeInt(_user.CoffinSlot);
+			_body.writeInt(_user.ScenarioID);
+			_body.writeInt(_user.MemberSlot);
+			return 0;
 		}
 
-		int LoadPlayerUnit(NetRequest _req, NetReplyWriter _body)
+		int LoadPlayerUnit(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
-			UserStore user;
-			int status = FindGameUser(_req, out user);
-			if (status == 0)
-			{
-				_body.writeString(MathUtils.ToJson(user.Units));
-			}
-			return status;
+			_body.writeString(MathUtils.ToJson(_user.Units));
+			return 0;
 		}
 
-		int LoadPlayerDeck(NetRequest _req, NetReplyWriter _body)
+		int LoadPlayerDeck(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
-			UserStore user;
-			int status = FindGameUser(_req, out user);
-			if (status == 0)
-			{
-				_body.writeString(MathUtils.ToJson(user.Decks));
-			}
-			return status;
+			_body.writeString(MathUtils.ToJson(_user.Decks));
+			return 0;
 		}
 
-		int LoadItemEquip(NetRequest _req, NetReplyWriter _body)
+		int LoadItemEquip(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
-			UserStore user;
-			int status = FindGameUser(_req, out user);
-			if (status == 0)
-			{
-				_body.writeString(MathUtils.ToJson(user.Equips));
-			}
-			return status;
+			_body.writeString(MathUtils.ToJson(_user.Equips));
+			return 0;
 		}
 
-		int LoadFMartInfo(NetRequest _req, NetReplyWriter _body)
+		int LoadFMartInfo(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
-			UserStore user;
-			int status = FindGameUser(_req, out user);
-			if (status != 0)
-			{
-				return status;
-			}
-			_body.writeInt(user.Marts.Count);
-			foreach (VPacketFMartInfo mart in user.Marts)
+			_body.writeInt(_user.Marts.Count);
+			foreach (VPacketFMartInfo mart in _user.Marts)
 			{
 				_body.recordBegin();
 				_body.writeInt(mart.MartID);
@@ -155,30 +129,19 @@ namespace GameServer
 			return 0;
 		}
 
-		int LoadGochiriMission(NetRequest _req, NetReplyWriter _body)
+		int LoadGochiriMission(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
-			UserStore user;
-			int status = FindGameUser(_req, out user);
-			if (status == 0)
-			{
-				_body.writeInt(user.Gochiri.Level);
-				_body.writeInt(user.Gochiri.RewardState);
-				_body.writeInt(user.Gochiri.AssetID);
-				_body.writeInt(user.Gochiri.Achieve);
-			}
-			return status;
+			_body.writeInt(_user.Gochiri.Level);
+			_body.writeInt(_user.Gochiri.RewardState);
+			_body.writeInt(_user.Gochiri.AssetID);
+			_body.writeInt(_user.Gochiri.Achieve);
+			return 0;
 		}
 
 		/// <summary>1317: the merchant's record is replaced by the one sent.</summary>
-		int UpdateFMartInfo(NetRequest _req, NetReplyWriter _body)
+		int UpdateFMartInfo(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
-			UserStore user;
-			int status = FindGameUser(_req, out user);
-			if (status != 0)
-			{
-				return status;
-			}
-			VPacketFMartInfo mart = user.Marts.Find(m => m.MartID == _req.Params.Get("MartID", 0));
+			VPacketFMartInfo mart = _user.Marts.Find(m => m.MartID == _req.Params.Get("MartID", 0));
 			if (mart == null)
 			{
 				return ErrorBadRequest;
@@ -191,15 +154,10 @@ namespace GameServer
 			return 0;
 		}
 
-		int UpdateUserSaveInfo(NetRequest _req, NetReplyWriter _body)
+		int UpdateUserSaveInfo(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
-			UserStore user;
-			int status = FindGameUser(_req, out user);
-			if (status == 0)
-			{
-				user.SaveData[_req.Params.Get("Key", string.Empty)] = _req.Params.Get("Value", string.Empty);
-			}
-			return status;
+			_user.SaveData[_req.Params.Get("Key", string.Empty)] = _req.Params.Get("Value", string.Empty);
+			return 0;
 		}
 
 		/// <summary>
@@ -208,23 +166,17 @@ namespace GameServer
 		/// and the rest's start), CoffinCancel takes it out dead, CoffinComplete heals it once its
 		/// grade's time has passed; BiteHuman: Roster.cs.
 		/// </summary>
-		int UpdatePlayerUnit(NetRequest _req, NetReplyWriter _body)
+		int UpdatePlayerUnit(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
-			UserStore user;
-			int status = FindGameUser(_req, out user);
-			if (status != 0)
-			{
-				return status;
-			}
 			string[] result = { string.Empty, string.Empty, string.Empty };
 			string param1 = _req.Params.Get("StrParam1", string.Empty);
-			VDataPlayerUnit unit = user.Units.Find(m => m.m_uniqID == param1.ToLong());
+			VDataPlayerUnit unit = _user.Units.Find(m => m.m_uniqID == param1.ToLong());
 			switch (_req.Params.Get("Cmd", 0))
 			{
 				case defUpdatePlayerCmd.SaveUnitList:
 					foreach (VDataPlayerUnit saved in MathUtils.ParseJson<List<VDataPlayerUnit>>(param1) ?? new List<VDataPlayerUnit>())
 					{
-						unit = user.Units.Find(m => m.m_uniqID == saved.m_uniqID);
+						unit = _user.Units.Find(m => m.m_uniqID == saved.m_uniqID);
 						if (unit == null)
 						{
 							continue;
@@ -242,7 +194,7 @@ namespace GameServer
 					{
 						return ErrorBadRequest;
 					}
-					if (user.Units.FindAll(m => m.m_humanType == defHumanType.Coffin).Count > user.CoffinSlot)
+					if (_user.Units.FindAll(m => m.m_humanType == defHumanType.Coffin).Count > _user.CoffinSlot)
 					{
 						return ErrorCoffinFull;
 					}
@@ -273,7 +225,7 @@ namespace GameServer
 					result[0] = param1;
 					break;
 				case defUpdatePlayerCmd.BiteHuman:
-					status = BiteHuman(user, param1, result);	// Roster.cs
+					int status = BiteHuman(_user, param1, result);	// Roster.cs
 					if (status != 0)
 					{
 						return status;
@@ -331,33 +283,32 @@ namespace GameServer
 		/// 1400: the rule of the packet's reqType (CUserRewardPacket.TYPE), prices from the tables;
 		/// the reply answers the packet with its result and the user's gold and gems.
 		/// </summary>
-		int RequestReward(NetRequest _req, NetReplyWriter _body)
+		int RequestReward(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
-			UserStore user;
-			int status = FindGameUser(_req, out user);
 			CUserRewardPacket packet = MathUtils.ParseJson<CUserRewardPacket>(_req.Params.Get("RewardJson", string.Empty));
-			if (status != 0 || packet == null)
+			if (packet == null)
 			{
-				return status != 0 ? status : ErrorBadRequest;
+				return ErrorBadRequest;
 			}
-			VDataPlayerUnit unit = user.Units.Find(m => m.m_uniqID == packet.paramStr.ToLong());
+			VDataPlayerUnit unit = _user.Units.Find(m => m.m_uniqID == packet.paramStr.ToLong());
 			T_Camp_Coffin coffin = unit == null ? null : Singleton<AssetManager>.Instance.camp_coffin.FindIndex(unit.m_grade);
+			int status = 0;
 			switch ((CUserRewardPacket.TYPE)packet.reqType)
 			{
 				case CUserRewardPacket.TYPE.COFFIN_EXPAND:
 				{
 					// The slot to open is the one after the open ones (slot value 0 = one open).
-					T_Camp_Coffin_Slot slot = Singleton<AssetManager>.Instance.coffinUnlock.Find(m => m._index == user.CoffinSlot + 2);
+					T_Camp_Coffin_Slot slot = Singleton<AssetManager>.Instance.coffinUnlock.Find(m => m._index == _user.CoffinSlot + 2);
 					if (slot == null)
 					{
 						return ErrorBadRequest;
 					}
-					if (Pay(user, slot._cost_type, slot._cost_value) == false)
+					if (Pay(_user, slot._cost_type, slot._cost_value) == false)
 					{
 						return ErrorCannotPay;
 					}
-					user.CoffinSlot++;
-					packet.resultStr1 = user.CoffinSlot.ToString();
+					_user.CoffinSlot++;
+					packet.resultStr1 = _user.CoffinSlot.ToString();
 					break;
 				}
 				case CUserRewardPacket.TYPE.COFFIN_IMMEDIATE_RECOVERY:
@@ -368,7 +319,7 @@ namespace GameServer
 						return ErrorBadRequest;
 					}
 					int uses = (int)Math.Ceiling(Math.Max(0, RecoverySecondsLeft(unit)) / coffin._dec_time);
-					if (Pay(user, "GEM", uses * coffin._dec_cost) == false)
+					if (Pay(_user, "GEM", uses * coffin._dec_cost) == false)
 					{
 						return ErrorCannotPay;
 					}
@@ -382,7 +333,7 @@ namespace GameServer
 					{
 						return ErrorBadRequest;
 					}
-					if (Pay(user, "GEM", uses * coffin._dec_cost) == false)
+					if (Pay(_user, "GEM", uses * coffin._dec_cost) == false)
 					{
 						return ErrorCannotPay;
 					}
@@ -393,30 +344,30 @@ namespace GameServer
 				case CUserRewardPacket.TYPE.REQUEST_GOCHIRI_MISSION_REWARD:
 				{
 					// A done mission's reward once; then the next mission, or none past the last.
-					T_Achievement_Gochiri_Mission mission = Singleton<AssetManager>.Instance.gochiri_Mission.FindID(user.Gochiri.AssetID);
-					if (mission == null || user.Gochiri.RewardState != 1)
+					T_Achievement_Gochiri_Mission mission = Singleton<AssetManager>.Instance.gochiri_Mission.FindID(_user.Gochiri.AssetID);
+					if (mission == null || _user.Gochiri.RewardState != 1)
 					{
 						return ErrorBadRequest;
 					}
-					GiveReward(user, mission._reward_type, mission._reward_strID, mission._reward_value);
+					GiveReward(_user, mission._reward_type, mission._reward_strID, mission._reward_value);
 					T_Achievement_Gochiri_Mission next = Singleton<AssetManager>.Instance.gochiri_Mission.FindIndex(mission._index + 1);
-					user.Gochiri.Level++;
-					user.Gochiri.Achieve = 0;
-					user.Gochiri.AssetID = next == null ? 0 : next.ID;
-					user.Gochiri.RewardState = next == null ? 2 : 0;
-					packet.resultStr1 = MathUtils.ToJson(user.Gochiri);
+					_user.Gochiri.Level++;
+					_user.Gochiri.Achieve = 0;
+					_user.Gochiri.AssetID = next == null ? 0 : next.ID;
+					_user.Gochiri.RewardState = next == null ? 2 : 0;
+					packet.resultStr1 = MathUtils.ToJson(_user.Gochiri);
 					break;
 				}
 				case CUserRewardPacket.TYPE.MART_BACHIRI_BUY:
 				{
 					// Goods of the user's saved village shop, at their price, once.
-					VPacketFMartInfo mart = user.Marts.Find(m => m.MartID == defFieldMartType.Bachiri);
+					VPacketFMartInfo mart = _user.Marts.Find(m => m.MartID == defFieldMartType.Bachiri);
 					VDataBachiriMart goods = mart == null ? null : (MathUtils.ParseJson<List<VDataBachiriMart>>(mart.MartInfoJson) ?? new List<VDataBachiriMart>()).Find(m => m.m_aID == packet.paramStr.ToInt());
 					if (goods == null || goods.m_count > 0)
 					{
 						return ErrorBadRequest;
 					}
-					if (Pay(user, "GOLD", goods.m_cost) == false)
+					if (Pay(_user, "GOLD", goods.m_cost) == false)
 					{
 						return ErrorCannotPay;
 					}
@@ -424,25 +375,17 @@ namespace GameServer
 					break;
 				}
 				case CUserRewardPacket.TYPE.COLOSSEUM_DEFENCE_REWARD:
-					status = ClaimDefenceReward(user, packet);
+					status = ClaimDefenceReward(_user, packet);
 					break;
 				case CUserRewardPacket.TYPE.CONSUME_GEM_REWARD:
-					status = ClaimGemReward(user, packet);
+					status = ClaimGemReward(_user, packet);
 					break;
 				case CUserRewardPacket.TYPE.CHARACTER_DISMISS:
 				case CUserRewardPacket.TYPE.CHARACTER_SLOT_EXPAND:
-					status = RequestRosterReward(user, packet);	// Roster.cs
-					if (status != 0)
-					{
-						return status;
-					}
+					status = RequestRosterReward(_user, packet);	// Roster.cs
 					break;
 				default:
-					status = RequestEventReward(user, packet);	// Events.cs
-					if (status != 0)
-					{
-						return status;
-					}
+					status = RequestEventReward(_user, packet);	// Events.cs
 					break;
 			}
 			if (status != 0)
@@ -451,8 +394,8 @@ namespace GameServer
 			}
 			_body.writeInt(packet.reqType);
 			_body.writeString(MathUtils.ToJson(packet));
-			_body.writeInt(user.Gold);
-			_body.writeInt(user.Gem);
+			_body.writeInt(_user.Gold);
+			_body.writeInt(_user.Gem);
 			return 0;
 		}
 	}

@@ -61,27 +61,27 @@ namespace GameServer
 				{ defActionType.LoadGameUser, LoadGameUser },
 				{ defActionType.Game_AccountLink, AccountLink },
 				{ defActionType.Game_Ping, Ping },
-				{ defActionType.Load_UserInfo, LoadUserInfo },
-				{ defActionType.Load_PlayerUnit, LoadPlayerUnit },
-				{ defActionType.Load_PlayerDeck, LoadPlayerDeck },
-				{ defActionType.Load_ItemEquip, LoadItemEquip },
-				{ defActionType.Load_FMartInfo, LoadFMartInfo },
-				{ defActionType.Load_GochiriMission, LoadGochiriMission },
-				{ defActionType.Update_PlayerUnit, UpdatePlayerUnit },
-				{ defActionType.Update_FMartInfo, UpdateFMartInfo },
-				{ defActionType.Update_UserSaveInfo, UpdateUserSaveInfo },
-				{ defActionType.RequstReward, RequestReward },
+				{ defActionType.Load_UserInfo, ForUser(LoadUserInfo) },
+				{ defActionType.Load_PlayerUnit, ForUser(LoadPlayerUnit) },
+				{ defActionType.Load_PlayerDeck, ForUser(LoadPlayerDeck) },
+				{ defActionType.Load_ItemEquip, ForUser(LoadItemEquip) },
+				{ defActionType.Load_FMartInfo, ForUser(LoadFMartInfo) },
+				{ defActionType.Load_GochiriMission, ForUser(LoadGochiriMission) },
+				{ defActionType.Update_PlayerUnit, ForUser(UpdatePlayerUnit) },
+				{ defActionType.Update_FMartInfo, ForUser(UpdateFMartInfo) },
+				{ defActionType.Update_UserSaveInfo, ForUser(UpdateUserSaveInfo) },
+				{ defActionType.RequstReward, ForUser(RequestReward) },
 				{ defActionType.InAppBuy_Start, InAppBuyStart },
 				{ defActionType.InAppBuy_Google, InAppBuyVerify },
 				{ defActionType.InAppBuy_Apple, InAppBuyVerify },
-				{ defActionType.Chat, Chat }, { defActionType.ChatRoomJoin, ChatRoomJoin },
-				{ defActionType.Update_PlayerDeck, UpdatePlayerDeck },
-				{ defActionType.Load_MailInfo, LoadMailInfo }, { defActionType.Update_MailInfo, UpdateMailInfo }, { defActionType.Load_AchieveInfo, LoadAchieveInfo }, { defActionType.Load_EventInfo, LoadEventInfo }, { defActionType.Load_EventUserInfo, LoadEventUserInfo },
-				{ defActionType.Load_GemEventInfo, LoadGemEventInfo }, { defActionType.Load_ColosseumHistoryList, LoadColosseumHistoryList },
-				{ defActionType.Load_ColosseumUI, LoadColosseumUI }, { defActionType.Load_ColosseumRankInfo, LoadColosseumRankInfo },
-				{ defActionType.Load_ColosseumRankUserInfo, LoadColosseumRankUserInfo }, { defActionType.Req_ColosseumRankUser, ReqColosseumRankUser },
-				{ defActionType.Load_UserPetInfo, LoadUserPetInfo }, { defActionType.Update_UserPetInfo, UpdateUserPetInfo },
-				{ defActionType.Load_ZoneRecord, LoadZoneRecord }, { defActionType.Update_FieldInfo, UpdateFieldInfo },
+				{ defActionType.Chat, ForUser(Chat) }, { defActionType.ChatRoomJoin, ForUser(ChatRoomJoin) },
+				{ defActionType.Update_PlayerDeck, ForUser(UpdatePlayerDeck) },
+				{ defActionType.Load_MailInfo, ForUser(LoadMailInfo) }, { defActionType.Update_MailInfo, ForUser(UpdateMailInfo) }, { defActionType.Load_AchieveInfo, ForUser(LoadAchieveInfo) }, { defActionType.Load_EventInfo, ForUser(LoadEventInfo) }, { defActionType.Load_EventUserInfo, ForUser(LoadEventUserInfo) },
+				{ defActionType.Load_GemEventInfo, ForUser(LoadGemEventInfo) }, { defActionType.Load_ColosseumHistoryList, ForUser(LoadColosseumHistoryList) },
+				{ defActionType.Load_ColosseumUI, ForUser(LoadColosseumUI) }, { defActionType.Load_ColosseumRankInfo, ForUser(LoadColosseumRankInfo) },
+				{ defActionType.Load_ColosseumRankUserInfo, ForUser(LoadColosseumRankUserInfo) }, { defActionType.Req_ColosseumRankUser, ForUser(ReqColosseumRankUser) },
+				{ defActionType.Load_UserPetInfo, ForUser(LoadUserPetInfo) }, { defActionType.Update_UserPetInfo, ForUser(UpdateUserPetInfo) },
+				{ defActionType.Load_ZoneRecord, ForUser(LoadZoneRecord) }, { defActionType.Update_FieldInfo, ForUser(UpdateFieldInfo) },
 			};
 		}
 
@@ -283,6 +283,17 @@ namespace GameServer
 				return ErrorUnknownAccount;
 			}
 			return _user.UserSerial != 0 && _user.UserSerial == _req.UserSerial ? 0 : ErrorNoGameUser;
+		}
+
+		/// <summary>An action on the account's game user: it runs once FindGameUser finds the user.</summary>
+		Func<NetRequest, NetReplyWriter, int> ForUser(Func<UserStore, NetRequest, NetReplyWriter, int> _action)
+		{
+			return (req, body) =>
+			{
+				UserStore user;
+				int status = FindGameUser(req, out user);
+				return status != 0 ? status : _action(user, req, body);
+			};
 		}
 
 		int LoadGameUser(NetRequest _req, NetReplyWriter _body)

@@ -17,21 +17,19 @@ namespace GameServer
 	public sealed partial class Server
 	{
 		/// <summary>1305: the deck (its type and index) is replaced by the one sent, of the user's own units.</summary>
-		int UpdatePlayerDeck(NetRequest _req, NetReplyWriter _body)
+		int UpdatePlayerDeck(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
-			UserStore user;
-			int status = FindGameUser(_req, out user);
 			VPlayerDeck deck = MathUtils.ParseJson<VPlayerDeck>(_req.Params.Get("DeckJson", string.Empty));
-			if (status != 0 || deck == null)
-			{
-				return status != 0 ? status : ErrorBadRequest;
-			}
-			if (deck.m_idList.Exists(id => user.Units.Find(m => m.m_uniqID == id) == null))
+			if (deck == null)
 			{
 				return ErrorBadRequest;
 			}
-			user.Decks.RemoveAll(m => m.m_deckType == deck.m_deckType && m.m_deckIndex == deck.m_deckIndex);
-			user.Decks.Add(deck);
+			if (deck.m_idList.Exists(id => _user.Units.Find(m => m.m_uniqID == id) == null))
+			{
+				return ErrorBadRequest;
+			}
+			_user.Decks.RemoveAll(m => m.m_deckType == deck.m_deckType && m.m_deckIndex == deck.m_deckIndex);
+			_user.Decks.Add(deck);
 			return 0;
 		}
 

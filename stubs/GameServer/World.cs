@@ -19,25 +19,14 @@ namespace GameServer
 
 	public sealed partial class Server
 	{
-		int LoadZoneRecord(NetRequest _req, NetReplyWriter _body)
+		int LoadZoneRecord(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
-			UserStore user;
-			int status = FindGameUser(_req, out user);
-			if (status == 0)
-			{
-				_body.writeString(MathUtils.ToJson(user.ZoneRecords));
-			}
-			return status;
+			_body.writeString(MathUtils.ToJson(_user.ZoneRecords));
+			return 0;
 		}
 
-		int UpdateFieldInfo(NetRequest _req, NetReplyWriter _body)
+		int UpdateFieldInfo(UserStore _user, NetRequest _req, NetReplyWriter _body)
 		{
-			UserStore user;
-			int status = FindGameUser(_req, out user);
-			if (status != 0)
-			{
-				return status;
-			}
 			switch (_req.Params.Get("Cmd", 0))
 			{
 				case defUpdateFieldCmd.GameModeStart:
@@ -46,35 +35,35 @@ namespace GameServer
 					{
 						return ErrorBadRequest;
 					}
-					user.FieldAID = fieldAID;
-					user.GameMode = _req.Params.Get("GameMode", 0);
-					user.DeckIndex = _req.Params.Get("DeckIndex", 0);
+					_user.FieldAID = fieldAID;
+					_user.GameMode = _req.Params.Get("GameMode", 0);
+					_user.DeckIndex = _req.Params.Get("DeckIndex", 0);
 					break;
 				case defUpdateFieldCmd.GameModeResult:
-					T_Field_Zone_Info zone = Singleton<AssetManager>.Instance.zoneInfo.Find(m => m._zone == user.FieldAID);
+					T_Field_Zone_Info zone = Singleton<AssetManager>.Instance.zoneInfo.Find(m => m._zone == _user.FieldAID);
 					if (zone == null)
 					{
 						return ErrorBadRequest;
 					}
 					if (_req.Params.Get("IsClear", 0) == 1)
 					{
-						VPacketZoneRecord record = user.ZoneRecords.Find(m => m.ZoneAID == zone.ID);
+						VPacketZoneRecord record = _user.ZoneRecords.Find(m => m.ZoneAID == zone.ID);
 						if (record == null)
 						{
 							record = new VPacketZoneRecord { ZoneAID = zone.ID };
-							user.ZoneRecords.Add(record);
+							_user.ZoneRecords.Add(record);
 						}
 						record.ClearCount++;
 						record.CubeCount += zone._cube_value;
 					}
-					user.FieldAID = 0;
+					_user.FieldAID = 0;
 					break;
 				default:
 					return ErrorBadRequest;
 			}
-			_body.writeInt(user.FieldAID);
-			_body.writeInt(user.GameMode);
-			_body.writeString(MathUtils.ToJson(user.ZoneRecords));
+			_body.writeInt(_user.FieldAID);
+			_body.writeInt(_user.GameMode);
+			_body.writeString(MathUtils.ToJson(_user.ZoneRecords));
 			return 0;
 		}
 	}
