@@ -55,14 +55,7 @@ namespace GameServer
 		/// <summary>Whether today's day of the check event is still to receive.</summary>
 		bool CanCheck(UserStore _user, int _type)
 		{
-			DateTime last;
-			return Days(_user, _type) < RunningRewards(_type).Count && (_user.CheckDates.TryGetValue(_type, out last) == false || last != NetDateTime.Now.Date);
-		}
-
-		static int Days(UserStore _user, int _type)
-		{
-			int days;
-			return _user.CheckDays.TryGetValue(_type, out days) ? days : 0;
+			return _user.CheckDays.GetValueOrDefault(_type) < RunningRewards(_type).Count && _user.CheckDates.GetValueOrDefault(_type) != NetDateTime.Now.Date;
 		}
 
 		/// <summary>The user's achievements (1) or daily missions (2), the file's for a new user; a reward not received is there to receive (1) once the progress reaches the requirement.</summary>
@@ -145,7 +138,7 @@ namespace GameServer
 			{
 				_body.recordBegin();
 				_body.writeInt(type);
-				_body.writeInt(Days(_user, type));
+				_body.writeInt(_user.CheckDays.GetValueOrDefault(type));
 				_body.writeInt(CanCheck(_user, type) ? 1 : 0);
 				_body.recordEnd();
 			}
@@ -167,9 +160,9 @@ namespace GameServer
 					int type = _packet.reqType == (int)CUserRewardPacket.TYPE.DAILY_CHECK ? 1 : 2;
 					if (CanCheck(_user, type) == false)
 					{
-						return _user.CheckDates.ContainsKey(type) && _user.CheckDates[type] == NetDateTime.Now.Date ? ErrorAlreadyReceived : ErrorBadRequest;
+						return _user.CheckDates.GetValueOrDefault(type) == NetDateTime.Now.Date ? ErrorAlreadyReceived : ErrorBadRequest;
 					}
-					int day = _user.CheckDays[type] = Days(_user, type) + 1;
+					int day = _user.CheckDays[type] = _user.CheckDays.GetValueOrDefault(type) + 1;
 					_user.CheckDates[type] = NetDateTime.Now.Date;
 					VPacketEventReward reward = RunningRewards(type)[day - 1];
 					GiveReward(_user, reward.RewardType, reward.RewardId, reward.RewardValue);
