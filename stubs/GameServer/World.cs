@@ -1,5 +1,5 @@
 // Stand-in for the game server's fields (1309) and zone records (1211): a field start records the
-// zone the user sets out to (with its game mode and deck); its result ends it, and a clear counts
+// zone the user sets out to (with its game mode); its result ends it, and a clear counts
 // on the zone's record with the zone's cubes (T_Field_Zone_Info._cube_value).
 using System.Collections.Generic;
 using GameAsset;
@@ -13,7 +13,6 @@ namespace GameServer
 	{
 		public int FieldAID;	// the zone being played, 0: none
 		public int GameMode;
-		public int DeckIndex;
 		public List<VPacketZoneRecord> ZoneRecords = new List<VPacketZoneRecord>();
 	}
 
@@ -37,7 +36,6 @@ namespace GameServer
 					}
 					_user.FieldAID = fieldAID;
 					_user.GameMode = _req.Params.Get("GameMode", 0);
-					_user.DeckIndex = _req.Params.Get("DeckIndex", 0);
 					break;
 				case defUpdateFieldCmd.GameModeResult:
 					T_Field_Zone_Info zone = Singleton<AssetManager>.Instance.zoneInfo.Find(m => m._zone == _user.FieldAID);
