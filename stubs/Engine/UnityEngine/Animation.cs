@@ -8,7 +8,6 @@ namespace UnityEngine
 
     public class AnimationState
     {
-        public string name;
         public float speed = 1f;
         public int layer;
     }
@@ -27,7 +26,7 @@ namespace UnityEngine
         {
             get
             {
-                if (!states.TryGetValue(name, out AnimationState s)) states[name] = s = new AnimationState { name = name };
+                if (!states.TryGetValue(name, out AnimationState s)) states[name] = s = new AnimationState();
                 return s;
             }
         }
@@ -46,17 +45,10 @@ namespace UnityEngine
 
     public class RuntimeAnimatorController : Object { }
 
-    /// <summary>A controller whose clips are swapped for others by the indexer.</summary>
+    /// <summary>A controller whose clips the indexer swaps for others; there are no clips to play, so nothing is kept.</summary>
     public class AnimatorOverrideController : RuntimeAnimatorController
     {
-        readonly Dictionary<AnimationClip, AnimationClip> overrides = new Dictionary<AnimationClip, AnimationClip>();
-
-        public AnimatorOverrideController(RuntimeAnimatorController controller) { runtimeAnimatorController = controller; }
-        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
-        public AnimationClip this[AnimationClip original]
-        {
-            get { return original != null && overrides.TryGetValue(original, out AnimationClip c) ? c : original; }
-            set { if (original != null) overrides[original] = value; }
-        }
+        public AnimatorOverrideController(RuntimeAnimatorController controller) { }
+        public AnimationClip this[AnimationClip original] { set { } }
     }
 }

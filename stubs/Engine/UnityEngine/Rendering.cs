@@ -73,10 +73,9 @@ namespace UnityEngine
 
     public class Material : Object
     {
-        readonly System.Collections.Generic.Dictionary<int, Color> colors = new System.Collections.Generic.Dictionary<int, Color>();
-
         public Texture mainTexture { get; set; }
-        public void SetColor(int nameID, Color value) { colors[nameID] = value; }
+        /// <summary>A shader colour; nothing is drawn, so it is not kept.</summary>
+        public void SetColor(int nameID, Color value) { }
     }
 
     public class MeshRenderer : Component
