@@ -142,7 +142,7 @@ namespace Host
                 Children(stamina, "txt_stamina", "bt_food", "bt_bigFood");
                 Children(Child(Child(t.gameObject, "set_onOff"), "bt_switch"), "knob");
                 Children(t.Find("set_onOff").gameObject, "txt_onOff", "bg", "txt_state");
-                t.Find("set_pet/icon_pet/icon_on").gameObject.AddComponent<UISprite>().spriteName = "icon_on";
+                Badges(t.Find("set_pet/icon_pet").gameObject, "icon_on");
                 GameObject effect = t.Find("set_pet/set_level/ef_levelUp").gameObject;
                 effect.AddComponent<UISprite>().spriteName = "ef_levelUp";
                 effect.SetActive(false);
@@ -288,15 +288,6 @@ namespace Host
                 }
                 tabs.AddComponent<UI_Tabs>();
             }
-
-            // A prefab's children, in the order its screen's code reaches them by index.
-            static void Children(GameObject parent, params string[] names)
-            {
-                foreach (string name in names)
-                {
-                    Child(parent, name);
-                }
-            }
         }
 
         /// <summary>
@@ -313,10 +304,7 @@ namespace Host
             // the cost, the sold mark and the buy button.
             UI_Market_Bachiri shop = Screen<UI_Market_Bachiri>(ui, eGUISetID.Market_Item, t => Child(t.gameObject, "set_goods"));
             Child(Child(shop.bt_goods, "icon"), "img_icon");
-            foreach (string name in new[] { "txt_name", "txt_desc", "num_cost", "set_complete", "bt_buy" })
-            {
-                Child(shop.bt_goods, name);
-            }
+            Children(shop.bt_goods, "txt_name", "txt_desc", "num_cost", "set_complete", "bt_buy");
             shop.bt_goods.transform.Find("set_complete").gameObject.AddComponent<UISprite>().spriteName = "stamp_complete";
             Wire(shop, "bt_close", () => UI_Control.Instance.CloseUI(eGUISetID.Market_Item));
             new GameObject("Player") { tag = "Player" }.AddComponent<Player>();
@@ -345,6 +333,15 @@ namespace Host
             GameObject go = new GameObject(name);
             go.transform.SetParent(parent.transform);
             return go;
+        }
+
+        /// <summary>A prefab's children, in the order its screen's code reaches them by index.</summary>
+        static void Children(GameObject parent, params string[] names)
+        {
+            foreach (string name in names)
+            {
+                Child(parent, name);
+            }
         }
     }
 }
