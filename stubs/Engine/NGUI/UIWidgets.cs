@@ -24,8 +24,6 @@ public class UISprite : UIWidget
 {
     public string spriteName { get; set; }
     public UIAtlas atlas { get; set; } = new UIAtlas();
-    /// <summary>The game's own: shows the sprite grey (a disabled look), or in its colours again.</summary>
-    public void GrayScale(bool gray) { color = gray ? Color.gray : Color.white; }
 }
 
 /// <summary>A sprite sheet; the art is not here, so it holds no sprites.</summary>
