@@ -28,7 +28,6 @@ namespace CharacterClass
 		/// <summary>A unit at WORK_START or above is away on a camp request (defCampRequestState.Working).</summary>
 		public enum eWORKTYPE
 		{
-			WORK_NONE = defCampRequestState.None,
 			WORK_START = defCampRequestState.Working,
 		}
 	}

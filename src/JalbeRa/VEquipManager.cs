@@ -34,7 +34,7 @@ namespace JalbeRa
 			}
 			foreach (VPlayerUnit unit in VPlayerManager.Instance.GetList())
 			{
-				unit.m_Equip.SetUseableCheck(unit.m_AssetJob);
+				unit.RefreshOptionList();
 			}
 		}
 

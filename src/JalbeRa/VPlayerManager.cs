@@ -41,7 +41,7 @@ namespace JalbeRa
 		{
 			m_DeckList = _deckList;
 			m_selectDeck = null;
-			m_partyList = GetDeck().m_idList.ConvertAll(FindUniqID).FindAll(m => m != null);
+			m_partyList = GetDeck().RtnUnitList();
 		}
 
 		public List<VPlayerUnit> GetList()
@@ -128,10 +128,16 @@ namespace JalbeRa
 			return GetDeck(defPartyDeckType.Explore, 0);
 		}
 
+		/// <summary>The stored deck (a new empty one is kept when the user has none).</summary>
 		public VPlayerDeck GetDeck(int _deckType, int _deckIndex)
 		{
 			VPlayerDeck deck = m_DeckList.Find(m => m.m_deckType == _deckType && m.m_deckIndex == _deckIndex);
-			return deck ?? new VPlayerDeck { m_deckType = _deckType, m_deckIndex = _deckIndex };
+			if (deck == null)
+			{
+				deck = new VPlayerDeck { m_deckType = _deckType, m_deckIndex = _deckIndex };
+				m_DeckList.Add(deck);
+			}
+			return deck;
 		}
 
 		/// <summary>
@@ -209,23 +215,11 @@ namespace JalbeRa
 			return Singleton<VGConfig>.Instance.GetInt("Max_GAME_CHA", 4);
 		}
 
-		/// <summary>The stored deck (a new empty one is kept when the user has none).</summary>
-		VPlayerDeck FindDeck(int _deckType, int _deckIndex)
-		{
-			VPlayerDeck deck = m_DeckList.Find(m => m.m_deckType == _deckType && m.m_deckIndex == _deckIndex);
-			if (deck == null)
-			{
-				deck = new VPlayerDeck { m_deckType = _deckType, m_deckIndex = _deckIndex };
-				m_DeckList.Add(deck);
-			}
-			return deck;
-		}
-
 		/// <summary>The deck the game mode plays: the one last selected for its type, else its first.</summary>
 		VPlayerDeck SelectDeck(int _gameMode)
 		{
 			int deckType = GetDeckTypeToGameMode(_gameMode);
-			return m_selectDeck != null && m_selectDeck.m_deckType == deckType ? m_selectDeck : FindDeck(deckType, 0);
+			return m_selectDeck != null && m_selectDeck.m_deckType == deckType ? m_selectDeck : GetDeck(deckType, 0);
 		}
 
 		/// <summary>The party: the units of the deck the game mode plays.</summary>
@@ -237,7 +231,7 @@ namespace JalbeRa
 		/// <summary>The deck scenarioDeck (named so by its callers) of the game mode becomes the party, and the game server keeps it (1305).</summary>
 		public void SetSelectDeck(int _gameMode, int scenarioDeck = 0)
 		{
-			m_selectDeck = FindDeck(GetDeckTypeToGameMode(_gameMode), scenarioDeck);
+			m_selectDeck = GetDeck(GetDeckTypeToGameMode(_gameMode), scenarioDeck);
 			m_partyDeck.SetActiveIndex(m_selectDeck.m_deckType, scenarioDeck);
 			m_partyList = m_selectDeck.RtnUnitList();
 			NetSaveDeck(m_selectDeck);
@@ -263,13 +257,13 @@ namespace JalbeRa
 		/// <summary>The unit leaves the deck scenarioDeck of the game mode played (kept here until SetSelectDeck saves it).</summary>
 		public void Deck_RemovePlayerID(long _uID, int scenarioDeck = 0)
 		{
-			FindDeck(GetDeckTypeToGameMode(VUserManager.Instance.GameMode), scenarioDeck).m_idList.Remove(_uID);
+			GetDeck(GetDeckTypeToGameMode(VUserManager.Instance.GameMode), scenarioDeck).m_idList.Remove(_uID);
 		}
 
 		/// <summary>The unit takes the next slot of the deck scenarioDeck of the game mode played.</summary>
 		public void Deck_AddPlayerID(long _uID, int scenarioDeck = 0)
 		{
-			VPlayerDeck deck = FindDeck(GetDeckTypeToGameMode(VUserManager.Instance.GameMode), scenarioDeck);
+			VPlayerDeck deck = GetDeck(GetDeckTypeToGameMode(VUserManager.Instance.GameMode), scenarioDeck);
 			if (deck.IsExistID(_uID) == false)
 			{
 				deck.m_idList.Add(_uID);
