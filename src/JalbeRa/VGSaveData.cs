@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using HFramework;
 using HFramework.Net;
 
@@ -10,14 +9,11 @@ namespace JalbeRa
 	/// </summary>
 	public class VGSaveData : Singleton<VGSaveData>
 	{
-		Dictionary<string, string> m_values = new Dictionary<string, string>();
-
 		public void SetValue(string _key, object _value, bool _save)
 		{
-			m_values[_key] = _value.ToNotNullString();
 			if (_save)
 			{
-				SetServerData(_key, m_values[_key]);
+				SetServerData(_key, _value.ToNotNullString());
 			}
 		}
 
