@@ -68,6 +68,20 @@ public class BattleTests
 	}
 
 	[Fact]
+	public void EachPassOfTheQueueEndsARoundAndAnUndecidedBattleIsLostAtTheRoundLimit()
+	{
+		// The ogre, last in the queue (AGI 4), has fallen before its slot; shields keep the others standing.
+		Player player = Battle(new[] { 100001 }, 500001, 500003);
+		Enemy(1).ChangeHp(-300, false);
+		Ally(0).m_shield = Enemy(0).m_shield = 100000;
+		string log = Frames(l => l.Contains("[result]"));
+
+		string order = string.Join(" ", log.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("[turn]") || l.StartsWith("[round]") || l.StartsWith("[result]")));
+		Assert.Equal(string.Concat(Enumerable.Range(1, BattleConst.MaxRound).Select(r => "[turn] CHA_ALDO [turn] mon_slime [round] " + r + " ")) + "[result] LOSE", order);
+		Assert.False(player.battleMode);
+	}
+
+	[Fact]
 	public void SkillDamageIsSplitPerHitAndAtLeastOne()
 	{
 		Player player = Battle(new[] { 100003 }, 500003);

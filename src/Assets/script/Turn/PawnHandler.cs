@@ -229,11 +229,7 @@ namespace Assets.script.Turn
                     iterator = GetNext();
                 }
                 pawnContainer.Remove(observer);
-                // Removing the last entry leaves iterator null, and it restarts at First here.
-                if(iterator == null)
-                {
-                    iterator = pawnContainer.First;
-                }
+                // Removing the last entry leaves iterator null, so the next TurnStart ends the round.
             }
         }
 
