@@ -189,8 +189,8 @@ namespace JalbeRa
 
 		/// <summary>
 		/// The deck type (defPartyDeckType) a game mode (VGConstant) plays with: the same number where
-		/// the modes match; the camp (no mode) plays the explore deck, the collection dungeon the
-		/// academy's, and the vampires' story the deck type 3 that SaveCurrentDeck keeps to vampires.
+		/// the modes match; the camp (no mode) and the story (whose chapters the World map checks on
+		/// the explore deck) play the explore deck, the collection dungeon the academy's.
 		/// </summary>
 		public int GetDeckTypeToGameMode(int _gameMode)
 		{
@@ -198,7 +198,7 @@ namespace JalbeRa
 			{
 				case defGameMode.None:					return defPartyDeckType.Explore;
 				case VGConstant.GAMEMODE_COLLECTION:	return defPartyDeckType.Academy;
-				case VGConstant.GAMEMODE_STORY_VK:		return defPartyDeckType.PVP;
+				case VGConstant.GAMEMODE_STORY_VK:		return defPartyDeckType.Explore;
 			}
 			return _gameMode;
 		}

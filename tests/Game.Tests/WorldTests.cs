@@ -106,4 +106,25 @@ public class WorldTests
 		RunUntil(() => Scene() == "Stage");
 		Assert.Equal(3, VPlayerManager.Instance.m_partyList.Count);
 	}
+
+	[Fact]
+	public void StoryChapterPlaysThePartyTheWorldMapChecked()
+	{
+		using var server = GameServer.Server.Start();
+		PlayerPrefs.DeleteAll();
+		Start(LoginMng.eType.Guest);
+		RunUntil(Settled);
+		// Chapter 1 takes one member, the main hero: he alone is the party the map checks.
+		long hero = VPlayerManager.Instance.GetList().Find(m => m.HumanType == defHumanType.VampireMan).GetUniqID();
+		VPlayerManager.Instance.GetDeck().m_idList.Clear();
+		VPlayerManager.Instance.GetDeck().m_idList.Add(hero);
+		OpenWorld();
+
+		EngineHost.Click("UIRoot/World/bt_modeSwap");
+		RunUntil(() => false, 3);
+		EngineHost.Click(Zones + "0");
+		RunUntil(() => Scene() == "Stage");
+		Assert.Equal(defGameMode.Scenario, VUserManager.Instance.GetGameMode());
+		Assert.Equal(new[] { hero }, VPlayerManager.Instance.m_partyList.Select(m => m.GetUniqID()).ToArray());
+	}
 }
