@@ -2760,7 +2760,7 @@ public class UI_CharSelectList : MonoBehaviour
 
     public void OnClick_ExpandChaSlot()
     {
-        Singleton<VPlayerManager>.Instance.ExpendSlot();
+        Singleton<VPlayerManager>.Instance.ExpendSlot(SetList);
     }
 
     #region 회수 보고시간 업데이트.

@@ -375,9 +375,9 @@ namespace JalbeRa
 
 		/// <summary>
 		/// Buys more unit slots (config Add_Member_Slot for Add_Member_Slot_Gem gems), asked in a
-		/// popup; the reply answers the new slot count.
+		/// popup; the reply answers the new slot count, then _onDone runs.
 		/// </summary>
-		public void ExpendSlot()
+		public void ExpendSlot(Action _onDone)
 		{
 			int cost = Singleton<VGConfig>.Instance.GetInt("Add_Member_Slot_Gem", 0);
 			CommonPopupManager.Instance.StartPopup(CommonPopupManager.ePopupType.YESNO, Localization.Get("member_slot_ask"), delegate
@@ -390,6 +390,7 @@ namespace JalbeRa
 					{
 						CUserRewardPacket result = MathUtils.ParseJson<CUserRewardPacket>(package.GetResponseData().Get<string>("RewardJson"));
 						Singleton<VUserManager>.Instance.m_userInfo.m_Data.m_memberSlot = result.resultStr1.ToInt();
+						_onDone();
 					}, null, 1);
 				}
 			}, null, "icon_gem", cost.ToString());

@@ -211,6 +211,7 @@ public class CharSelectTests
 			Tap(Screen + "set_chaList/bt_expandSlot", Ok);
 		}
 		Assert.Equal((20, 10), (VUserManager.Instance.GetMaxSlot_Member(), VUserManager.Instance.GetGem()));
+		Assert.Equal("6 / 20", EngineHost.FindPath(Screen + "set_deck/set_info/set_count/0").GetComponent<UILabel>().text);
 		UI_Control.Instance.CloseUI(eGUISetID.CharacterSelect);
 
 		Restart();
