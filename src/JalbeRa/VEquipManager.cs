@@ -16,12 +16,16 @@ namespace JalbeRa
 	/// </summary>
 	public class VEquipManager : Singleton<VEquipManager>
 	{
-		List<VGEquipInfo> m_itemList = new List<VGEquipInfo>();
+		/// <summary>The PlayerPrefs key of the items kept on this device (_isLocal: the merchant's goods), which the game server doesn't hold.</summary>
+		const string SaveKey_LocalItemData = "player_localItemData";
 
-		/// <summary>The items as the game server loaded them (1207); the units are loaded before.</summary>
+		internal List<VGEquipInfo> m_itemList = new List<VGEquipInfo>();
+
+		/// <summary>The items as the game server loaded them (1207), and those kept on this device; the units are loaded before.</summary>
 		public void SetLoadData(List<VDataEquipInfo> _dataList)
 		{
 			m_itemList.Clear();
+			_dataList.AddRange(LoadLocal());
 			foreach (VDataEquipInfo data in _dataList)
 			{
 				VGEquipInfo item = new VGEquipInfo(data, true);
@@ -82,12 +86,29 @@ namespace JalbeRa
 				return 0L;
 			}
 			m_itemList.Add(new VGEquipInfo(data, true));
+			if (_isLocal)
+			{
+				List<VDataEquipInfo> localList = LoadLocal();
+				localList.Add(data);
+				Crypto.SetPrefsString(SaveKey_LocalItemData, localList.ToJson());
+			}
 			return uniqID;
 		}
 
 		public void RemoveInven(int _invenType, bool _isLocal)
 		{
 			m_itemList.RemoveAll(m => m.m_Data.m_invenType == _invenType);
+			if (_isLocal)
+			{
+				List<VDataEquipInfo> localList = LoadLocal();
+				localList.RemoveAll(m => m.m_invenType == _invenType);
+				Crypto.SetPrefsString(SaveKey_LocalItemData, localList.ToJson());
+			}
+		}
+
+		static List<VDataEquipInfo> LoadLocal()
+		{
+			return Crypto.GetPrefsString(SaveKey_LocalItemData).ParseJson<List<VDataEquipInfo>>() ?? new List<VDataEquipInfo>();
 		}
 
 		/// <summary>How many items that inventory (defInvenType) holds.</summary>

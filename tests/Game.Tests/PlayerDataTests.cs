@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using HFramework;
 using HFramework.Net;
 using JalbeRa;
 using UnityEngine;
@@ -26,12 +27,14 @@ public class PlayerDataTests
 		RunUntil(Settled);
 	}
 
+	/// <summary>The shops' saved stock, and each Chochiri good's item with its stats.</summary>
 	static string[] Stock(VFieldManager _field)
 	{
 		VMart_Slot1 slot1 = _field.GetMartSlot1();
 		return new[] {
 			_field.m_MartChochiri.GetSaveData(), _field.m_MartBachiri.GetSaveData(),
-			slot1.GetAsset().ID + slot1.GetSaveData(), _field.m_MartSlot2.GetAsset().ID + _field.m_MartSlot2.GetSaveData() };
+			slot1.GetAsset().ID + slot1.GetSaveData(), _field.m_MartSlot2.GetAsset().ID + _field.m_MartSlot2.GetSaveData(),
+			MathUtils.ToJson(_field.m_MartChochiri.m_itemList.ConvertAll(g => VEquipManager.Instance.m_itemList.Find(m => m.m_Data.m_uniqID == g.m_Data.m_rUniqID)?.m_Data)) };
 	}
 
 	[Fact]
@@ -46,6 +49,7 @@ public class PlayerDataTests
 		VDataMartSlot1 goods = field.GetMartSlot1().m_itemList[0].m_Data;
 		Assert.Equal(goods.m_uSerial, VPlayerManager.Instance.FindIndex(defInvenType.TempBox, 0).GetUniqID());
 		string[] stock = Stock(field);
+		Assert.DoesNotContain("null", stock[4]);
 
 		Restart();
 		Assert.Equal(stock, Stock(VFieldManager.Instance));
