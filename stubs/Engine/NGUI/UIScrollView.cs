@@ -70,14 +70,16 @@ public class UIWrapContent : MonoBehaviour
     public void StartScroll(bool keepPosition, int startIndex = 0)
     {
         if (!keepPosition) mFirst = Mathf.Max(0, startIndex);
-        for (int i = 0; i < transform.childCount && onInitializeItem != null; i++)
-            onInitializeItem(transform.GetChild(i).gameObject, i, mFirst + i);
+        for (int i = 0; i < transform.childCount; i++)
+            UpdateItem(transform.GetChild(i), mFirst + i);
     }
 
-    /// <summary>The game's own: fills the pooled row item for the real index.</summary>
+    /// <summary>The game's own: shows and fills the pooled row item for the real index; a row outside 0..maxIndex is hidden.</summary>
     public void UpdateItem(Transform item, int realIndex)
     {
-        if (onInitializeItem != null) onInitializeItem(item.gameObject, transform.children.IndexOf(item), realIndex);
+        bool within = realIndex >= 0 && realIndex <= maxIndex;
+        item.gameObject.SetActive(within);
+        if (within && onInitializeItem != null) onInitializeItem(item.gameObject, transform.children.IndexOf(item), realIndex);
     }
 
     /// <summary>Shows the list from that real index on (within the list).</summary>
