@@ -8,8 +8,8 @@ namespace Host
 {
     /// <summary>
     /// The start: does the engine's part (scenes, frame loop, taps, what the screen shows) and reads
-    /// the player's typed lines: frames N, show, open ID, click PATH, type PATH TEXT, quit. With no
-    /// input it runs until the intro is done and prints what the screen shows.
+    /// the player's typed lines: frames N, show, open ID, click PATH, type PATH TEXT, drag PATH ROWS|PATH, quit. With
+    /// no input it runs until the intro is done and prints what the screen shows.
     /// </summary>
     public static class Program
     {
@@ -82,7 +82,7 @@ namespace Host
             {
                 return true;
             }
-            if (UICamera.ignoreAllEvents && (words[0] == "open" || words[0] == "click" || words[0] == "type"))
+            if (UICamera.ignoreAllEvents && (words[0] == "open" || words[0] == "click" || words[0] == "type" || words[0] == "drag"))
             {
                 // The game has turned input off (e.g. while the mail box receives all): a tap reaches nothing.
                 Console.WriteLine("input is off; try frames N");
@@ -118,6 +118,14 @@ namespace Host
                     if (!EngineHost.Type(pathText[0], pathText.Length > 1 ? pathText[1] : ""))
                     {
                         Console.WriteLine("no input at " + pathText[0]);
+                    }
+                    break;
+                case "drag":
+                    string[] pathTo = words.Length > 1 ? words[1].Split(' ', 2) : new string[] { "" };
+                    string to = pathTo.Length > 1 ? pathTo[1] : "";
+                    if (!(int.TryParse(to, out int rows) ? EngineHost.Drag(pathTo[0], rows) : EngineHost.Drag(pathTo[0], to)))
+                    {
+                        Console.WriteLine("nothing to drag at " + pathTo[0]);
                     }
                     break;
                 case "quit":

@@ -69,7 +69,7 @@ public class ColosseumTests
 		Assert.Equal(GameServer.Server.ErrorDefenceRewardLimit, refused.ErrorCode);
 
 		// Dragged past the list's end, the view pages in the rest.
-		EngineHost.FindPath(Record + "/0/0").GetComponent<UIScrollView>().OnRestrictWithPannel();
+		Assert.True(EngineHost.Drag(Record + "/0/0", 5));
 		RunUntil(Settled);
 		Assert.Equal(12, colosseum.GetHistoryCount);
 		Assert.Contains("mBtnHistroyObj/0: \"Bastian\"", EngineHost.DescribeScreen());

@@ -82,6 +82,15 @@ public class UIWrapContent : MonoBehaviour
         if (within && onInitializeItem != null) onInitializeItem(item.gameObject, transform.children.IndexOf(item), realIndex);
     }
 
+    /// <summary>A drag by rows (towards the end when positive): the rows show the list from there, stopping at its
+    /// ends. False when the drag goes past the list's end.</summary>
+    internal bool Scroll(int rows)
+    {
+        int first = mFirst + rows, last = Mathf.Max(0, maxIndex + 1 - transform.childCount);
+        StartScroll(false, Mathf.Min(first, last));
+        return first <= last;
+    }
+
     /// <summary>Shows the list from that real index on (within the list).</summary>
     public void Jump(int realIndex)
     {

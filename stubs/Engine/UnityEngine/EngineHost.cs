@@ -165,6 +165,39 @@ namespace UnityEngine
             Input.anyKey = false;
         }
 
+        /// <summary>
+        /// A drag on the list at path (its UIScrollView, while it scrolls): its rows move on by rows, and a drag past the
+        /// list's end runs the game's edge callback (OnRestrictWithPannel). False if there is no list at path.
+        /// </summary>
+        public static bool Drag(string path, int rows)
+        {
+            GameObject go = FindPath(path);
+            UIScrollView view = go == null ? null : (UIScrollView)go.Get(typeof(UIScrollView));
+            if (view == null) return false;
+            UIWrapContent[] lists = go.GetComponentsInChildren<UIWrapContent>();
+            if (!UICamera.ignoreAllEvents && view.enabled) AsInput(() =>
+            {
+                if ((lists.Length == 0 || !lists[0].Scroll(rows)) && view.OnRestrictWithPannel != null) view.OnRestrictWithPannel();
+            });
+            return true;
+        }
+
+        /// <summary>
+        /// A drag of the object at path onto the one at onto: held at its place, the pointer moved onto the other's for
+        /// a while (frames of 1/30 s), then released. False if either is not found.
+        /// </summary>
+        public static bool Drag(string path, string onto)
+        {
+            GameObject from = FindPath(path), to = FindPath(onto);
+            if (from == null || to == null) return false;
+            Hold(path, from.transform.position);
+            Hold(null, to.transform.position);
+            for (int i = 0; i < 20; i++) RunFrame(1 / 30f);
+            Release();
+            RunFrame(1 / 30f);
+            return true;
+        }
+
         /// <summary>Types text into the UIInput at path and submits it, unless UICamera ignores input. False if there is none.</summary>
         public static bool Type(string path, string text)
         {
@@ -236,7 +269,8 @@ namespace UnityEngine
                     GameObject found = Walk(c, parts, i + 1);
                     if (found != null) return found;
                 }
-            return null;
+            // A number that names no child is the child at that place (0 the first), e.g. the second of same-named rows.
+            return int.TryParse(parts[i], out int n) && n >= 0 && n < t.children.Count && t.children[n].gameObject.live ? Walk(t.children[n], parts, i + 1) : null;
         }
     }
 }
