@@ -9,7 +9,7 @@ namespace Host
     /// <summary>
     /// The start: does the engine's part (scenes, frame loop, taps, what the screen shows) and reads
     /// the player's typed lines: frames N, show, open ID, click PATH, type PATH TEXT, drag PATH ROWS|PATH, quit. With
-    /// no input it runs until the intro is done and prints what the screen shows.
+    /// no input it runs until the intro is done and prints what the screen shows. It ends when the game quits.
     /// </summary>
     public static class Program
     {
@@ -42,7 +42,8 @@ namespace Host
             reader.Start();
 
             DateTime limit = DateTime.Now.AddSeconds(60);
-            while (true)
+            // The game quitting (Application.Quit) ends the program, as the app would close.
+            while (!EngineHost.QuitRequested)
             {
                 if (lines.TryTake(out string line))
                 {
@@ -59,6 +60,7 @@ namespace Host
                 }
                 Frame();
             }
+            return 0;
         }
 
         static string scene;
@@ -92,7 +94,7 @@ namespace Host
             {
                 case "frames":
                     int n = words.Length > 1 && int.TryParse(words[1], out int v) ? v : 1;
-                    for (int i = 0; i < n; i++)
+                    for (int i = 0; i < n && !EngineHost.QuitRequested; i++)
                     {
                         Frame();
                     }
