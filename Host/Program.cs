@@ -23,7 +23,6 @@ namespace Host
             GameManager.s_TitleLoginType = account == "google" ? LoginMng.eType.Google : account == "facebook" ? LoginMng.eType.FaceBook : LoginMng.eType.Guest;
             SignInSettings.PlayerId = Arg(args, "--player", SignInSettings.PlayerId);
             SignInSettings.Refuse = Array.IndexOf(args, "--refuse-sign-in") >= 0;
-            UnityEngine.Advertisements.Advertisement.StandInResult = Enum.Parse<UnityEngine.Advertisements.ShowResult>(Arg(args, "--ad", "Finished"), true);
             Scenes.Register();
             SceneManager.LoadScene("Intro");
             JalbeRa.VNetManager.Instance.SetProcessUICallback(step => Console.WriteLine("login step " + step));
