@@ -8,8 +8,8 @@ namespace Host
 {
     /// <summary>
     /// The start: does the engine's part (scenes, frame loop, taps, what the screen shows) and reads
-    /// the player's typed lines: frames N, show, open ID, click PATH, type PATH TEXT, quit. With no
-    /// input it runs until the intro is done and prints what the screen shows.
+    /// the player's typed lines: frames N, show, open ID, click PATH, type PATH TEXT, drag PATH ROWS|PATH, quit. With
+    /// no input it runs until the intro is done and prints what the screen shows. It ends when the game quits.
     /// </summary>
     public static class Program
     {
@@ -23,7 +23,6 @@ namespace Host
             GameManager.s_TitleLoginType = account == "google" ? LoginMng.eType.Google : account == "facebook" ? LoginMng.eType.FaceBook : LoginMng.eType.Guest;
             SignInSettings.PlayerId = Arg(args, "--player", SignInSettings.PlayerId);
             SignInSettings.Refuse = Array.IndexOf(args, "--refuse-sign-in") >= 0;
-            UnityEngine.Advertisements.Advertisement.StandInResult = Enum.Parse<UnityEngine.Advertisements.ShowResult>(Arg(args, "--ad", "Finished"), true);
             Scenes.Register();
             SceneManager.LoadScene("Intro");
             JalbeRa.VNetManager.Instance.SetProcessUICallback(step => Console.WriteLine("login step " + step));
@@ -42,7 +41,8 @@ namespace Host
             reader.Start();
 
             DateTime limit = DateTime.Now.AddSeconds(60);
-            while (true)
+            // The game quitting (Application.Quit) ends the program, as the app would close.
+            while (!EngineHost.QuitRequested)
             {
                 if (lines.TryTake(out string line))
                 {
@@ -59,6 +59,7 @@ namespace Host
                 }
                 Frame();
             }
+            return 0;
         }
 
         static string scene;
@@ -82,7 +83,7 @@ namespace Host
             {
                 return true;
             }
-            if (UICamera.ignoreAllEvents && (words[0] == "open" || words[0] == "click" || words[0] == "type"))
+            if (UICamera.ignoreAllEvents && (words[0] == "open" || words[0] == "click" || words[0] == "type" || words[0] == "drag"))
             {
                 // The game has turned input off (e.g. while the mail box receives all): a tap reaches nothing.
                 Console.WriteLine("input is off; try frames N");
@@ -92,7 +93,7 @@ namespace Host
             {
                 case "frames":
                     int n = words.Length > 1 && int.TryParse(words[1], out int v) ? v : 1;
-                    for (int i = 0; i < n; i++)
+                    for (int i = 0; i < n && !EngineHost.QuitRequested; i++)
                     {
                         Frame();
                     }
@@ -118,6 +119,14 @@ namespace Host
                     if (!EngineHost.Type(pathText[0], pathText.Length > 1 ? pathText[1] : ""))
                     {
                         Console.WriteLine("no input at " + pathText[0]);
+                    }
+                    break;
+                case "drag":
+                    string[] pathTo = words.Length > 1 ? words[1].Split(' ', 2) : new string[] { "" };
+                    string to = pathTo.Length > 1 ? pathTo[1] : "";
+                    if (!(int.TryParse(to, out int rows) ? EngineHost.Drag(pathTo[0], rows) : EngineHost.Drag(pathTo[0], to)))
+                    {
+                        Console.WriteLine("nothing to drag at " + pathTo[0]);
                     }
                     break;
                 case "quit":
