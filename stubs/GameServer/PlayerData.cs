@@ -362,7 +362,8 @@ namespace GameServer
 				{
 					// Goods of the user's saved village shop, at their price, once.
 					VPacketFMartInfo mart = _user.Marts.Find(m => m.MartID == defFieldMartType.Bachiri);
-					VDataBachiriMart goods = mart == null ? null : (MathUtils.ParseJson<List<VDataBachiriMart>>(mart.MartInfoJson) ?? new List<VDataBachiriMart>()).Find(m => m.m_aID == packet.paramStr.ToInt());
+					List<VDataBachiriMart> stock = mart == null ? null : MathUtils.ParseJson<List<VDataBachiriMart>>(mart.MartInfoJson) ?? new List<VDataBachiriMart>();
+					VDataBachiriMart goods = stock?.Find(m => m.m_aID == packet.paramStr.ToInt());
 					if (goods == null || goods.m_count > 0)
 					{
 						return ErrorBadRequest;
@@ -371,7 +372,9 @@ namespace GameServer
 					{
 						return ErrorCannotPay;
 					}
-					packet.resultStr1 = (goods.m_count + 1).ToString();
+					goods.m_count++;
+					mart.MartInfoJson = MathUtils.ToJson(stock);
+					packet.resultStr1 = goods.m_count.ToString();
 					break;
 				}
 				case CUserRewardPacket.TYPE.COLOSSEUM_DEFENCE_REWARD:

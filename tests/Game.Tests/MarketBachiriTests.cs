@@ -35,8 +35,11 @@ public class MarketBachiriTests
 		Assert.Equal(VFieldManager.Instance.MartItemCount, EngineHost.FindPath("UIRoot/Market_Item/set_goods").transform.childCount);
 		Assert.Equal((Localization.Get("POTION_HP"), potion.m_cost.ToString()), (EngineHost.FindPath(Shop + "txt_name").GetComponent<UILabel>().text, EngineHost.FindPath(Shop + "num_cost").GetComponent<UILabel>().text));
 
+		// A second quick tap, before the reply, asks for the same row again: the server refuses it.
+		EngineHost.Click(Shop + "bt_buy");
 		EngineHost.Click(Shop + "bt_buy");
 		RunUntil(() => potion.m_count > 0 && HFramework.Net.Net.Instance.GetSendPackageCount() == 0);
+		Assert.Equal(Localization.Get("verror_10031"), EngineHost.FindPath("CommonPopup/lbl_msg").GetComponent<UILabel>().text);
 		List<int> healed = party.ConvertAll(c => 1 + (int)(c._maxHp * potion.m_hp * 0.01f));
 		Assert.Equal(healed, party.ConvertAll(c => c.GetHP()));
 		Assert.Equal(3000 - potion.m_cost, VUserManager.Instance.GetGold());
