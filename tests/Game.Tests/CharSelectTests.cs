@@ -205,18 +205,18 @@ public class CharSelectTests
 		UI_Control.Instance.OpenUI(eGUISetID.CharacterSelect);
 		Tap(Screen + "tabs/0");
 
-		// Five more slots for 20 gems (T_Character_Common), twice; the third time the gems are short.
-		for (int i = 0; i < 3; i++)
+		// Five more slots for 20 gems (T_Character_Common), twelve times; the thirteenth time the gems are short.
+		for (int i = 0; i < 13; i++)
 		{
 			Tap(Screen + "set_chaList/bt_expandSlot", Ok);
 		}
-		Assert.Equal((20, 10), (VUserManager.Instance.GetMaxSlot_Member(), VUserManager.Instance.GetGem()));
+		Assert.Equal((70, 10), (VUserManager.Instance.GetMaxSlot_Member(), VUserManager.Instance.GetGem()));
 		UI_Control.Instance.CloseUI(eGUISetID.CharacterSelect);
 
 		Restart();
 		UI_Control.Instance.OpenUI(eGUISetID.CharacterSelect);
 		Assert.Equal("LV.3", EngineHost.FindPath(Row + "/set_status/num_level").GetComponent<UILabel>().text);
-		Assert.Equal("6 / 20", EngineHost.FindPath(Screen + "set_deck/set_info/set_count/0").GetComponent<UILabel>().text);
+		Assert.Equal("6 / 70", EngineHost.FindPath(Screen + "set_deck/set_info/set_count/0").GetComponent<UILabel>().text);
 	}
 
 	[Fact]

@@ -80,23 +80,24 @@ public class ColosseumTests
 	{
 		using var server = GameServer.Server.Start();
 		StartNewUser();
-		// The event started an hour ago; the first tier asks for the 10 gems of a recovery at once.
+		// The event started an hour ago; the first tier asks for 200 gems: ten unit slot buys of 20.
 		VGConfig.Instance.Set("UseGemEventStartDate", DateTime.Now.AddHours(-1).ToString("yyyy-MM-dd HH:mm:ss"));
 		T_Camp_Consume_Gem_Reward tier = AssetManager.Instance.consume_Gem_Reward.FindIndex(1);
-		tier._need_value = 10;
-		VPlayerUnit unit = VPlayerManager.Instance.GetList()[0];
-		unit.HumanType = defHumanType.Dead;
-		VPlayerManager.Instance.NetSaveUnitList(new List<long> { unit.GetUniqID() }, 1);
-		int done = 0;
-		VCoffinManager.Instance.AddCoffinUnit(unit, () => VCoffinManager.Instance.ImmediateRecover(unit.GetUniqID(), () => done++), null);
-		RunUntil(() => done == 1);
+		UI_Control.Instance.OpenUI(eGUISetID.CharacterSelect);
+		for (int i = 0; i < 10; i++)
+		{
+			EngineHost.Click("UIRoot/CharacterSelect/set_chaList/bt_expandSlot");
+			EngineHost.Click("CommonPopup/bt_ok");
+			RunUntil(Settled);
+		}
+		UI_Control.Instance.CloseUI(eGUISetID.CharacterSelect);
 
 		UI_Control.Instance.OpenUI(eGUISetID.ConsumedGemRewardEvent);
 		RunUntil(Settled);
 		string screen = EngineHost.DescribeScreen();
-		Assert.Contains("set_myUseGem/0: \"icon_gem 10\"", screen);
+		Assert.Contains("set_myUseGem/0: \"icon_gem 200\"", screen);
 		Assert.Contains("num_myRank: \"1\"", screen);
-		Assert.Contains("set_rank/0/0/0/0/2: \"icon_gem 10\"", screen);
+		Assert.Contains("set_rank/0/0/0/0/2: \"icon_gem 200\"", screen);
 		Assert.Contains("mRewardBtn/bt_receive/0: \"" + Localization.Get("reward2") + "\"", screen);
 
 		EngineHost.Click("UIRoot/ConsumedGemRewardEvent/set_reward/0/0/0/mRewardBtn/bt_receive");

@@ -120,17 +120,18 @@ public class PlayerDataTests
 		Assert.Equal((defHumanType.Human, a.GetMaxHP(), a.GetMaxMP(), gem - 10), (a.HumanType, a.GetHP(), a.GetMP(), user.GetGem()));
 		Assert.Equal(new[] { b.GetUniqID() }, coffin.uIDList);
 
-		// The third slot costs 100 gems, more than the user has: refused, nothing changes.
+		// The third slot costs 100 gems; the fourth 200, more than the user has left: refused, nothing changes.
 		NetPackage refused = null;
+		VRewardManager.Instance.SendRequest(new CUserRewardPacket { reqType = (int)CUserRewardPacket.TYPE.COFFIN_EXPAND }, p => done++, null, 1);
 		VRewardManager.Instance.SendRequest(new CUserRewardPacket { reqType = (int)CUserRewardPacket.TYPE.COFFIN_EXPAND }, p => done++, p => refused = p, 1);
 		RunUntil(() => refused != null);
 		Assert.Equal(GameServer.Server.ErrorCannotPay, refused.ErrorCode);
 
 		Restart();
 		b = VPlayerManager.Instance.FindUniqID(b.GetUniqID());
-		Assert.Equal((2, gold - 1000, gem - 10), (coffin.unlockedCoffinSlotCount, user.GetGold(), user.GetGem()));
+		Assert.Equal((3, gold - 1000, gem - 110), (coffin.unlockedCoffinSlotCount, user.GetGold(), user.GetGem()));
 		Assert.Equal((defHumanType.Human, defHumanType.Coffin), (VPlayerManager.Instance.FindUniqID(a.GetUniqID()).HumanType, b.HumanType));
-		Assert.Equal(1, coffin.availCoffinSlotCount);
+		Assert.Equal(2, coffin.availCoffinSlotCount);
 	}
 
 	[Fact]
