@@ -16,12 +16,13 @@ public class UIRefreshManager : Singleton<UIRefreshManager>
 		isGochiriMissionOn = VMGochiriMission.Instance.IsUseableGochiriMission();
 	}
 
-	/// <summary>The newest chat line, in the camp's mini chat.</summary>
+	/// <summary>The newest chat line, in the camp's mini chat, its country marker taken out as the chat list does.</summary>
 	public void ShowChattingMini( string _msg )
 	{
 		GameObject ui = GameObject.FindWithTag("ui");
 		if (ui != null)
 		{
+			UI_ChatList.GetCountryCodeAndChangeText(ref _msg);
 			ui.transform.Find("bt_chat/txt_chat").GetComponent<UILabel>().text = _msg;
 		}
 	}

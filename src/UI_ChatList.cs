@@ -165,7 +165,7 @@ public class UI_ChatList : MonoBehaviour
         });
     }
 
-    public string GetCountryCodeAndChangeText(ref string originText)
+    public static string GetCountryCodeAndChangeText(ref string originText)
     {
         string[] splitTextByFlagCode = originText.Split('|');
 

@@ -70,6 +70,7 @@ public class CampTests
 		EngineHost.Type("UIRoot/Chatting/input", "second");
 		Assert.Equal(flag + "first", other.NextChat());
 		RunFrames(60);
+		Assert.EndsWith("[-][/c] : first", Text("UIRoot/bt_chat/txt_chat"));	// the mini chat shows it as the list does
 		EngineHost.Type("UIRoot/Chatting/input", "third");
 		Assert.Equal(flag + "third", other.NextChat());
 	}
