@@ -153,14 +153,14 @@ namespace JalbeRa
 
 		/// <summary>
 		/// A team's units as the server lists them (VPacketPvpUnitData JSON) made into the unit data a
-		/// battle loads (VDataPlayerUnit JSON), each with an ID of its own.
+		/// battle loads (VDataPlayerUnit JSON), each keeping its ID, which its equipment names as owner.
 		/// </summary>
 		public string GetConvertUnitPacket(string _unitInfo)
 		{
 			List<VDataPlayerUnit> units = new List<VDataPlayerUnit>();
 			foreach (VPacketPvpUnitData data in MathUtils.ParseJson<List<VPacketPvpUnitData>>(_unitInfo) ?? new List<VPacketPvpUnitData>())
 			{
-				VPlayerUnit unit = VPlayerUnit.Create(VGenerateID.NewUniqID(eUniqIDType.CHARACTER), data.AssetID, (int)VPlayerManager.PlayerType.USER, data.Grade, data.Level);
+				VPlayerUnit unit = VPlayerUnit.Create(data.UniqID, data.AssetID, (int)VPlayerManager.PlayerType.USER, data.Grade, data.Level);
 				if (unit != null)
 				{
 					units.Add(unit.m_Data);

@@ -20,9 +20,10 @@ namespace JalbeRa
 		public string SkinList = string.Empty;
 	}
 
-	/// <summary>A unit of a colosseum team as the game server lists it: character, grade, level.</summary>
+	/// <summary>A unit of a colosseum team as the game server lists it: its ID (the owner its equipment names), character, grade, level.</summary>
 	public class VPacketPvpUnitData
 	{
+		public long UniqID;
 		public int AssetID;
 		public int Grade;
 		public int Level;

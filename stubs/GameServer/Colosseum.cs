@@ -93,7 +93,7 @@ namespace GameServer
 			_body.writeInt(_user.ColosseumPoint);
 			_body.writeInt(units.Count == 0 ? 1 : units.Max(m => m.m_level));
 			_body.writeInt(0);
-			_body.writeString(MathUtils.ToJson(units.ConvertAll(m => new VPacketPvpUnitData { AssetID = m.m_assetID, Grade = m.m_grade, Level = m.m_level })));
+			_body.writeString(MathUtils.ToJson(units.ConvertAll(m => new VPacketPvpUnitData { UniqID = m.m_uniqID, AssetID = m.m_assetID, Grade = m.m_grade, Level = m.m_level })));
 			if (_full)
 			{
 				_body.writeString(MathUtils.ToJson(_user.Equips.FindAll(m => team.Contains(m.m_ownerID))));

@@ -46,7 +46,9 @@ public class ColosseumTests
 		// (1236), its top ranker's team (1237) and the user's own (1403), units made battle data.
 		Assert.Equal((1000, 2), (colosseum.m_recordInfo.Point, colosseum.m_recordInfo.Rank));
 		Assert.Equal(other, colosseum.m_targetUserList[0].uPlayerID);
-		Assert.Equal(7, MathUtils.ParseJson<List<VDataEquipInfo>>(colosseum.m_targetUserList[0].EquipList).Count);
+		List<VDataEquipInfo> equips = MathUtils.ParseJson<List<VDataEquipInfo>>(colosseum.m_targetUserList[0].EquipList);
+		Assert.Equal(7, equips.Count);
+		Assert.Subset(new HashSet<long>(MathUtils.ParseJson<List<VDataPlayerUnit>>(colosseum.m_targetUserList[0].UnitList).ConvertAll(m => m.m_uniqID)), new HashSet<long>(equips.ConvertAll(m => m.m_ownerID)));
 		Assert.Equal(new[] { other, me }, colosseum.m_rankList.ConvertAll(m => m.uPlayerID));
 		Assert.Equal((other, me), (colosseum.m_rankUserInfo.uPlayerID, colosseum.m_userData.uPlayerID));
 		Assert.Equal(new[] { 100001, 100002, 100003, 100004 }, MathUtils.ParseJson<List<VDataPlayerUnit>>(colosseum.m_userData.UnitList).ConvertAll(m => m.m_assetID));
