@@ -1,4 +1,5 @@
-// Stand-in for Firebase Cloud Messaging (Firebase.Messaging): StandInReceiveToken/StandInReceiveMessage deliver what the service would push.
+// Stand-in for Firebase Cloud Messaging (Firebase.Messaging): a handler that registers for the token gets this device's token, as the
+// service hands it once started; StandInReceiveMessage delivers what the service would push.
 using System;
 using System.Collections.Generic;
 
@@ -24,13 +25,14 @@ namespace Firebase.Messaging
 
     public static class FirebaseMessaging
     {
-        public static event EventHandler<TokenReceivedEventArgs> TokenReceived;
-        public static event EventHandler<MessageReceivedEventArgs> MessageReceived;
+        static readonly string token = Guid.NewGuid().ToString("N");
 
-        public static void StandInReceiveToken(string token)
+        public static event EventHandler<TokenReceivedEventArgs> TokenReceived
         {
-            TokenReceived?.Invoke(null, new TokenReceivedEventArgs(token));
+            add { value(null, new TokenReceivedEventArgs(token)); }
+            remove { }
         }
+        public static event EventHandler<MessageReceivedEventArgs> MessageReceived;
 
         /// <summary>opened: the user tapped the notification in the tray (the app was in the background).</summary>
         public static void StandInReceiveMessage(IDictionary<string, string> data, bool opened)
