@@ -10,21 +10,7 @@ public static class Localization
     public enum eNationCode { KOR = 1 }
 
     static string loadedFrom;
-    static string[] languages = new string[0];
     static Dictionary<string, string[]> table = new Dictionary<string, string[]>();
-    static int index;
-
-    /// <summary>The language Get reads (the first column by default); setting an unknown one changes nothing.</summary>
-    public static string language
-    {
-        get { Load(); return index < languages.Length ? languages[index] : null; }
-        set
-        {
-            Load();
-            int i = System.Array.IndexOf(languages, value);
-            if (i >= 0) index = i;
-        }
-    }
 
     public static bool Exists(string key)
     {
@@ -32,12 +18,12 @@ public static class Localization
         return key != null && table.ContainsKey(key);
     }
 
-    /// <summary>The value in the current language (the first language when that cell is empty); a missing key gives the key.</summary>
+    /// <summary>The value in the first language; a missing key gives the key.</summary>
     public static string Get(string key)
     {
         Load();
         if (key == null || !table.TryGetValue(key, out string[] values) || values.Length == 0) return key;
-        return index < values.Length && values[index].Length > 0 ? values[index] : values[0];
+        return values[0];
     }
 
     /// <summary>Get, with a warning logged for a missing key when warnIfMissing is set.</summary>
@@ -52,13 +38,9 @@ public static class Localization
         string path = Path.Combine(EngineHost.ResourcesRoot ?? "", "Localization.csv");
         if (path == loadedFrom) return;
         loadedFrom = path;
-        string current = index < languages.Length ? languages[index] : null;
         table = new Dictionary<string, string[]>();
-        languages = new string[0];
         List<string[]> rows = File.Exists(path) ? ReadCsv(File.ReadAllText(path)) : new List<string[]>();
-        if (rows.Count > 0) languages = rows[0][1..];
         for (int r = 1; r < rows.Count; r++) table[rows[r][0]] = rows[r][1..];
-        index = System.Math.Max(0, System.Array.IndexOf(languages, current));
     }
 
     /// <summary>CSV rows: quoted fields may hold commas, "" and line breaks; a literal \n becomes a line break, as NGUI reads it.</summary>

@@ -70,7 +70,6 @@ namespace UnityEngine.Purchasing
         internal Product(ProductDefinition definition) { this.definition = definition; }
         public ProductDefinition definition { get; }
         public ProductMetadata metadata { get; } = new ProductMetadata("$0.99", "USD");
-        public bool hasReceipt { get { return receipt != null; } }
         public string receipt { get; internal set; }
     }
 

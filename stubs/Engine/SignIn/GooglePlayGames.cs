@@ -7,21 +7,16 @@ namespace GooglePlayGames.BasicApi
 {
     public struct PlayGamesClientConfiguration
     {
-        public bool IsRequestingEmail { get; private set; }
-
         public class Builder
         {
-            bool mRequestEmail;
-
             public Builder RequestEmail()
             {
-                mRequestEmail = true;
                 return this;
             }
 
             public PlayGamesClientConfiguration Build()
             {
-                return new PlayGamesClientConfiguration { IsRequestingEmail = mRequestEmail };
+                return new PlayGamesClientConfiguration();
             }
         }
     }
@@ -64,8 +59,6 @@ namespace GooglePlayGames
 
         static PlayGamesPlatform sInstance;
 
-        public PlayGamesClientConfiguration Configuration { get; private set; }
-
         public static PlayGamesPlatform Instance
         {
             get
@@ -80,7 +73,7 @@ namespace GooglePlayGames
 
         public static void InitializeInstance(PlayGamesClientConfiguration configuration)
         {
-            sInstance = new PlayGamesPlatform { Configuration = configuration };
+            sInstance = new PlayGamesPlatform();
         }
 
         public static PlayGamesPlatform Activate()

@@ -76,11 +76,6 @@ namespace UnityEngine
             return Get(type) ?? (EngineHost.AutoAddable(type) ? AddComponent(type) : null);
         }
         public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
-        public bool TryGetComponent<T>(out T component)
-        {
-            component = (T)(object)Get(typeof(T));
-            return component != null;
-        }
         public T[] GetComponents<T>()
         {
             return components.FindAll(c => c is T).ConvertAll(c => (T)(object)c).ToArray();

@@ -15,12 +15,10 @@ namespace UnityEngine
 
         public WWW(string url)
         {
-            this.url = url;
             task = Task.Run(() => Fetch(url));
             pending.Add(this);
         }
 
-        public string url { get; }
         public bool isDone { get; private set; }
         public byte[] bytes { get; private set; } = new byte[0];
         public string text { get { return Encoding.UTF8.GetString(bytes); } }
