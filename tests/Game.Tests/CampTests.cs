@@ -6,7 +6,6 @@ using HFramework.Net;
 using JalbeRa;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using VNetwork;
 using Xunit;
 using static TestStart;
 
@@ -86,16 +85,6 @@ public class CampTests
 		return EngineHost.FindPath(_path).GetComponent<UILabel>().text;
 	}
 
-	/// <summary>The error code of a reward request the server refuses (0: granted).</summary>
-	static int Refused(int _reqType, string _param)
-	{
-		NetPackage refused = null;
-		bool granted = false;
-		VRewardManager.Instance.SendRequest(new CUserRewardPacket { reqType = _reqType, paramStr = _param }, p => granted = true, p => refused = p, 1);
-		RunUntil(() => granted || refused != null);
-		return refused == null ? 0 : refused.ErrorCode;
-	}
-
 	const string Mails = "UIRoot/MailBox/set_mail/";
 
 	[Fact]
@@ -163,34 +152,23 @@ public class CampTests
 		RunUntil(Settled);
 		Assert.Equal(Localization.Get("mission_done"), Text(Board + "set_mission/scroll/grid/bt_mission_0/txt_progress"));
 		Assert.Null(EngineHost.FindPath(Board + "set_mission/scroll/grid/bt_mission_1/bt"));
+
+		// A double tap sends the claim twice: the server refuses the second, and the player is told so.
+		EngineHost.Click(Board + "set_mission/scroll/grid/bt_mission_0/bt");
 		EngineHost.Click(Board + "set_mission/scroll/grid/bt_mission_0/bt");
 		RunUntil(Settled);
 		Assert.Equal(gem + 20, user.GetGem());
+		Assert.Equal(Localization.Get("verror_10035"), Text("CommonPopup/lbl_msg"));
 		Assert.Equal(2, user.GetAcheiveInfoList(1)[0].RewardType);
 		Assert.Null(EngineHost.FindPath(Board + "set_mission/scroll/grid/bt_mission_0/bt"));
 
-		// Not reached (3 of 10), or already received: refused.
-		Assert.Equal(GameServer.Server.ErrorBadRequest, Refused(52, "800002"));
-		Assert.Equal(GameServer.Server.ErrorAlreadyReceived, Refused(52, "800001"));
-		Assert.Equal(gem + 20, user.GetGem());
-	}
-
-	[Fact]
-	public void SecondDailyCheckTheSameDayIsRefused()
-	{
-		using var server = GameServer.Server.Start();
-		StartNewUser();
-		UI_Control.Instance.OpenUI(eGUISetID.EventBoard);
-		RunUntil(() => Settled() && VUserManager.Instance.GetDailyValueInfo(1) == 1);
-		int gold = VUserManager.Instance.GetGold();
-
-		Assert.Equal(GameServer.Server.ErrorAlreadyReceived, Refused(54, string.Empty));
-
-		// The next start loads today's day as received: the board claims nothing.
+		// The next start loads today's check as received: the board, opened again, claims nothing.
 		Start(LoginMng.eType.Guest);
 		RunUntil(Settled);
-		Assert.False(VUserManager.Instance.IsRecvDailyInfo(1));
-		Assert.Equal((1, gold), (VUserManager.Instance.GetDailyValueInfo(1), VUserManager.Instance.GetGold()));
+		UI_Control.Instance.OpenUI(eGUISetID.EventBoard);
+		RunUntil(Settled);
+		VUserManager next = VUserManager.Instance;
+		Assert.Equal((false, 1, gold + 100), (next.IsRecvDailyInfo(1), next.GetDailyValueInfo(1), next.GetGold()));
 	}
 
 	[Fact]

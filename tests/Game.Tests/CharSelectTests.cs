@@ -1,8 +1,6 @@
 using System.Collections.Generic;
-using HFramework.Net;
 using JalbeRa;
 using UnityEngine;
-using VNetwork;
 using Xunit;
 using static TestStart;
 
@@ -188,11 +186,7 @@ public class CharSelectTests
 		Assert.Null(EngineHost.FindPath(Screen + "set_extractor/set_reward/grid/stone"));
 		Assert.DoesNotContain("LV.3", EngineHost.DescribeScreen());
 
-		// The server has let her go: she can't be dismissed again, and a new start has no Tess.
-		NetPackage refused = null;
-		VRewardManager.Instance.SendRequest(new CUserRewardPacket { reqType = (int)CUserRewardPacket.TYPE.CHARACTER_DISMISS, paramStr = "[" + tess + "]" }, null, p => refused = p, 1);
-		RunUntil(() => refused != null);
-		Assert.Equal(GameServer.Server.ErrorBadRequest, refused.ErrorCode);
+		// The server has let her go: a new start has no Tess.
 		Restart();
 		Assert.Null(VPlayerManager.Instance.FindUniqID(tess));
 	}

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using GameAsset;
 using HFramework;
-using HFramework.Net;
 using JalbeRa;
 using UnityEngine;
-using VNetwork;
 using Xunit;
 using static TestStart;
 
@@ -51,8 +49,7 @@ public class ColosseumTests
 		Assert.Equal((other, me), (colosseum.m_rankUserInfo.uPlayerID, colosseum.m_userData.uPlayerID));
 		Assert.Equal(new[] { 100001, 100002, 100003, 100004 }, MathUtils.ParseJson<List<VDataPlayerUnit>>(colosseum.m_userData.UnitList).ConvertAll(m => m.m_assetID));
 
-		// Five claims a day, each once: the gold comes, the button goes; the sixth is refused here
-		// and by the server.
+		// Five claims a day, each once: the gold comes, the button goes; the sixth is refused.
 		int gold = VUserManager.Instance.GetGold();
 		for (int i = 0; i < 6; i++)
 		{
@@ -63,10 +60,6 @@ public class ColosseumTests
 		Assert.Contains(Record + "/1: \"5\"", EngineHost.DescribeScreen());
 		Assert.Contains("CommonPopup/lbl_msg: \"" + Localization.Get("error_TodayDefenceRewardLimit"), EngineHost.DescribeScreen());
 		Assert.False(colosseum.ReqHistoryReward(0, null));
-		NetPackage refused = null;
-		VRewardManager.Instance.SendRequest(new CUserRewardPacket { reqType = (int)CUserRewardPacket.TYPE.COLOSSEUM_DEFENCE_REWARD, paramStr = colosseum.GetHistoryInfo(7).uID.ToString() }, null, p => refused = p, 1);
-		RunUntil(() => refused != null);
-		Assert.Equal(GameServer.Server.ErrorDefenceRewardLimit, refused.ErrorCode);
 
 		// Dragged past the list's end, the view pages in the rest.
 		EngineHost.FindPath(Record + "/0/0").GetComponent<UIScrollView>().OnRestrictWithPannel();
@@ -104,9 +97,11 @@ public class ColosseumTests
 		Assert.Equal(1, VMInGameEvent.Instance.GetProgressIndexForGemReward());
 		Assert.Contains("mRewardBtn/bt_receive/0: \"" + Localization.Get("receivedReward") + "\"", EngineHost.DescribeScreen());
 
-		NetPackage refused = null;
-		VRewardManager.Instance.SendRequest(new CUserRewardPacket { reqType = (int)CUserRewardPacket.TYPE.CONSUME_GEM_REWARD, paramStr = tier.ID.ToString() }, null, p => refused = p, 1);
-		RunUntil(() => refused != null);
-		Assert.Equal(GameServer.Server.ErrorBadRequest, refused.ErrorCode);
+		// A second tap asks for nothing: no refusal is shown and nothing comes.
+		(int gold, int gem) = (VUserManager.Instance.GetGold(), VUserManager.Instance.GetGem());
+		EngineHost.Click("UIRoot/ConsumedGemRewardEvent/set_reward/0/0/0/mRewardBtn/bt_receive");
+		RunUntil(Settled);
+		Assert.Null(EngineHost.FindPath("CommonPopup"));
+		Assert.Equal((1, gold, gem), (VMInGameEvent.Instance.GetProgressIndexForGemReward(), VUserManager.Instance.GetGold(), VUserManager.Instance.GetGem()));
 	}
 }

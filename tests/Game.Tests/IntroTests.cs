@@ -23,7 +23,9 @@ public class IntroTests
 
 		Assert.True(GameManager.Instance.CheckDataLoad());
 		Assert.True(GameManager.Instance.IsIntro());
-		Assert.NotNull(EngineHost.FindPath("StartMainObj/Main Camera").GetComponent<CamMove_Intro>());
-		Assert.Same(EngineHost.FindPath("StartMainObj/Main Camera").GetComponent<Camera>(), Camera.main);
+		// GetComponents finds only what the scene holds (GetComponent would add a missing one).
+		GameObject cam = EngineHost.FindPath("StartMainObj/Main Camera");
+		Assert.Single(cam.GetComponents<CamMove_Intro>());
+		Assert.Same(Assert.Single(cam.GetComponents<Camera>()), Camera.main);
 	}
 }

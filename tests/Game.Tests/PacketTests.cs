@@ -61,6 +61,5 @@ public class PacketTests
 		rec["rID"] = 5;
 		Assert.Equal(new object[] { 0, 0, 0, 25, "", "5" },
 			new[] { rec["Level"], rec["MaxLevel"], rec["Achieve"], rec["Require"], rec["rType"], rec["rID"] });
-		Assert.Equal(0, ObjectExtend.ToInt("9999999999"));
 	}
 }

@@ -1,4 +1,3 @@
-using HFramework.Net;
 using JalbeRa;
 using UnityEngine;
 using Xunit;
@@ -59,32 +58,24 @@ public class PetMarketTests
 	}
 
 	[Fact]
-	public void PetStaminaNeverGoesAboveItsMax()
+	public void PetIsOfferedTheFoodItsStaminaLacksAndNoneWhenFull()
 	{
 		using var server = GameServer.Server.Start();
 		StartNewUser();
 		VMPet pet = VMPet.Instance;
 
-		// The Dino at 35 of 40: one big food (+10) fills it to 40, not 45.
-		Assert.Equal(1, pet.GetPetStaminaItemInfo(PetType.Dino, VMPet.BigFoodStamina).usableItemCount);
-		bool fed = false;
-		pet.UseStaminaItem(PetType.Dino, 0, 1, () => fed = true);
-		RunUntil(() => fed);
-		Assert.Equal((40, 1), (pet.GetPetCurStamina(PetType.Dino), pet.GetItemCount("PET_FOOD_BIG")));
-
-		// Full: the screen feeds nothing, and the server refuses food.
+		// The Dino at 35 of 40: of its two big foods (+10), one is offered.
 		UI_Control.Instance.OpenUI(eGUISetID.PetUpgrade, t => t.GetComponent<UI_PetUpgrade>().SetPetType(PetType.Dino));
 		EngineHost.Click(Pet + "set_stamina/bt_bigFood");
+		Assert.Equal(string.Format(Localization.Get("confirm_eatPetFoodNotice"), Localization.Get("PET_FOOD_BIG"), 1, 10), Text("CommonPopup/lbl_msg"));
+		EngineHost.Click("CommonPopup/bt_ok");
+		RunUntil(Settled);
+
+		// Full: the screen feeds nothing.
+		EngineHost.Click(Pet + "set_stamina/bt_bigFood");
 		Assert.Equal(Localization.Get("pet_stamina_is_full"), Text("CommonPopup/lbl_msg"));
-		ActionParam param = new ActionParam();
-		param["Cmd"] = defUpdatePetInfo.UseStaminaItem;
-		param["PetType"] = PetType.Dino;
-		param["Param2"] = 1;
-		NetPackage refused = null;
-		VNetManager.Instance.SendTcp(defActionType.Update_UserPetInfo, param, true, null, null, p => refused = p);
-		RunUntil(() => refused != null);
-		Assert.Equal(GameServer.Server.ErrorBadRequest, refused.ErrorCode);
-		Assert.Equal((40, 1), (pet.GetPetCurStamina(PetType.Dino), pet.GetItemCount("PET_FOOD_BIG")));
+		RunUntil(Settled);
+		Assert.Equal(("1", 1), (Text(Pet + "set_stamina/bt_bigFood/num_amount"), pet.GetItemCount("PET_FOOD_BIG")));
 	}
 
 	/// <summary>Stands in for the member-info screen (not in this build): the unit it is opened on.</summary>

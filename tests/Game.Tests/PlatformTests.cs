@@ -99,12 +99,19 @@ public class PlatformTests
     [Fact]
     public void UnpaidPurchase_KeepsNoReceipt_GrantsNothing()
     {
+        using var server = GameServer.Server.Start();
         PlayerPrefs.DeleteAll();
-        PurchaseMng.inst.Init();
-        Assert.True(PurchaseMng.inst.isInitComplete);
+        TestStart.Start(LoginMng.eType.Guest);
+        TestStart.RunUntil(TestStart.Settled);
         int gold = VUserManager.Instance.GetGold(), gem = VUserManager.Instance.GetGem();
 
-        PurchaseMng.inst.buy("gem_pack_1", 5001);
+        // The server gives the billing guid, the store is asked for the product and answers unpaid.
+        long guid = 0;
+        PurchaseMng.sendBillingStart("gem_pack_2", 1, p => guid = p.GetResponseData().Get<long>("Guid"));
+        TestStart.RunUntil(() => guid != 0 && TestStart.Settled());
+        Assert.NotEqual(0, guid);
+        Assert.Equal(guid, PurchaseMng.inst.GetBillingGuid());
+        Assert.Equal("$0.99", PurchaseMng.inst.getPrice("gem_pack_2"));
 
         Assert.Equal(string.Empty, Crypto.GetPrefsString(PurchaseMng.SAVE_KEY));
         Assert.Equal((gold, gem), (VUserManager.Instance.GetGold(), VUserManager.Instance.GetGem()));

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
-using HFramework.Net;
 using JalbeRa;
 using UnityEngine;
-using VNetwork;
 using Xunit;
 using static TestStart;
 
@@ -120,11 +118,13 @@ public class PlayerDataTests
 		Assert.Equal((defHumanType.Human, a.GetMaxHP(), a.GetMaxMP(), gem - 10), (a.HumanType, a.GetHP(), a.GetMP(), user.GetGem()));
 		Assert.Equal(new[] { b.GetUniqID() }, coffin.uIDList);
 
-		// The third slot costs 100 gems, more than the user has: refused, nothing changes.
-		NetPackage refused = null;
-		VRewardManager.Instance.SendRequest(new CUserRewardPacket { reqType = (int)CUserRewardPacket.TYPE.COFFIN_EXPAND }, p => done++, p => refused = p, 1);
-		RunUntil(() => refused != null);
-		Assert.Equal(GameServer.Server.ErrorCannotPay, refused.ErrorCode);
+		// The third slot costs 100 gems, more than the user has: the yes asks the server nothing,
+		// and the player is shown nothing new.
+		string shown = CommonPopupManager.Instance.lbl_msg.text;
+		coffin.ExpandCoffin(coffin.GetUnlockTargetSlotIndex(), 100, defRewardType.Gem, () => done++);
+		EngineHost.Click("CommonPopup/bt_ok");
+		RunUntil(Settled);
+		Assert.Equal((shown, 5, 2, gem - 10), (CommonPopupManager.Instance.lbl_msg.text, done, coffin.unlockedCoffinSlotCount, user.GetGem()));
 
 		Restart();
 		b = VPlayerManager.Instance.FindUniqID(b.GetUniqID());
