@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using HFramework;
-using HFramework.Net;
 using JalbeRa;
 using UnityEngine;
-using VNetwork;
 using Xunit;
 using static TestStart;
 
@@ -124,12 +122,16 @@ public class PlayerDataTests
 		Assert.Equal((defHumanType.Human, a.GetMaxHP(), a.GetMaxMP(), gem - 10), (a.HumanType, a.GetHP(), a.GetMP(), user.GetGem()));
 		Assert.Equal(new[] { b.GetUniqID() }, coffin.uIDList);
 
-		// The third slot costs 100 gems; the fourth 200, more than the user has left: refused, nothing changes.
-		NetPackage refused = null;
-		VRewardManager.Instance.SendRequest(new CUserRewardPacket { reqType = (int)CUserRewardPacket.TYPE.COFFIN_EXPAND }, p => done++, null, 1);
-		VRewardManager.Instance.SendRequest(new CUserRewardPacket { reqType = (int)CUserRewardPacket.TYPE.COFFIN_EXPAND }, p => done++, p => refused = p, 1);
-		RunUntil(() => refused != null);
-		Assert.Equal(GameServer.Server.ErrorCannotPay, refused.ErrorCode);
+		// The third slot costs 100 gems; the fourth 200, more than the user has left: its yes asks the
+		// server nothing, and the player is shown nothing new.
+		coffin.ExpandCoffin(coffin.GetUnlockTargetSlotIndex(), 100, defRewardType.Gem, () => done++);
+		EngineHost.Click("CommonPopup/bt_ok");
+		RunUntil(() => done == 6);
+		string shown = CommonPopupManager.Instance.lbl_msg.text;
+		coffin.ExpandCoffin(coffin.GetUnlockTargetSlotIndex(), 200, defRewardType.Gem, () => done++);
+		EngineHost.Click("CommonPopup/bt_ok");
+		RunUntil(Settled);
+		Assert.Equal((shown, 6, 3, gem - 110), (CommonPopupManager.Instance.lbl_msg.text, done, coffin.unlockedCoffinSlotCount, user.GetGem()));
 
 		Restart();
 		b = VPlayerManager.Instance.FindUniqID(b.GetUniqID());
