@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using GameAsset;
 using JalbeRa;
 using UnityEngine;
 using Xunit;
@@ -126,9 +127,18 @@ public class CharSelectTests
 		Assert.Equal(aldo.GetResName(), EngineHost.FindPath(Screen + "set_coffin/grid/bt_coffinSlot/cha").GetComponent<UISprite>().spriteName);
 		Assert.NotNull(EngineHost.FindPath(Row + "/set_recovery/1"));
 
-		// A tap on the coffin before its time offers the recovery at once for gems.
+		// A second coffin: OK shows the icon and price of the table's row for it, and charges them.
+		T_Camp_Coffin_Slot next = AssetManager.Instance.coffinUnlock.Find(m => m._index == VCoffinManager.Instance.GetUnlockTargetSlotIndex());
+		int gold = VUserManager.Instance.GetGold();
+		Tap(Screen + "set_coffin/set_info/bt_expand");
+		Assert.Equal(("icon_" + next._cost_type.ToLower(), next._cost_value.ToString()), (EngineHost.FindPath(Ok + "/icon").GetComponent<UISprite>().spriteName, EngineHost.FindPath(Ok + "/lbl_ok").GetComponent<UILabel>().text));
+		Tap(Ok);
+		Assert.Equal((2, gold - next._cost_value), (VCoffinManager.Instance.unlockedCoffinSlotCount, VUserManager.Instance.GetGold()));
+
+		// A tap on the coffin before its time offers the recovery at once for gems, with no price on OK.
 		Tap(Screen + "set_coffin/grid/bt_coffinSlot");
 		Assert.Equal(Localization.Get("coffin_immediate_ask"), Message());
+		Assert.Null(EngineHost.FindPath(Ok + "/icon") ?? EngineHost.FindPath(Ok + "/lbl_ok"));
 
 		// Its time shortened by its grade's whole rest, a tap on the coffin ends it.
 		Tap("CommonPopup/bt_cancel");
@@ -138,10 +148,6 @@ public class CharSelectTests
 		Tap(Screen + "set_coffin/grid/bt_coffinSlot");
 		Assert.Equal((Localization.Get("recovery_done"), defHumanType.Human), (Message(), aldo.HumanType));
 		Assert.NotNull(EngineHost.FindPath(Screen + "set_chaList/txt_empty"));
-
-		int gold = VUserManager.Instance.GetGold();
-		Tap(Ok, Screen + "set_coffin/set_info/bt_expand", Ok);
-		Assert.Equal((2, gold - 1000), (VCoffinManager.Instance.unlockedCoffinSlotCount, VUserManager.Instance.GetGold()));
 		Restart();
 		Assert.Equal((defHumanType.Human, 3), (Unit(100001).HumanType, VPlayerManager.Instance.GetDeck().m_idList.Count));
 	}
