@@ -180,9 +180,7 @@ public class BattleTests
 	public void FieldStageFromTheStartFightsTheDecksPartyWithItsPassivesAndShowsTheMiniMap()
 	{
 		using var server = GameServer.Server.Start();
-		PlayerPrefs.DeleteAll();
-		TestStart.Start(LoginMng.eType.Guest);
-		TestStart.RunUntil(TestStart.Settled);
+		TestStart.StartNewUser();
 		VFieldManager.Instance.NetStartGameMode(defGameMode.Explore, 1, 0, _ => GameManager.Instance.MoveScene("Stage"));
 
 		// Zone 1 (its first stage): the new user's deck against 16 to 18 of its box's monsters.

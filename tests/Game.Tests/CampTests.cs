@@ -74,13 +74,6 @@ public class CampTests
 		Assert.Equal(flag + "third", other.NextChat());
 	}
 
-	static void StartNewUser()
-	{
-		PlayerPrefs.DeleteAll();
-		Start(LoginMng.eType.Guest);
-		RunUntil(Settled);
-	}
-
 	static string Text(string _path)
 	{
 		return EngineHost.FindPath(_path).GetComponent<UILabel>().text;

@@ -17,13 +17,6 @@ public class CharSelectTests
 	const string Slot = Screen + "set_deck/grid/bt_charDeck";				// the first deck slot
 	const string Ok = "CommonPopup/bt_ok";
 
-	static void StartNewUser()
-	{
-		PlayerPrefs.DeleteAll();
-		Start(LoginMng.eType.Guest);
-		RunUntil(Settled);
-	}
-
 	static void Restart()
 	{
 		Start(LoginMng.eType.Guest);

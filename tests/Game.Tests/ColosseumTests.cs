@@ -15,14 +15,6 @@ public class ColosseumTests
 {
 	const string Record = "UIRoot/Popup_ColosseumBattleRecord";
 
-	static void StartNewUser()
-	{
-		PlayerPrefs.DeleteAll();
-		Start(LoginMng.eType.Guest);
-		RunUntil(Settled);
-		Assert.True(Settled());
-	}
-
 	[Fact]
 	public void DefenceRecordsAreListedPagedInAndClaimedWithinTheDailyLimitAndTheColosseumIsLoaded()
 	{

@@ -12,9 +12,7 @@ public class MarketBachiriTests
 	/// <summary>A new user in the Stage of zone 1, its battle held still with the party at 1 HP. Answers the party's units.</summary>
 	static List<Character> StartInStage()
 	{
-		PlayerPrefs.DeleteAll();
-		Start(LoginMng.eType.Guest);
-		RunUntil(Settled);
+		StartNewUser();
 		VFieldManager.Instance.SetCreateLocalField(1, defGameMode.Explore);
 		GameManager.Instance.MoveScene("Stage");
 		RunUntil(() => CharacterContainer.Instance.GetAlliesCount() > 0);

@@ -9,13 +9,6 @@ public class PetMarketTests
 	const string Pet = "UIRoot/PetUpgrade/";
 	const string Stamina = Pet + "set_stamina/set_gauge/bar/num_stamina";
 
-	static void StartNewUser()
-	{
-		PlayerPrefs.DeleteAll();
-		Start(LoginMng.eType.Guest);
-		RunUntil(Settled);
-	}
-
 	static string Text(string _path)
 	{
 		return EngineHost.FindPath(_path).GetComponent<UILabel>().text;

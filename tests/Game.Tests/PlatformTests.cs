@@ -100,9 +100,7 @@ public class PlatformTests
     public void UnpaidPurchase_KeepsNoReceipt_GrantsNothing()
     {
         using var server = GameServer.Server.Start();
-        PlayerPrefs.DeleteAll();
-        TestStart.Start(LoginMng.eType.Guest);
-        TestStart.RunUntil(TestStart.Settled);
+        TestStart.StartNewUser();
         int gold = VUserManager.Instance.GetGold(), gem = VUserManager.Instance.GetGem();
 
         // The server gives the billing guid, the store is asked for the product and answers unpaid.

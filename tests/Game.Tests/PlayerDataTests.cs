@@ -11,14 +11,6 @@ using static TestStart;
 /// </summary>
 public class PlayerDataTests
 {
-	static void StartNewUser()
-	{
-		PlayerPrefs.DeleteAll();
-		Start(LoginMng.eType.Guest);
-		RunUntil(Settled);
-		Assert.True(Settled());
-	}
-
 	static void Restart()
 	{
 		Start(LoginMng.eType.Guest);

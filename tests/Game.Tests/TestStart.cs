@@ -4,6 +4,7 @@ using System.Threading;
 using JalbeRa;
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using Xunit;
 
 /// <summary>Starts the program as the Host does (the Intro scene with its scene builders) and runs its frames.</summary>
 static class TestStart
@@ -25,6 +26,15 @@ static class TestStart
 		GameManager.s_TitleLoginType = _titleChoice;
 		Host.Scenes.Register();
 		SceneManager.LoadScene("Intro");
+	}
+
+	/// <summary>A new guest of the servers' stand-in, settled in the camp.</summary>
+	public static void StartNewUser()
+	{
+		PlayerPrefs.DeleteAll();
+		Start(LoginMng.eType.Guest);
+		RunUntil(Settled);
+		Assert.True(Settled());
 	}
 
 	public static void RunUntil(Func<bool> _done, int _frames = 1000)

@@ -26,9 +26,7 @@ public class WorldTests
 	public void ExploreZoneWithAFullPartyPlaysItsBattleAndAWinClearsTheZone()
 	{
 		using var server = GameServer.Server.Start();
-		PlayerPrefs.DeleteAll();
-		Start(LoginMng.eType.Guest);
-		RunUntil(Settled);
+		StartNewUser();
 		OpenWorld();
 
 		// Zone 1 is shown centred: a tap on it asks to set out (a party of 4: no newbie guide).
@@ -67,9 +65,7 @@ public class WorldTests
 	public void LockedZoneAndDeadMembersStopTheStartAndASmallPartyMeetsTheNewbieGuideFirst()
 	{
 		using var server = GameServer.Server.Start();
-		PlayerPrefs.DeleteAll();
-		Start(LoginMng.eType.Guest);
-		RunUntil(Settled);
+		StartNewUser();
 		OpenWorld();
 		VPlayerUnit member = VPlayerManager.Instance.GetDeck().RtnUnitList()[0];
 
@@ -111,9 +107,7 @@ public class WorldTests
 	public void StoryChapterPlaysThePartyTheWorldMapChecked()
 	{
 		using var server = GameServer.Server.Start();
-		PlayerPrefs.DeleteAll();
-		Start(LoginMng.eType.Guest);
-		RunUntil(Settled);
+		StartNewUser();
 		// Chapter 1 takes one member, the main hero: he alone is the party the map checks.
 		long hero = VPlayerManager.Instance.GetList().Find(m => m.HumanType == defHumanType.VampireMan).GetUniqID();
 		VPlayerManager.Instance.GetDeck().m_idList.Clear();
