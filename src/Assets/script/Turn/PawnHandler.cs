@@ -557,6 +557,10 @@ namespace Assets.script.Turn
                     stealerObserver = null;
                     stealTargetObserver = null;
                     iterator = GetNext();
+                    if (iterator == null)
+                    {
+                        return true;
+                    }
                 }
                 if (iterator == null)
                 {
@@ -817,6 +821,7 @@ namespace Assets.script.Turn
             playerHandler = _interfacer;
             MaxRound = maxRound;
             instantObserver = null;
+            chainAttackObserver = null;
             instantSummonObserver.Clear();
             stealerObserver = null;
             stealTargetObserver = null;
@@ -968,6 +973,7 @@ namespace Assets.script.Turn
                 {
                     startEventQueue.Clear();
                 }
+                bPopBattleStartEvent = defEventNone;
                 // In ExitState the current turn is ended and the queue moves to the next slot, or
                 // the round ends when no slot is left.
                 if (playerHandler.CurrentMoveManagerState == "ExitState")
@@ -1032,7 +1038,7 @@ namespace Assets.script.Turn
             {
                 pawnContainer.Remove(iterator);
             }
-            else if(iterator.Value.instant)
+            else if(iterator.Value.instant && iterator.List != null)
             {
                 pawnContainer.Remove(iterator);
             }
