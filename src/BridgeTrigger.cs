@@ -43,7 +43,7 @@ public class BridgeTrigger : SkillTrigger
     public override void Show(ushort _ID, List<Character> t)
     {
         if (t != null && t.Count <= 0) hideAreaEf(true);//不需要挨个显示
-        if (t.Count >= 1)
+        if (t != null && t.Count >= 1)
         {
             for(int i=0; i<t.Count; ++i)
             {
@@ -64,7 +64,7 @@ public class BridgeTrigger : SkillTrigger
         }
         else if (_ID == SkillTriggerSys.TriggerEvent.ID_COUNT_TURN_START)
         {
-            for (int i = 0; i < t.Count; ++i)
+            for (int i = 0; t != null && i < t.Count; ++i)
             {
                 ApplyActAll(t[i]);
             }
@@ -74,7 +74,7 @@ public class BridgeTrigger : SkillTrigger
     public override void Show(ushort _ID, List<Character> t, SkillTriggerSys.Action showAction)
     {
         if (t != null && t.Count <= 0) hideAreaEf(true);//不需要挨个显示
-        if (t != null)
+        if (t != null && t.Count > 0)
         {
             for (int i = 0; i < t.Count; ++i)
             {
