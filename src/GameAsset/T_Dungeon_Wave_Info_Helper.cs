@@ -96,12 +96,12 @@ namespace GameAsset
 			RegistData(600046, 46, "AC_SHADOW_SENTRY_1_1", 1, "AC_SHADOW_SENTRY", 1, "AC_MON_50", 3, "BOSS_GOLD_SHADOW_SENTRY_50", 0, "gold1");
 			RegistData(600047, 47, "AC_SHADOW_SENTRY_1_2", 1, "AC_SHADOW_SENTRY", 2, "AC_MON_50", 4, "BOSS_GOLD_SHADOW_SENTRY_50", 0, "gold1");
 			RegistData(600048, 48, "AC_SHADOW_SENTRY_1_3", 1, "AC_SHADOW_SENTRY", 3, "AC_MON_50", 4, "BOSS_GOLD_SHADOW_SENTRY_50", 1, "gold1");
-			RegistData(600049, 49, "AC_SHAMAN_1_1", 1, "AC_SHAMAN", 1, "AC_MON_100", 3, "BOSS_GOLD_SHAMAN_50", 0, "gold1");
-			RegistData(600050, 50, "AC_SHAMAN_1_2", 1, "AC_SHAMAN", 2, "AC_MON_100", 4, "BOSS_GOLD_SHAMAN_50", 0, "gold1");
-			RegistData(600051, 51, "AC_SHAMAN_1_3", 1, "AC_SHAMAN", 3, "AC_MON_100", 4, "BOSS_GOLD_SHAMAN_50", 1, "gold1");
-			RegistData(600052, 52, "AC_SNIPER_1_1", 1, "AC_SNIPER", 1, "AC_MON_100", 3, "BOSS_GOLD_SNIPER_50", 0, "gold1");
-			RegistData(600053, 53, "AC_SNIPER_1_2", 1, "AC_SNIPER", 2, "AC_MON_100", 4, "BOSS_GOLD_SNIPER_50", 0, "gold1");
-			RegistData(600054, 54, "AC_SNIPER_1_3", 1, "AC_SNIPER", 3, "AC_MON_100", 4, "BOSS_GOLD_SNIPER_50", 1, "gold1");
+			RegistData(600049, 49, "AC_SHAMAN_1_1", 1, "AC_SHAMAN", 1, "AC_MON_50", 3, "BOSS_GOLD_SHAMAN_50", 0, "gold1");
+			RegistData(600050, 50, "AC_SHAMAN_1_2", 1, "AC_SHAMAN", 2, "AC_MON_50", 4, "BOSS_GOLD_SHAMAN_50", 0, "gold1");
+			RegistData(600051, 51, "AC_SHAMAN_1_3", 1, "AC_SHAMAN", 3, "AC_MON_50", 4, "BOSS_GOLD_SHAMAN_50", 1, "gold1");
+			RegistData(600052, 52, "AC_SNIPER_1_1", 1, "AC_SNIPER", 1, "AC_MON_50", 3, "BOSS_GOLD_SNIPER_50", 0, "gold1");
+			RegistData(600053, 53, "AC_SNIPER_1_2", 1, "AC_SNIPER", 2, "AC_MON_50", 4, "BOSS_GOLD_SNIPER_50", 0, "gold1");
+			RegistData(600054, 54, "AC_SNIPER_1_3", 1, "AC_SNIPER", 3, "AC_MON_50", 4, "BOSS_GOLD_SNIPER_50", 1, "gold1");
 			// Grade 2 covers indices 55 to 108, again 18 classes times 3 waves, still on map
 			// "gold1". The regular box is AC_MON_100 and the boss box ends in _100. Each class's
 			// counts are one higher than in grade 1 on the same wave; ARCHER goes 6, 7, 7 against
