@@ -96,7 +96,7 @@ namespace JalbeRa
                 return true;
             }
 
-            int alwaysfailBound = _max - _permil;
+            int alwaysfailBound = _max - _permil + _min;
 
             int randRate = RandomUtils.GetRandom(_min+1, _max+1);
             if (randRate > alwaysfailBound)
