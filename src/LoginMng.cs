@@ -192,16 +192,25 @@ public class LoginMng
             LoginMng.IPlatforms platform = createPlatform(inType);
             if (platform != null)
             {
-                // Google is initialized only through google_init.
+                // Google is initialized the same way as in google_init, then given the callback.
                 if (inType != eType.Google)
                 {
                     platform.init(inCallback);
                 }
+                else
+                {
+                    platform.init(null);
+                    platform.setCallback(inCallback);
+                    _google_init_once = true;
+                }
 
                 _platforms.Add(inType, platform);
+                platform.login();
             }
-
-            platform.login();
+            else
+            {
+                inCallback?.Invoke(false, String.Empty, inType);
+            }
         }
     }
 
@@ -247,10 +256,9 @@ public class LoginMng
         else
         {
             LoginMng.IPlatforms platform = createPlatform(facebook);
-            if (platform != null)
+            if (platform != null && !_platforms.ContainsKey(facebook))
             {
-                // Add throws if a Facebook entry already exists, so this path expects Facebook not
-                // to be registered yet.
+                // The Facebook entry is added only when none is registered yet.
                 _platforms.Add(facebook, platform);
             }
 

@@ -39,6 +39,24 @@ public class StartTests
 	}
 
 	[Fact]
+	public void FacebookSignInIsSavedAndTheGamesRestartSignsInWithItAgain()
+	{
+		using var server = GameServer.Server.Start();
+		PlayerPrefs.DeleteAll();
+		Start(LoginMng.eType.FaceBook);
+		RunUntil(Settled);
+		Assert.Equal((int)LoginMng.eType.FaceBook, PlayerPrefs.GetInt("keyLoginType"));
+		long serial = VAccountManager.Instance.GetUserSerial();
+
+		// The restart that a run of system errors calls finds the saved Facebook sign-in in the
+		// same process, where LoginMng already holds a Facebook entry.
+		GameManager.Instance.ApplicationRestart(false);
+		RunUntil(InCamp);
+		Assert.True(InCamp());
+		Assert.Equal(serial, VAccountManager.Instance.GetUserSerial());
+	}
+
+	[Fact]
 	public void RefusedSignInIsToldAndTheLoginWaits()
 	{
 		using var server = GameServer.Server.Start();
