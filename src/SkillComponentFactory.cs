@@ -12,12 +12,11 @@ public class SkillComponentFactory : Singleton<SkillComponentFactory> {
     private const int SkillSlotCount = 4;
     
     /// <summary>
-    /// The caster's cached component is returned whenever it is non-null, without reading
-    /// skillInfo. Only an empty cache builds a new one, so the first skill info seen decides the
-    /// component for later calls too.
+    /// A new component is built from skillInfo on every call, so each skill gets its own
+    /// component.
     /// </summary>
     public iSkillActComponent GetSkillComponet(T_Skill_Info skillInfo, Character caster) {
-        iSkillActComponent ret = caster.skillComponent;
+        iSkillActComponent ret = null;
         if (ret == null) 
         {
             // Keys are matched exactly against the table text. An option with no case gets plain
@@ -223,7 +222,7 @@ public class SkillComponentFactory : Singleton<SkillComponentFactory> {
         {
             ret = new SkillDealDamage();
         }
-        // Storing the result on the caster makes the next call return this same instance.
+        // The result is stored on the caster as its current component.
         caster.skillComponent = ret;
         return ret;
     }
