@@ -597,7 +597,7 @@ public class UI_EventCheckBoard : MonoBehaviour
         }
         else
         {
-            setButtonIcon.gameObject.SetActive(true);
+            setButtonIcon.gameObject.SetActive(false);
         }
 
         T_Achievement_Type data = Singleton<AssetManager>.Instance.achieve_Type.FindID(achieves[_realIndex].AssetID);
