@@ -520,6 +520,10 @@ public class UI_MailBox : MonoBehaviour
             {
                 curMailCount++;
             }
+            else if (defRewardType.GetType(mailList[i].ItemType) >= defRewardType.FieldKey && defRewardType.GetType(mailList[i].ItemType) <= defRewardType.CashKey)
+            {
+                curMailCount++;
+            }
         }
         var trans = wrapContent.transform;
         for (int i = 0; i < wrapContent.transform.childCount; ++i)
@@ -528,9 +532,9 @@ public class UI_MailBox : MonoBehaviour
                 recvMailCount++;
         }
 
-        // True at guide step 3 once every listed mail is Robo..Pacthin, which is what receive-all
-        // leaves behind. The list is never empty here, because this is hooked only when mails are
-        // shown.
+        // True at guide step 3 once every listed mail is Robo..Pacthin or FieldKey..CashKey, which
+        // is what receive-all leaves behind. The list is never empty here, because this is hooked
+        // only when mails are shown.
         if (mailList.Count == curMailCount && curMailCount == mailList.Count && guideIndex == 3)
         {
             if (defRewardType.GetType(mailList[0].ItemType) >= defRewardType.Robo && defRewardType.GetType(mailList[0].ItemType) <= defRewardType.Pacthin)
