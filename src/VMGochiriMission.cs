@@ -139,6 +139,9 @@ public class VMGochiriMission : Singleton<VMGochiriMission>
 
 	public string GetRewardItemName()
 	{
+		if (gochiriMissionPacket == null)
+			return string.Empty;
+
 		var asset = Singleton<AssetManager>.Instance.gochiri_Mission.Find(m => m.GetAssetID() == gochiriMissionPacket.AssetID);
 
 		if (asset == null)
