@@ -297,7 +297,12 @@ public class VMTrap : Singleton<VMTrap>
             }
 
             // Removed before saving so the stored list and the reported count drop the spent trap.
-            this.trapContainer.Remove(activeTrap);
+            int removedIdx = this.trapContainer.IndexOf(activeTrap);
+            this.trapContainer.RemoveAt(removedIdx);
+            if (removedIdx < this.selectedTrapIdx)
+            {
+                this.selectedTrapIdx--;
+            }
             SaveLocalObjTileIndex();
         }
         else
@@ -436,6 +441,10 @@ public class VMTrap : Singleton<VMTrap>
         {
             if (trapContainer[i].trapType == eTrapType.SummonEnemy)
                 continue;
+            if (trapContainer[i].trans != null)
+            {
+                GameObject.Destroy(trapContainer[i].trans.gameObject);
+            }
             trapContainer.RemoveAt(i);
         }
 
