@@ -210,7 +210,7 @@ public class UI_CharSelectList : MonoBehaviour
             // Without saved data every key from 0 to 4 gets an empty entry, so the Find calls in
             // SetList and SetTabIndex always return an entry. A null item2 leaves the list in the
             // order it was built.
-            for (int i = 0; i <= defSortHuman; i++) modeAndSort.Add(new Pair<int, SortObj>(i, null) );
+            for (int i = 0; i <= defCollectDungeonMode; i++) modeAndSort.Add(new Pair<int, SortObj>(i, null) );
         }
         tabs = tr_thisTrans.Find("tabs").GetComponent<UI_Tabs>();
     }
@@ -559,11 +559,7 @@ public class UI_CharSelectList : MonoBehaviour
                         curPartyUnitList.Add( unit.GetUniqID() );
                 }
 
-                // The keys in modeAndSort line up with the UI mode numbers: defSortGrade is 0 like
-                // defChaSelectMode, defSortLv is 1 like defCoffinMode, and so on up to 4.
-                // SetTabIndex stores a choice under uiMode, so each case here must read the key
-                // whose number equals its own mode.
-                Pair<int, SortObj> sortSet = modeAndSort.Find(m => { return m.item1 == defSortGrade; });
+                Pair<int, SortObj> sortSet = modeAndSort.Find(m => { return m.item1 == defChaSelectMode; });
                 if(sortSet.item2 != null)
                 {
                     SetSortMode(partyUnitList, sortSet.item2);
@@ -597,7 +593,7 @@ public class UI_CharSelectList : MonoBehaviour
                 }
 
 
-                Pair<int, SortObj> coffinSortSet = modeAndSort.Find(m => { return m.item1 == defSortLv; });
+                Pair<int, SortObj> coffinSortSet = modeAndSort.Find(m => { return m.item1 == defCoffinMode; });
                 if (coffinSortSet.item2 != null)
                 {
                     SetSortMode(partyUnitList, coffinSortSet.item2);
@@ -623,7 +619,7 @@ public class UI_CharSelectList : MonoBehaviour
                         partyUnitList.Add(breedUnit[i]);
                 }
 
-                Pair<int, SortObj> breedSortSet = modeAndSort.Find(m => { return m.item1 == defSortJob; });
+                Pair<int, SortObj> breedSortSet = modeAndSort.Find(m => { return m.item1 == defBreedMode; });
                 if (breedSortSet.item2 != null)
                 {
                     SetSortMode(partyUnitList, breedSortSet.item2);
@@ -649,7 +645,7 @@ public class UI_CharSelectList : MonoBehaviour
                     partyUnitList.Add(extractUnit[i]);
                 }
 
-                Pair<int, SortObj> extractSortSet = modeAndSort.Find(m => { return m.item1 == defSortParty; });
+                Pair<int, SortObj> extractSortSet = modeAndSort.Find(m => { return m.item1 == defExtractorMode; });
                 if (extractSortSet.item2 != null)
                 {
                     SetSortMode(partyUnitList, extractSortSet.item2);
@@ -678,7 +674,7 @@ public class UI_CharSelectList : MonoBehaviour
                         curPartyUnitList.Add(unit.GetUniqID() );
                 }
 
-                Pair<int, SortObj> sortSetForDungeon = modeAndSort.Find(m => { return m.item1 == defSortHuman; });
+                Pair<int, SortObj> sortSetForDungeon = modeAndSort.Find(m => { return m.item1 == defCollectDungeonMode; });
                 if (sortSetForDungeon.item2 != null)
                 {
                     SetSortMode(partyUnitList, sortSetForDungeon.item2);
@@ -2744,11 +2740,11 @@ public class UI_CharSelectList : MonoBehaviour
 
         // Cost types other than GOLD (1) and GEM (2) are sent as 2; a slot with no config row does
         // nothing.
-        int costType = 2;
+        int costType = defRewardType.Gem;
         switch(slotInfo._cost_type)
         {
-            case "GOLD":    costType = 1;   break;
-            case "GEM":     costType = 2;   break;
+            case "GOLD":    costType = defRewardType.Gold;   break;
+            case "GEM":     costType = defRewardType.Gem;   break;
         }
 
         Singleton<VCoffinManager>.Instance.ExpandCoffin(coffinSlot, slotInfo._cost_value, costType, () =>

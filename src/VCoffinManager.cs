@@ -42,7 +42,7 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 			{
 				// HumanType -2 marks a resting unit, and each one takes a slot. The result goes
 				// negative if more units rest than slots are unlocked.
-				if (list[i].HumanType == -2)
+				if (list[i].HumanType == defHumanType.Coffin)
 				{
 					num--;
 				}
@@ -68,7 +68,7 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 	{
 		// Request 9 returns the unit ID in strParam1 and the recovery start timestamp in
 		// strParam2. Local state changes only in the success callback.
-		Singleton<VPlayerManager>.Instance.NetRequest(9, _pUnit.GetUniqID().ToString(), string.Empty, string.Empty, true, delegate(NetPackage netPackage)
+		Singleton<VPlayerManager>.Instance.NetRequest(defUpdatePlayerCmd.CoffinEnter, _pUnit.GetUniqID().ToString(), string.Empty, string.Empty, true, delegate(NetPackage netPackage)
 		{
 			ActionResult responseData = netPackage.GetResponseData();
 			string text = responseData.Get<string>("strParam1");
@@ -77,7 +77,7 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 			long num = text2.ToLong();
 			uIDList.Add(uID);
 			SaveLocal();
-			_pUnit.HumanType = -2;
+			_pUnit.HumanType = defHumanType.Coffin;
 			_pUnit.m_Data.m_coffinDate = NetTimeUtil.TimeFromTimestamp(num);
 			if (_successCallBack != null)
 			{
@@ -110,7 +110,7 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 			}
 			VPlayerUnit pUnit = Singleton<VPlayerManager>.Instance.FindUniqID(_uID);
 			CUserRewardPacket cUserRewardPacket = new CUserRewardPacket();
-			cUserRewardPacket.reqType = 38;
+			cUserRewardPacket.reqType = (int)CUserRewardPacket.TYPE.COFFIN_DEC_TIME;
 			cUserRewardPacket.paramStr = _uID.ToString();
 			cUserRewardPacket.resultStr1 = useCount.ToString();
 			Singleton<VRewardManager>.Instance.SendRequest(cUserRewardPacket, delegate(NetPackage package)
@@ -161,12 +161,12 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 	public void ImmediateRecover(long _uID, Action _callBack)
 	{
 		CUserRewardPacket cUserRewardPacket = new CUserRewardPacket();
-		cUserRewardPacket.reqType = 37;
+		cUserRewardPacket.reqType = (int)CUserRewardPacket.TYPE.COFFIN_IMMEDIATE_RECOVERY;
 		cUserRewardPacket.paramStr = _uID.ToString();
 		Singleton<VRewardManager>.Instance.SendRequest(cUserRewardPacket, delegate
 		{
 			VPlayerUnit vPlayerUnit = Singleton<VPlayerManager>.Instance.FindUniqID(_uID);
-			vPlayerUnit.HumanType = 0;
+			vPlayerUnit.HumanType = defHumanType.Human;
 			vPlayerUnit.m_Data.m_hp = vPlayerUnit.GetMaxHP();
 			vPlayerUnit.m_Data.m_mp = vPlayerUnit.GetMaxMP();
 			RemoveCoffinList(_uID);
@@ -182,10 +182,10 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 		bool flag = uIDList.Contains(_uID);
 		if (flag)
 		{
-			Singleton<VPlayerManager>.Instance.NetRequest(11, _uID.ToString(), string.Empty, string.Empty, true, delegate
+			Singleton<VPlayerManager>.Instance.NetRequest(defUpdatePlayerCmd.CoffinComplete, _uID.ToString(), string.Empty, string.Empty, true, delegate
 			{
 				VPlayerUnit vPlayerUnit = Singleton<VPlayerManager>.Instance.FindUniqID(_uID);
-				vPlayerUnit.HumanType = 0;
+				vPlayerUnit.HumanType = defHumanType.Human;
 				vPlayerUnit.m_Data.m_hp = vPlayerUnit.GetMaxHP();
 				vPlayerUnit.m_Data.m_mp = vPlayerUnit.GetMaxMP();
 				RemoveCoffinList(_uID);
@@ -196,7 +196,7 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 			}, delegate(NetPackage failPackage)
 			{
 				VPlayerUnit vPlayerUnit = Singleton<VPlayerManager>.Instance.FindUniqID(_uID);
-				vPlayerUnit.HumanType = -2;
+				vPlayerUnit.HumanType = defHumanType.Coffin;
 				CommonPopupManager.Instance.SimpleError("coffin_RecoverError");
 				string data = string.Concat(failPackage.ErrorCode, failPackage.ErrorMsg);
 				Singleton<VGSaveData>.Instance.SetServerData("Coffin Recover Fail", data);
@@ -214,10 +214,10 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 		if (flag)
 		{
 			VPlayerUnit pUnit = Singleton<VPlayerManager>.Instance.FindUniqID(_uID);
-			Singleton<VPlayerManager>.Instance.NetRequest(10, _uID.ToString(), string.Empty, string.Empty, true, delegate(NetPackage package)
+			Singleton<VPlayerManager>.Instance.NetRequest(defUpdatePlayerCmd.CoffinCancel, _uID.ToString(), string.Empty, string.Empty, true, delegate(NetPackage package)
 			{
 				ActionResult responseData = package.GetResponseData();
-				pUnit.HumanType = -1;
+				pUnit.HumanType = defHumanType.Dead;
 				RemoveCoffinList(_uID);
 				if (_successCB != null)
 				{
@@ -225,7 +225,7 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 				}
 			}, delegate
 			{
-				pUnit.HumanType = -1;
+				pUnit.HumanType = defHumanType.Dead;
 				RemoveCoffinList(_uID);
 			});
 		}
@@ -236,10 +236,10 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 		string icon = string.Empty;
 		switch (costType)
 		{
-		case 1:
+		case defRewardType.Gold:
 			icon = "icon_gold";
 			break;
-		case 2:
+		case defRewardType.Gem:
 			icon = "icon_gem";
 			break;
 		}
@@ -251,7 +251,7 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 			if (flag)
 			{
 				CUserRewardPacket cUserRewardPacket = new CUserRewardPacket();
-				cUserRewardPacket.reqType = 8;
+				cUserRewardPacket.reqType = (int)CUserRewardPacket.TYPE.COFFIN_EXPAND;
 				Singleton<VRewardManager>.Instance.SendRequest(cUserRewardPacket, delegate(NetPackage netPackage)
 				{
 					ActionResult responseData = netPackage.GetResponseData();
@@ -328,7 +328,7 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 		List<long> list2 = new List<long>();
 		for (int i = 0; i < list.Count; i++)
 		{
-			if (list[i].HumanType == -2)
+			if (list[i].HumanType == defHumanType.Coffin)
 			{
 				num++;
 				list2.Add(list[i].GetUniqID());
@@ -344,7 +344,7 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 			int num2 = Singleton<AssetManager>.Instance.camp_coffin.FindIndex(j + 1)._need_time;
 			// Outside nation code 1, each grade's table time is scaled by a config factor that
 			// defaults to 1. For example, 3600 s with factor 0.5 gives 1800 s, truncated to int.
-			if (VNetManager.Instance.GetNationCode() != 1)
+			if (VNetManager.Instance.GetNationCode() != defNationCode.Korea)
 			{
 				string text = string.Format("REVIVAL_TIME_{0}_FACTOR", j + 1);
 				float num3 = Singleton<VGConfig>.Instance.Get(text, 1f).ToFloat();

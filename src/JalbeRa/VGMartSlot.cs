@@ -83,15 +83,15 @@ namespace JalbeRa
 			if (string.IsNullOrEmpty(_martInfo))
 				return;
 
-			if (m_npcType == 1)
+			if (m_npcType == defMartNpcType.Wanderer)
 			{
 				m_DataList = MathUtils.ParseJson<List<VDataMartSlot2_Type1>>(_martInfo);
 			}
-			else if (m_npcType == 2)
+			else if (m_npcType == defMartNpcType.Teleport)
 			{
 				m_Data2 = MathUtils.ParseJson<VDataMartSlot2_Type2>(_martInfo);
 			}
-			else if (m_npcType == 3)
+			else if (m_npcType == defMartNpcType.EvilSoul)
 			{
 				m_Data3 = MathUtils.ParseJson<VDataMartSlot2_Type3>(_martInfo);
 			}
@@ -99,19 +99,19 @@ namespace JalbeRa
 
 		public VGMartSlot2(List<VDataMartSlot2_Type1> _dataList)
 		{
-			ClearData(1);
+			ClearData(defMartNpcType.Wanderer);
 			m_DataList = _dataList;
 		}
 
 		public VGMartSlot2(VDataMartSlot2_Type2 _data)
 		{
-			ClearData(2);
+			ClearData(defMartNpcType.Teleport);
 			m_Data2 = _data; 
 		}
 
 		public VGMartSlot2(VDataMartSlot2_Type3 _data)
 		{
-			ClearData(3);
+			ClearData(defMartNpcType.EvilSoul);
 			m_Data3 = _data;
 		}
 
@@ -129,13 +129,13 @@ namespace JalbeRa
 			// A type outside 1 to 3 leaves all three fields null.
 			switch (_npcType)
 			{
-				case 1:
+				case defMartNpcType.Wanderer:
 					m_DataList = new List<VDataMartSlot2_Type1>();
 					break;
-				case 2:
+				case defMartNpcType.Teleport:
 					m_Data2 = new VDataMartSlot2_Type2();
 					break;
-				case 3:
+				case defMartNpcType.EvilSoul:
 					m_Data3 = new VDataMartSlot2_Type3();
 					break;
 			}
@@ -146,9 +146,9 @@ namespace JalbeRa
 			switch(m_npcType)
 			{
 				// Type 1 needs at least one entry. Types 2 and 3 need a non-zero asset id.
-				case 1: if (m_DataList.Count > 0) return true; break;
-				case 2: if (m_Data2.m_aID != 0) return true; break;
-				case 3: if (m_Data3.m_aID != 0) return true; break;
+				case defMartNpcType.Wanderer: if (m_DataList.Count > 0) return true; break;
+				case defMartNpcType.Teleport: if (m_Data2.m_aID != 0) return true; break;
+				case defMartNpcType.EvilSoul: if (m_Data3.m_aID != 0) return true; break;
 			}
 			return false;
 		}

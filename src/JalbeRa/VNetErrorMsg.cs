@@ -124,7 +124,7 @@ namespace JalbeRa
 
 			// For these actions, any error reaching this point arms a login retry, which
 			// OnLoginProcess runs once LoginWorkingTime has passed.
-			if (actionId == 101 || actionId == 1001 || actionId == 1105)
+			if (actionId == defActionType.AccountAuthLogin || actionId == defActionType.GameAuthLogin || actionId == defActionType.Game_Ping)
 			{
 				VNetManager.Instance.SetRetryLogin(true);
 			}

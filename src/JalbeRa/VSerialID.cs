@@ -22,8 +22,7 @@ namespace JalbeRa
 
             lock (thisLock)
             {
-                // The L suffix keeps the product in long.
-                serialID = (int)_idType * 10000000000000000L;
+                serialID = (int)_idType * VGenerateID.ID_TYPE_SCOPE;
 
                 long currTick = HFramework.NetDateTime.NowTick;
                 if (currTick <= saveTick)
