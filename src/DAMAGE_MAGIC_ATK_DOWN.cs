@@ -18,8 +18,8 @@ public class DAMAGE_MAGIC_ATK_DOWN : SkillDealDamage
 
         caster = _caster;
         m_info = info;
-        int debugType;
-        SkillComponentFactory.Instance.SetFactorValue(info, _caster, out debugType, out val);
+        int val2;
+        SkillComponentFactory.Instance.SetFactorValue(info, _caster, out val2, out val);
         // Always overrides the field default of 1, so the buff lasts two turns once Setup has run.
         lifeTime = 2;
     }

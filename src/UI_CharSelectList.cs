@@ -1069,7 +1069,7 @@ public class UI_CharSelectList : MonoBehaviour
 
                     VPlayerUnit playerUnit = Singleton<VPlayerManager>.Instance.FindUniqID(infoID);
 
-                    int recoveryNeedTime = Singleton<VCoffinManager>.Instance.GetGradeByNeedTime(playerUnit.GetGrade());
+                    int recoveryNeedTime = Singleton<VCoffinManager>.Instance.GetNeedTimeByGrade(playerUnit.GetGrade());
                     // Remaining time is the coffin date plus the grade's need time in seconds,
                     // minus server time. Worked: placed at 10:00 with 3600 s needed, at 10:30 it
                     // is 30 minutes and the portrait is gray. At 11:05 it is negative and
@@ -1479,7 +1479,7 @@ public class UI_CharSelectList : MonoBehaviour
                 UILabel restTimeText = tr_recovery.GetChild(1).GetComponent<UILabel>();
                 restTimeText.gameObject.SetActive(true);
 
-                int recoveryNeedTime = Singleton<VCoffinManager>.Instance.GetGradeByNeedTime(_pUnit.GetGrade());
+                int recoveryNeedTime = Singleton<VCoffinManager>.Instance.GetNeedTimeByGrade(_pUnit.GetGrade());
                 System.TimeSpan timeSp = _pUnit.m_Data.m_coffinDate.AddSeconds(recoveryNeedTime) - NetDateTime.Now;
 
                 if (_pUnit.m_Data.m_coffinDate.AddSeconds(recoveryNeedTime) < NetDateTime.Now)
@@ -2022,7 +2022,7 @@ public class UI_CharSelectList : MonoBehaviour
                 if (unitInfo.HumanType == (int)NCharacter.eKindOFVamp.E_KOV_RECOVERY)
                 {
                     
-                    int recoveryNeedTime = Singleton<VCoffinManager>.Instance.GetGradeByNeedTime(unitInfo.GetGrade());
+                    int recoveryNeedTime = Singleton<VCoffinManager>.Instance.GetNeedTimeByGrade(unitInfo.GetGrade());
                     System.TimeSpan timeSp = unitInfo.m_Data.m_coffinDate.AddSeconds(recoveryNeedTime) - NetDateTime.Now;
 
                     if (timeSp.TotalSeconds <= 0)
@@ -2337,9 +2337,9 @@ public class UI_CharSelectList : MonoBehaviour
         Transform tr = set_deck.GetChild(0);
         for (int i = 0; i < wrapContent.transform.childCount; i++)
         {
-            long iterIdx = wrapContent.transform.GetChild(i).GetComponent<ButtonHelper_Long>().index;
+            long uID = wrapContent.transform.GetChild(i).GetComponent<ButtonHelper_Long>().index;
 
-            int index = partyUnitList.FindIndex(m => { return m.GetUniqID() == iterIdx; });
+            int index = partyUnitList.FindIndex(m => { return m.GetUniqID() == uID; });
             Transform child = wrapContent.transform.GetChild(i);
             wrapContent.UpdateItem(child, index);
         }
@@ -2427,7 +2427,7 @@ public class UI_CharSelectList : MonoBehaviour
             long unitID = Singleton<VCoffinManager>.Instance.GetCoffinInfo(index);
             VPlayerUnit unitInfo = Singleton<VPlayerManager>.Instance.FindUniqID(unitID);
 
-            int recoveryNeedTime = Singleton<VCoffinManager>.Instance.GetGradeByNeedTime(unitInfo.GetGrade());
+            int recoveryNeedTime = Singleton<VCoffinManager>.Instance.GetNeedTimeByGrade(unitInfo.GetGrade());
             System.TimeSpan timeSp = unitInfo.m_Data.m_coffinDate.AddSeconds(recoveryNeedTime) - NetDateTime.Now;
 
             
@@ -2499,7 +2499,7 @@ public class UI_CharSelectList : MonoBehaviour
 
         if (selectPlayerUnit.HumanType == (int)NCharacter.eKindOFVamp.E_KOV_RECOVERY)
         {
-            int recoveryNeedTime = Singleton<VCoffinManager>.Instance.GetGradeByNeedTime(selectPlayerUnit.GetGrade());
+            int recoveryNeedTime = Singleton<VCoffinManager>.Instance.GetNeedTimeByGrade(selectPlayerUnit.GetGrade());
             System.TimeSpan timeSp = selectPlayerUnit.m_Data.m_coffinDate.AddSeconds(recoveryNeedTime) - NetDateTime.Now;
 
             if (timeSp.TotalSeconds <= 0)
@@ -2884,17 +2884,17 @@ public class UI_CharSelectList : MonoBehaviour
             {
                 long playerId = curPartyUnitList[iter2];
 
-                VPlayerUnit ppu = Singleton<VPlayerManager>.Instance.FindUniqID(playerId);
-                if (ppu == null)
+                VPlayerUnit unit = Singleton<VPlayerManager>.Instance.FindUniqID(playerId);
+                if (unit == null)
                     continue;
 
-                if (ppu.HumanType == (int)NCharacter.eKindOFVamp.E_KOV_VAMPIRE)
+                if (unit.HumanType == (int)NCharacter.eKindOFVamp.E_KOV_VAMPIRE)
                 {
                     existVampire = true;
                     curPartyUnitList.Remove(curPartyUnitList[iter2]);
                     break;
                 }
-                else if (ppu.HumanType <= (int)NCharacter.eKindOFVamp.E_KOV_DEAD)
+                else if (unit.HumanType <= (int)NCharacter.eKindOFVamp.E_KOV_DEAD)
                 {
                     existDeadBody = true;
                     curPartyUnitList.Remove(curPartyUnitList[iter2]);
@@ -2920,11 +2920,11 @@ public class UI_CharSelectList : MonoBehaviour
             {
                 long playerId = curPartyUnitList[iter2];
 
-                VPlayerUnit ppu = Singleton<VPlayerManager>.Instance.FindUniqID(playerId);
-                if (ppu == null)
+                VPlayerUnit unit = Singleton<VPlayerManager>.Instance.FindUniqID(playerId);
+                if (unit == null)
                     continue;
 
-                if (ppu.GetWorkType() >= (int)NCharacter.eWORKTYPE.WORK_START)
+                if (unit.GetWorkType() >= (int)NCharacter.eWORKTYPE.WORK_START)
                 {
                     curPartyUnitList.Remove(curPartyUnitList[iter2]);
                     break;
@@ -2938,11 +2938,11 @@ public class UI_CharSelectList : MonoBehaviour
             {
                 long playerId = curPartyUnitList[iter2];
 
-                VPlayerUnit ppu = Singleton<VPlayerManager>.Instance.FindUniqID(playerId);
-                if (ppu == null)
+                VPlayerUnit unit = Singleton<VPlayerManager>.Instance.FindUniqID(playerId);
+                if (unit == null)
                     continue;
 
-                if (ppu.GetWorkType() >= (int)NCharacter.eWORKTYPE.WORK_START)
+                if (unit.GetWorkType() >= (int)NCharacter.eWORKTYPE.WORK_START)
                 {
                     curPartyUnitList.Remove(curPartyUnitList[iter2]);
                     break;
@@ -2958,11 +2958,11 @@ public class UI_CharSelectList : MonoBehaviour
             {
                 long playerId = curPartyUnitList[iter2];
 
-                VPlayerUnit ppu = Singleton<VPlayerManager>.Instance.FindUniqID(playerId);
-                if (ppu == null)
+                VPlayerUnit unit = Singleton<VPlayerManager>.Instance.FindUniqID(playerId);
+                if (unit == null)
                     continue;
 
-                if (ppu.HumanType <= (int)NCharacter.eKindOFVamp.E_KOV_DEAD)
+                if (unit.HumanType <= (int)NCharacter.eKindOFVamp.E_KOV_DEAD)
                 {
                     existDeadBody = true;
                     curPartyUnitList.Remove(curPartyUnitList[iter2]);
@@ -3017,28 +3017,28 @@ public class UI_CharSelectList : MonoBehaviour
     {
         List<VPlayerUnit> result = new List<VPlayerUnit>();
 
-        SortedDictionary<int, Queue<VPlayerUnit>> gradeListMap = new SortedDictionary<int, Queue<VPlayerUnit>>();
+        SortedDictionary<int, Queue<VPlayerUnit>> levelListMap = new SortedDictionary<int, Queue<VPlayerUnit>>();
 
         for (int i = 0; i < unitList.Count; i++)
         {
 
 
-            if (!gradeListMap.ContainsKey(unitList[i].GetLevel()))
+            if (!levelListMap.ContainsKey(unitList[i].GetLevel()))
             {
                 Queue<VPlayerUnit> unitQueue = new Queue<VPlayerUnit>();
                 unitQueue.Enqueue(unitList[i]);
-                gradeListMap.Add(unitList[i].GetLevel(), unitQueue);
+                levelListMap.Add(unitList[i].GetLevel(), unitQueue);
             }
             else
             {
-                gradeListMap[unitList[i].GetLevel()].Enqueue(unitList[i]);
+                levelListMap[unitList[i].GetLevel()].Enqueue(unitList[i]);
             }
         }
 
-        List<int> gradeKeyList = new List<int>(gradeListMap.Keys);
-        for (int i = gradeKeyList.Count - 1; i >= 0; --i)
+        List<int> levelKeyList = new List<int>(levelListMap.Keys);
+        for (int i = levelKeyList.Count - 1; i >= 0; --i)
         {
-            Queue<VPlayerUnit> unitQueue = gradeListMap[gradeKeyList[i]];
+            Queue<VPlayerUnit> unitQueue = levelListMap[levelKeyList[i]];
             while (unitQueue.Count != 0)
             {
                 result.Add(unitQueue.Dequeue());
@@ -3182,32 +3182,32 @@ public class UI_CharSelectList : MonoBehaviour
         }
 
 
-        SortedDictionary<int, Queue<VPlayerUnit>> gradeListMap = new SortedDictionary<int, Queue<VPlayerUnit>>();
+        SortedDictionary<int, Queue<VPlayerUnit>> levelListMap = new SortedDictionary<int, Queue<VPlayerUnit>>();
 
         for (int i = 0; i < result.Count; i++)
         {
 
 
-            if (!gradeListMap.ContainsKey(result[i].GetLevel()))
+            if (!levelListMap.ContainsKey(result[i].GetLevel()))
             {
                 Queue<VPlayerUnit> unitQueue = new Queue<VPlayerUnit>();
                 unitQueue.Enqueue(result[i]);
-                gradeListMap.Add(result[i].GetLevel(), unitQueue);
+                levelListMap.Add(result[i].GetLevel(), unitQueue);
             }
             else
             {
-                gradeListMap[result[i].GetLevel()].Enqueue(result[i]);
+                levelListMap[result[i].GetLevel()].Enqueue(result[i]);
             }
         }
 
         result.Clear();
 
-        List<int> gradeKeyList = new List<int>(gradeListMap.Keys);
+        List<int> levelKeyList = new List<int>(levelListMap.Keys);
         if (desc)
         {
-            for (int i = gradeKeyList.Count - 1; i >= 0; --i)
+            for (int i = levelKeyList.Count - 1; i >= 0; --i)
             {
-                Queue<VPlayerUnit> unitQueue = gradeListMap[gradeKeyList[i]];
+                Queue<VPlayerUnit> unitQueue = levelListMap[levelKeyList[i]];
                 while (unitQueue.Count != 0)
                 {
                     result.Add(unitQueue.Dequeue());
@@ -3216,9 +3216,9 @@ public class UI_CharSelectList : MonoBehaviour
         }
         else
         {
-            for (int i = 0; i < gradeKeyList.Count; ++i)
+            for (int i = 0; i < levelKeyList.Count; ++i)
             {
-                Queue<VPlayerUnit> unitQueue = gradeListMap[gradeKeyList[i]];
+                Queue<VPlayerUnit> unitQueue = levelListMap[levelKeyList[i]];
                 while (unitQueue.Count != 0)
                 {
                     result.Add(unitQueue.Dequeue());

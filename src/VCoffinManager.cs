@@ -21,7 +21,7 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 	/// Recovery seconds per grade, where index 0 is grade 1. LoadData fills it, so every entry is
 	/// zero before that runs.
 	/// </summary>
-	private int[] gradeByNeedTime = new int[5];
+	private int[] needTimeByGrade = new int[5];
 
 	public int unlockedCoffinSlotCount
 	{
@@ -36,7 +36,7 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 	{
 		get
 		{
-			int num = unlockedCoffinSlotCount;
+			int freeSlotCount = unlockedCoffinSlotCount;
 			List<VPlayerUnit> list = Singleton<VPlayerManager>.Instance.GetList();
 			for (int i = 0; i < list.Count; i++)
 			{
@@ -44,10 +44,10 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 				// negative if more units rest than slots are unlocked.
 				if (list[i].HumanType == defHumanType.Coffin)
 				{
-					num--;
+					freeSlotCount--;
 				}
 			}
-			return num;
+			return freeSlotCount;
 		}
 	}
 
@@ -71,14 +71,14 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 		Singleton<VPlayerManager>.Instance.NetRequest(defUpdatePlayerCmd.CoffinEnter, _pUnit.GetUniqID().ToString(), string.Empty, string.Empty, true, delegate(NetPackage netPackage)
 		{
 			ActionResult responseData = netPackage.GetResponseData();
-			string text = responseData.Get<string>("strParam1");
-			string text2 = responseData.Get<string>("strParam2");
-			long uID = text.ToLong();
-			long num = text2.ToLong();
+			string uIDText = responseData.Get<string>("strParam1");
+			string startText = responseData.Get<string>("strParam2");
+			long uID = uIDText.ToLong();
+			long coffinTimestamp = startText.ToLong();
 			uIDList.Add(uID);
 			SaveLocal();
 			_pUnit.HumanType = defHumanType.Coffin;
-			_pUnit.m_Data.m_coffinDate = NetTimeUtil.TimeFromTimestamp(num);
+			_pUnit.m_Data.m_coffinDate = NetTimeUtil.TimeFromTimestamp(coffinTimestamp);
 			if (_successCallBack != null)
 			{
 				_successCallBack();
@@ -117,8 +117,8 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 			{
 				ActionResult responseData = package.GetResponseData();
 				string json = responseData.Get<string>("RewardJson");
-				CUserRewardPacket cUserRewardPacket2 = MathUtils.ParseJson<CUserRewardPacket>(json);
-				long timestamp = cUserRewardPacket2.resultStr1.ToLong();
+				CUserRewardPacket result = MathUtils.ParseJson<CUserRewardPacket>(json);
+				long timestamp = result.resultStr1.ToLong();
 				pUnit.m_Data.m_coffinDate = NetTimeUtil.TimeFromTimestamp(timestamp);
 				if (_callBack != null)
 				{
@@ -141,11 +141,11 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 			{
 				continue;
 			}
-			int gradeByNeedTime = GetGradeByNeedTime(vPlayerUnit.GetGrade());
+			int needTime = GetNeedTimeByGrade(vPlayerUnit.GetGrade());
 			// A unit is done once its start date plus its grade's seconds has passed. For example,
 			// a start of 10:00 with 3600 s is done after 11:00. An out-of-range grade gives -1 s,
 			// so that unit counts as done right after it starts.
-			TimeSpan timeSpan = vPlayerUnit.m_Data.m_coffinDate.AddSeconds(gradeByNeedTime) - NetDateTime.Now;
+			TimeSpan timeSpan = vPlayerUnit.m_Data.m_coffinDate.AddSeconds(needTime) - NetDateTime.Now;
 			if (timeSpan.TotalMinutes < 0.0)
 			{
 				return true;
@@ -256,8 +256,8 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 				{
 					ActionResult responseData = netPackage.GetResponseData();
 					string json = responseData.Get<string>("RewardJson");
-					CUserRewardPacket cUserRewardPacket2 = MathUtils.ParseJson<CUserRewardPacket>(json);
-					int coffinSlot2 = cUserRewardPacket2.resultStr1.ToInt();
+					CUserRewardPacket result = MathUtils.ParseJson<CUserRewardPacket>(json);
+					int coffinSlot2 = result.resultStr1.ToInt();
 					Singleton<VUserManager>.Instance.m_userInfo.m_Data.m_coffinSlot = coffinSlot2;
 					if (_successAction != null)
 					{
@@ -323,34 +323,34 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 	{
 		// The list is rebuilt from the HumanType -2 units only when the counts differ. Equal
 		// counts keep the saved order.
-		int num = 0;
-		List<VPlayerUnit> list = Singleton<VPlayerManager>.Instance.GetList();
-		List<long> list2 = new List<long>();
-		for (int i = 0; i < list.Count; i++)
+		int restCount = 0;
+		List<VPlayerUnit> units = Singleton<VPlayerManager>.Instance.GetList();
+		List<long> restUIDs = new List<long>();
+		for (int i = 0; i < units.Count; i++)
 		{
-			if (list[i].HumanType == defHumanType.Coffin)
+			if (units[i].HumanType == defHumanType.Coffin)
 			{
-				num++;
-				list2.Add(list[i].GetUniqID());
+				restCount++;
+				restUIDs.Add(units[i].GetUniqID());
 			}
 		}
-		if (uIDList.Count != num)
+		if (uIDList.Count != restCount)
 		{
 			uIDList.Clear();
-			uIDList = list2;
+			uIDList = restUIDs;
 		}
-		for (int j = 0; j < gradeByNeedTime.Length; j++)
+		for (int j = 0; j < needTimeByGrade.Length; j++)
 		{
-			int num2 = Singleton<AssetManager>.Instance.camp_coffin.FindIndex(j + 1)._need_time;
+			int needTime = Singleton<AssetManager>.Instance.camp_coffin.FindIndex(j + 1)._need_time;
 			// Outside nation code 1, each grade's table time is scaled by a config factor that
 			// defaults to 1. For example, 3600 s with factor 0.5 gives 1800 s, truncated to int.
 			if (VNetManager.Instance.GetNationCode() != defNationCode.Korea)
 			{
-				string text = string.Format("REVIVAL_TIME_{0}_FACTOR", j + 1);
-				float num3 = Singleton<VGConfig>.Instance.Get(text, 1f).ToFloat();
-				num2 = (int)((float)num2 * num3);
+				string factorKey = string.Format("REVIVAL_TIME_{0}_FACTOR", j + 1);
+				float factor = Singleton<VGConfig>.Instance.Get(factorKey, 1f).ToFloat();
+				needTime = (int)((float)needTime * factor);
 			}
-			gradeByNeedTime[j] = num2;
+			needTimeByGrade[j] = needTime;
 		}
 	}
 
@@ -358,17 +358,17 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 	{
 	}
 
-	public int GetGradeByNeedTime(int _grade)
+	public int GetNeedTimeByGrade(int _grade)
 	{
 		// Returns -1 for any grade outside 1..5.
 		if (_grade <= 0)
 		{
 			return -1;
 		}
-		if (_grade > gradeByNeedTime.Length)
+		if (_grade > needTimeByGrade.Length)
 		{
 			return -1;
 		}
-		return gradeByNeedTime[_grade - 1];
+		return needTimeByGrade[_grade - 1];
 	}
 }
