@@ -108,8 +108,7 @@ public class FacebookP : IPlatforms
 			else
 			{
 				// Every failed login gets this message, not only a cancel.
-				string errorStr = "User cancelled login";
-				_callback.Invoke(false, errorStr, Type);
+				_callback.Invoke(false, "User cancelled login", Type);
 			}
 		});
 		}

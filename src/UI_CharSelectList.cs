@@ -1967,9 +1967,7 @@ public class UI_CharSelectList : MonoBehaviour
 
     void OnClickUnit()
     {
-        Transform tr_tempTrans = UIButton.current.transform;
-
-        OnClickUnitSelectTrans(tr_tempTrans);
+        OnClickUnitSelectTrans(UIButton.current.transform);
     }
 
     void OnClickUnitSelectTrans(Transform _trans)
@@ -2411,8 +2409,7 @@ public class UI_CharSelectList : MonoBehaviour
 
     void OnClick_RecoveringUnit()
     {
-        Transform tr_tempTrans = UIButton.current.transform;
-        int index = tr_tempTrans.GetComponent<ButtonHelper>().index;
+        int index = UIButton.current.transform.GetComponent<ButtonHelper>().index;
 
         SubMenuOff();
 
@@ -2563,8 +2560,7 @@ public class UI_CharSelectList : MonoBehaviour
     public void SetTab()
     {
         SubMenuOff();
-        Transform tr_tempTrans = UIButton.current.transform;
-        int index = tr_tempTrans.GetComponent<ButtonHelper>().index;
+        int index = UIButton.current.transform.GetComponent<ButtonHelper>().index;
 
         SetTabIndex(index);
         wrapContent.StartScroll(!isDirty, 0);
@@ -2626,7 +2622,7 @@ public class UI_CharSelectList : MonoBehaviour
         long uid = btnHelper.index;
         VPlayerUnit characterInfo = selectUnitList.Find(m=> { return m.GetUniqID() == uid; });
 
-        selectUnitList.Remove(characterInfo as VPlayerUnit);
+        selectUnitList.Remove(characterInfo);
 
         switch (uiMode)
         {

@@ -116,8 +116,7 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 			Singleton<VRewardManager>.Instance.SendRequest(cUserRewardPacket, delegate(NetPackage package)
 			{
 				ActionResult responseData = package.GetResponseData();
-				string json = responseData.Get<string>("RewardJson");
-				CUserRewardPacket result = MathUtils.ParseJson<CUserRewardPacket>(json);
+				CUserRewardPacket result = MathUtils.ParseJson<CUserRewardPacket>(responseData.Get<string>("RewardJson"));
 				long timestamp = result.resultStr1.ToLong();
 				pUnit.m_Data.m_coffinDate = NetTimeUtil.TimeFromTimestamp(timestamp);
 				if (_callBack != null)
@@ -179,8 +178,7 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 
 	public void RecoverDone(long _uID, Action _callBack)
 	{
-		bool flag = uIDList.Contains(_uID);
-		if (flag)
+		if (uIDList.Contains(_uID))
 		{
 			Singleton<VPlayerManager>.Instance.NetRequest(defUpdatePlayerCmd.CoffinComplete, _uID.ToString(), string.Empty, string.Empty, true, delegate
 			{
@@ -210,8 +208,7 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 	/// </summary>
 	public void CancleRecovering(long _uID, Action _successCB)
 	{
-		bool flag = uIDList.Contains(_uID);
-		if (flag)
+		if (uIDList.Contains(_uID))
 		{
 			VPlayerUnit pUnit = Singleton<VPlayerManager>.Instance.FindUniqID(_uID);
 			Singleton<VPlayerManager>.Instance.NetRequest(defUpdatePlayerCmd.CoffinCancel, _uID.ToString(), string.Empty, string.Empty, true, delegate(NetPackage package)
@@ -247,18 +244,15 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 		{
 			// The player must be able to pay cost in costType before the request is sent. The new
 			// slot value is taken from the server's reply.
-			bool flag = Singleton<VRewardManager>.Instance.IsValid(costType, string.Empty, -cost, 1);
-			if (flag)
+			if (Singleton<VRewardManager>.Instance.IsValid(costType, string.Empty, -cost, 1))
 			{
 				CUserRewardPacket cUserRewardPacket = new CUserRewardPacket();
 				cUserRewardPacket.reqType = (int)CUserRewardPacket.TYPE.COFFIN_EXPAND;
 				Singleton<VRewardManager>.Instance.SendRequest(cUserRewardPacket, delegate(NetPackage netPackage)
 				{
 					ActionResult responseData = netPackage.GetResponseData();
-					string json = responseData.Get<string>("RewardJson");
-					CUserRewardPacket result = MathUtils.ParseJson<CUserRewardPacket>(json);
-					int coffinSlot2 = result.resultStr1.ToInt();
-					Singleton<VUserManager>.Instance.m_userInfo.m_Data.m_coffinSlot = coffinSlot2;
+					CUserRewardPacket result = MathUtils.ParseJson<CUserRewardPacket>(responseData.Get<string>("RewardJson"));
+					Singleton<VUserManager>.Instance.m_userInfo.m_Data.m_coffinSlot = result.resultStr1.ToInt();
 					if (_successAction != null)
 					{
 						_successAction();

@@ -20,8 +20,7 @@ namespace JalbeRa
             {
                 return eUniqIDType.None;
             }
-            long       typeID = _uniqID / ID_TYPE_SCOPE;
-            return typeID.ToEnum<eUniqIDType>();
+            return (_uniqID / ID_TYPE_SCOPE).ToEnum<eUniqIDType>();
         }
     }
 }
