@@ -1274,7 +1274,6 @@ public class UI_CharSelectList : MonoBehaviour
     /// </summary>
     void RefreshCharSlot(Transform _trans, VPlayerUnit _pUnit, int _index)
     {
-        bool isActive = true;
         Transform tr_join = _trans.Find("set_join");
         Transform tr_check = _trans.Find("set_check");
         Transform tr_recovery = _trans.Find("set_recovery");
@@ -1358,9 +1357,7 @@ public class UI_CharSelectList : MonoBehaviour
 
                         tr_join.gameObject.SetActive(existDeck);
 
-                        // isActive is always true, so the check mark shows exactly when the unit
-                        // is selected.
-                        bool isValid = selectUnitList.Contains(_pUnit) == isActive;
+                        bool isValid = selectUnitList.Contains(_pUnit);
                         tr_check.gameObject.SetActive(isValid);
                     }
                     break;
@@ -1372,7 +1369,7 @@ public class UI_CharSelectList : MonoBehaviour
                         
                         tr_join.gameObject.SetActive(existDeck);
 
-                        bool isValid = selectUnitList.Contains(_pUnit) == isActive;
+                        bool isValid = selectUnitList.Contains(_pUnit);
                         tr_check.gameObject.SetActive(isValid);
                         
                         // For the main hero the row stops here, and the steps below are not
@@ -1589,12 +1586,12 @@ public class UI_CharSelectList : MonoBehaviour
 
             if (target == null || viewAry[k] <= 0) continue;
 
-            Vector3 tempPos = new Vector3(target.transform.localPosition.x, target.transform.localPosition.y,target.transform.localPosition.z);
+            Vector3 tempPos = target.localPosition;
             // Visible entries are centered 58 units apart. Worked: three kinds sit at -58, 0 and
             // 58; a single kind sits at 0.
             tempPos.x = -29f * (validCount - 1) + (58f * posIndex);
 
-            target.transform.localPosition = tempPos;
+            target.localPosition = tempPos;
 
             target.gameObject.SetActive(true);
 
@@ -2466,7 +2463,6 @@ public class UI_CharSelectList : MonoBehaviour
     {
         Transform tr_tempTrans = UIButton.current.transform;
         long uID = set_subMenu.GetComponent<ButtonHelper_Long>().index;
-        set_subMenu.GetComponent<ButtonHelper_Long>().index = uID;
 
         DoRecover(uID);
     }

@@ -8,7 +8,6 @@ namespace JalbeRa
         int  saveCount;
         public VSerialID()
         {
-            thisLock = new object();
             saveTick = 0;
             saveCount = 0;
         }
