@@ -210,7 +210,7 @@ public class UI_CharSelectList : MonoBehaviour
             // Without saved data every key from 0 to 4 gets an empty entry, so the Find calls in
             // SetList and SetTabIndex always return an entry. A null item2 leaves the list in the
             // order it was built.
-            for (int i = 0; i <= defSortHuman; i++) modeAndSort.Add(new Pair<int, SortObj>(i, null) );
+            for (int i = 0; i <= defCollectDungeonMode; i++) modeAndSort.Add(new Pair<int, SortObj>(i, null) );
         }
         tabs = tr_thisTrans.Find("tabs").GetComponent<UI_Tabs>();
     }
@@ -559,11 +559,7 @@ public class UI_CharSelectList : MonoBehaviour
                         curPartyUnitList.Add( unit.GetUniqID() );
                 }
 
-                // The keys in modeAndSort line up with the UI mode numbers: defSortGrade is 0 like
-                // defChaSelectMode, defSortLv is 1 like defCoffinMode, and so on up to 4.
-                // SetTabIndex stores a choice under uiMode, so each case here must read the key
-                // whose number equals its own mode.
-                Pair<int, SortObj> sortSet = modeAndSort.Find(m => { return m.item1 == defSortGrade; });
+                Pair<int, SortObj> sortSet = modeAndSort.Find(m => { return m.item1 == defChaSelectMode; });
                 if(sortSet.item2 != null)
                 {
                     SetSortMode(partyUnitList, sortSet.item2);
@@ -597,7 +593,7 @@ public class UI_CharSelectList : MonoBehaviour
                 }
 
 
-                Pair<int, SortObj> coffinSortSet = modeAndSort.Find(m => { return m.item1 == defSortLv; });
+                Pair<int, SortObj> coffinSortSet = modeAndSort.Find(m => { return m.item1 == defCoffinMode; });
                 if (coffinSortSet.item2 != null)
                 {
                     SetSortMode(partyUnitList, coffinSortSet.item2);
@@ -623,7 +619,7 @@ public class UI_CharSelectList : MonoBehaviour
                         partyUnitList.Add(breedUnit[i]);
                 }
 
-                Pair<int, SortObj> breedSortSet = modeAndSort.Find(m => { return m.item1 == defSortJob; });
+                Pair<int, SortObj> breedSortSet = modeAndSort.Find(m => { return m.item1 == defBreedMode; });
                 if (breedSortSet.item2 != null)
                 {
                     SetSortMode(partyUnitList, breedSortSet.item2);
@@ -649,7 +645,7 @@ public class UI_CharSelectList : MonoBehaviour
                     partyUnitList.Add(extractUnit[i]);
                 }
 
-                Pair<int, SortObj> extractSortSet = modeAndSort.Find(m => { return m.item1 == defSortParty; });
+                Pair<int, SortObj> extractSortSet = modeAndSort.Find(m => { return m.item1 == defExtractorMode; });
                 if (extractSortSet.item2 != null)
                 {
                     SetSortMode(partyUnitList, extractSortSet.item2);
@@ -678,7 +674,7 @@ public class UI_CharSelectList : MonoBehaviour
                         curPartyUnitList.Add(unit.GetUniqID() );
                 }
 
-                Pair<int, SortObj> sortSetForDungeon = modeAndSort.Find(m => { return m.item1 == defSortHuman; });
+                Pair<int, SortObj> sortSetForDungeon = modeAndSort.Find(m => { return m.item1 == defCollectDungeonMode; });
                 if (sortSetForDungeon.item2 != null)
                 {
                     SetSortMode(partyUnitList, sortSetForDungeon.item2);
@@ -1073,7 +1069,7 @@ public class UI_CharSelectList : MonoBehaviour
 
                     VPlayerUnit playerUnit = Singleton<VPlayerManager>.Instance.FindUniqID(infoID);
 
-                    int recoveryNeedTime = Singleton<VCoffinManager>.Instance.GetGradeByNeedTime(playerUnit.GetGrade());
+                    int recoveryNeedTime = Singleton<VCoffinManager>.Instance.GetNeedTimeByGrade(playerUnit.GetGrade());
                     // Remaining time is the coffin date plus the grade's need time in seconds,
                     // minus server time. Worked: placed at 10:00 with 3600 s needed, at 10:30 it
                     // is 30 minutes and the portrait is gray. At 11:05 it is negative and
@@ -1278,7 +1274,6 @@ public class UI_CharSelectList : MonoBehaviour
     /// </summary>
     void RefreshCharSlot(Transform _trans, VPlayerUnit _pUnit, int _index)
     {
-        bool isActive = true;
         Transform tr_join = _trans.Find("set_join");
         Transform tr_check = _trans.Find("set_check");
         Transform tr_recovery = _trans.Find("set_recovery");
@@ -1362,9 +1357,7 @@ public class UI_CharSelectList : MonoBehaviour
 
                         tr_join.gameObject.SetActive(existDeck);
 
-                        // isActive is always true, so the check mark shows exactly when the unit
-                        // is selected.
-                        bool isValid = selectUnitList.Contains(_pUnit) == isActive;
+                        bool isValid = selectUnitList.Contains(_pUnit);
                         tr_check.gameObject.SetActive(isValid);
                     }
                     break;
@@ -1376,7 +1369,7 @@ public class UI_CharSelectList : MonoBehaviour
                         
                         tr_join.gameObject.SetActive(existDeck);
 
-                        bool isValid = selectUnitList.Contains(_pUnit) == isActive;
+                        bool isValid = selectUnitList.Contains(_pUnit);
                         tr_check.gameObject.SetActive(isValid);
                         
                         // For the main hero the row stops here, and the steps below are not
@@ -1483,7 +1476,7 @@ public class UI_CharSelectList : MonoBehaviour
                 UILabel restTimeText = tr_recovery.GetChild(1).GetComponent<UILabel>();
                 restTimeText.gameObject.SetActive(true);
 
-                int recoveryNeedTime = Singleton<VCoffinManager>.Instance.GetGradeByNeedTime(_pUnit.GetGrade());
+                int recoveryNeedTime = Singleton<VCoffinManager>.Instance.GetNeedTimeByGrade(_pUnit.GetGrade());
                 System.TimeSpan timeSp = _pUnit.m_Data.m_coffinDate.AddSeconds(recoveryNeedTime) - NetDateTime.Now;
 
                 if (_pUnit.m_Data.m_coffinDate.AddSeconds(recoveryNeedTime) < NetDateTime.Now)
@@ -1593,12 +1586,12 @@ public class UI_CharSelectList : MonoBehaviour
 
             if (target == null || viewAry[k] <= 0) continue;
 
-            Vector3 tempPos = new Vector3(target.transform.localPosition.x, target.transform.localPosition.y,target.transform.localPosition.z);
+            Vector3 tempPos = target.localPosition;
             // Visible entries are centered 58 units apart. Worked: three kinds sit at -58, 0 and
             // 58; a single kind sits at 0.
             tempPos.x = -29f * (validCount - 1) + (58f * posIndex);
 
-            target.transform.localPosition = tempPos;
+            target.localPosition = tempPos;
 
             target.gameObject.SetActive(true);
 
@@ -1971,9 +1964,7 @@ public class UI_CharSelectList : MonoBehaviour
 
     void OnClickUnit()
     {
-        Transform tr_tempTrans = UIButton.current.transform;
-
-        OnClickUnitSelectTrans(tr_tempTrans);
+        OnClickUnitSelectTrans(UIButton.current.transform);
     }
 
     void OnClickUnitSelectTrans(Transform _trans)
@@ -2026,7 +2017,7 @@ public class UI_CharSelectList : MonoBehaviour
                 if (unitInfo.HumanType == (int)NCharacter.eKindOFVamp.E_KOV_RECOVERY)
                 {
                     
-                    int recoveryNeedTime = Singleton<VCoffinManager>.Instance.GetGradeByNeedTime(unitInfo.GetGrade());
+                    int recoveryNeedTime = Singleton<VCoffinManager>.Instance.GetNeedTimeByGrade(unitInfo.GetGrade());
                     System.TimeSpan timeSp = unitInfo.m_Data.m_coffinDate.AddSeconds(recoveryNeedTime) - NetDateTime.Now;
 
                     if (timeSp.TotalSeconds <= 0)
@@ -2341,9 +2332,9 @@ public class UI_CharSelectList : MonoBehaviour
         Transform tr = set_deck.GetChild(0);
         for (int i = 0; i < wrapContent.transform.childCount; i++)
         {
-            long iterIdx = wrapContent.transform.GetChild(i).GetComponent<ButtonHelper_Long>().index;
+            long uID = wrapContent.transform.GetChild(i).GetComponent<ButtonHelper_Long>().index;
 
-            int index = partyUnitList.FindIndex(m => { return m.GetUniqID() == iterIdx; });
+            int index = partyUnitList.FindIndex(m => { return m.GetUniqID() == uID; });
             Transform child = wrapContent.transform.GetChild(i);
             wrapContent.UpdateItem(child, index);
         }
@@ -2415,8 +2406,7 @@ public class UI_CharSelectList : MonoBehaviour
 
     void OnClick_RecoveringUnit()
     {
-        Transform tr_tempTrans = UIButton.current.transform;
-        int index = tr_tempTrans.GetComponent<ButtonHelper>().index;
+        int index = UIButton.current.transform.GetComponent<ButtonHelper>().index;
 
         SubMenuOff();
 
@@ -2431,7 +2421,7 @@ public class UI_CharSelectList : MonoBehaviour
             long unitID = Singleton<VCoffinManager>.Instance.GetCoffinInfo(index);
             VPlayerUnit unitInfo = Singleton<VPlayerManager>.Instance.FindUniqID(unitID);
 
-            int recoveryNeedTime = Singleton<VCoffinManager>.Instance.GetGradeByNeedTime(unitInfo.GetGrade());
+            int recoveryNeedTime = Singleton<VCoffinManager>.Instance.GetNeedTimeByGrade(unitInfo.GetGrade());
             System.TimeSpan timeSp = unitInfo.m_Data.m_coffinDate.AddSeconds(recoveryNeedTime) - NetDateTime.Now;
 
             
@@ -2473,7 +2463,6 @@ public class UI_CharSelectList : MonoBehaviour
     {
         Transform tr_tempTrans = UIButton.current.transform;
         long uID = set_subMenu.GetComponent<ButtonHelper_Long>().index;
-        set_subMenu.GetComponent<ButtonHelper_Long>().index = uID;
 
         DoRecover(uID);
     }
@@ -2503,7 +2492,7 @@ public class UI_CharSelectList : MonoBehaviour
 
         if (selectPlayerUnit.HumanType == (int)NCharacter.eKindOFVamp.E_KOV_RECOVERY)
         {
-            int recoveryNeedTime = Singleton<VCoffinManager>.Instance.GetGradeByNeedTime(selectPlayerUnit.GetGrade());
+            int recoveryNeedTime = Singleton<VCoffinManager>.Instance.GetNeedTimeByGrade(selectPlayerUnit.GetGrade());
             System.TimeSpan timeSp = selectPlayerUnit.m_Data.m_coffinDate.AddSeconds(recoveryNeedTime) - NetDateTime.Now;
 
             if (timeSp.TotalSeconds <= 0)
@@ -2567,8 +2556,7 @@ public class UI_CharSelectList : MonoBehaviour
     public void SetTab()
     {
         SubMenuOff();
-        Transform tr_tempTrans = UIButton.current.transform;
-        int index = tr_tempTrans.GetComponent<ButtonHelper>().index;
+        int index = UIButton.current.transform.GetComponent<ButtonHelper>().index;
 
         SetTabIndex(index);
         wrapContent.StartScroll(!isDirty, 0);
@@ -2630,7 +2618,7 @@ public class UI_CharSelectList : MonoBehaviour
         long uid = btnHelper.index;
         VPlayerUnit characterInfo = selectUnitList.Find(m=> { return m.GetUniqID() == uid; });
 
-        selectUnitList.Remove(characterInfo as VPlayerUnit);
+        selectUnitList.Remove(characterInfo);
 
         switch (uiMode)
         {
@@ -2744,11 +2732,11 @@ public class UI_CharSelectList : MonoBehaviour
 
         // Cost types other than GOLD (1) and GEM (2) are sent as 2; a slot with no config row does
         // nothing.
-        int costType = 2;
+        int costType = defRewardType.Gem;
         switch(slotInfo._cost_type)
         {
-            case "GOLD":    costType = 1;   break;
-            case "GEM":     costType = 2;   break;
+            case "GOLD":    costType = defRewardType.Gold;   break;
+            case "GEM":     costType = defRewardType.Gem;   break;
         }
 
         Singleton<VCoffinManager>.Instance.ExpandCoffin(coffinSlot, slotInfo._cost_value, costType, () =>
@@ -2888,17 +2876,17 @@ public class UI_CharSelectList : MonoBehaviour
             {
                 long playerId = curPartyUnitList[iter2];
 
-                VPlayerUnit ppu = Singleton<VPlayerManager>.Instance.FindUniqID(playerId);
-                if (ppu == null)
+                VPlayerUnit unit = Singleton<VPlayerManager>.Instance.FindUniqID(playerId);
+                if (unit == null)
                     continue;
 
-                if (ppu.HumanType == (int)NCharacter.eKindOFVamp.E_KOV_VAMPIRE)
+                if (unit.HumanType == (int)NCharacter.eKindOFVamp.E_KOV_VAMPIRE)
                 {
                     existVampire = true;
                     curPartyUnitList.Remove(curPartyUnitList[iter2]);
                     break;
                 }
-                else if (ppu.HumanType <= (int)NCharacter.eKindOFVamp.E_KOV_DEAD)
+                else if (unit.HumanType <= (int)NCharacter.eKindOFVamp.E_KOV_DEAD)
                 {
                     existDeadBody = true;
                     curPartyUnitList.Remove(curPartyUnitList[iter2]);
@@ -2924,11 +2912,11 @@ public class UI_CharSelectList : MonoBehaviour
             {
                 long playerId = curPartyUnitList[iter2];
 
-                VPlayerUnit ppu = Singleton<VPlayerManager>.Instance.FindUniqID(playerId);
-                if (ppu == null)
+                VPlayerUnit unit = Singleton<VPlayerManager>.Instance.FindUniqID(playerId);
+                if (unit == null)
                     continue;
 
-                if (ppu.GetWorkType() >= (int)NCharacter.eWORKTYPE.WORK_START)
+                if (unit.GetWorkType() >= (int)NCharacter.eWORKTYPE.WORK_START)
                 {
                     curPartyUnitList.Remove(curPartyUnitList[iter2]);
                     break;
@@ -2942,11 +2930,11 @@ public class UI_CharSelectList : MonoBehaviour
             {
                 long playerId = curPartyUnitList[iter2];
 
-                VPlayerUnit ppu = Singleton<VPlayerManager>.Instance.FindUniqID(playerId);
-                if (ppu == null)
+                VPlayerUnit unit = Singleton<VPlayerManager>.Instance.FindUniqID(playerId);
+                if (unit == null)
                     continue;
 
-                if (ppu.GetWorkType() >= (int)NCharacter.eWORKTYPE.WORK_START)
+                if (unit.GetWorkType() >= (int)NCharacter.eWORKTYPE.WORK_START)
                 {
                     curPartyUnitList.Remove(curPartyUnitList[iter2]);
                     break;
@@ -2962,11 +2950,11 @@ public class UI_CharSelectList : MonoBehaviour
             {
                 long playerId = curPartyUnitList[iter2];
 
-                VPlayerUnit ppu = Singleton<VPlayerManager>.Instance.FindUniqID(playerId);
-                if (ppu == null)
+                VPlayerUnit unit = Singleton<VPlayerManager>.Instance.FindUniqID(playerId);
+                if (unit == null)
                     continue;
 
-                if (ppu.HumanType <= (int)NCharacter.eKindOFVamp.E_KOV_DEAD)
+                if (unit.HumanType <= (int)NCharacter.eKindOFVamp.E_KOV_DEAD)
                 {
                     existDeadBody = true;
                     curPartyUnitList.Remove(curPartyUnitList[iter2]);
@@ -3021,28 +3009,28 @@ public class UI_CharSelectList : MonoBehaviour
     {
         List<VPlayerUnit> result = new List<VPlayerUnit>();
 
-        SortedDictionary<int, Queue<VPlayerUnit>> gradeListMap = new SortedDictionary<int, Queue<VPlayerUnit>>();
+        SortedDictionary<int, Queue<VPlayerUnit>> levelListMap = new SortedDictionary<int, Queue<VPlayerUnit>>();
 
         for (int i = 0; i < unitList.Count; i++)
         {
 
 
-            if (!gradeListMap.ContainsKey(unitList[i].GetLevel()))
+            if (!levelListMap.ContainsKey(unitList[i].GetLevel()))
             {
                 Queue<VPlayerUnit> unitQueue = new Queue<VPlayerUnit>();
                 unitQueue.Enqueue(unitList[i]);
-                gradeListMap.Add(unitList[i].GetLevel(), unitQueue);
+                levelListMap.Add(unitList[i].GetLevel(), unitQueue);
             }
             else
             {
-                gradeListMap[unitList[i].GetLevel()].Enqueue(unitList[i]);
+                levelListMap[unitList[i].GetLevel()].Enqueue(unitList[i]);
             }
         }
 
-        List<int> gradeKeyList = new List<int>(gradeListMap.Keys);
-        for (int i = gradeKeyList.Count - 1; i >= 0; --i)
+        List<int> levelKeyList = new List<int>(levelListMap.Keys);
+        for (int i = levelKeyList.Count - 1; i >= 0; --i)
         {
-            Queue<VPlayerUnit> unitQueue = gradeListMap[gradeKeyList[i]];
+            Queue<VPlayerUnit> unitQueue = levelListMap[levelKeyList[i]];
             while (unitQueue.Count != 0)
             {
                 result.Add(unitQueue.Dequeue());
@@ -3186,32 +3174,32 @@ public class UI_CharSelectList : MonoBehaviour
         }
 
 
-        SortedDictionary<int, Queue<VPlayerUnit>> gradeListMap = new SortedDictionary<int, Queue<VPlayerUnit>>();
+        SortedDictionary<int, Queue<VPlayerUnit>> levelListMap = new SortedDictionary<int, Queue<VPlayerUnit>>();
 
         for (int i = 0; i < result.Count; i++)
         {
 
 
-            if (!gradeListMap.ContainsKey(result[i].GetLevel()))
+            if (!levelListMap.ContainsKey(result[i].GetLevel()))
             {
                 Queue<VPlayerUnit> unitQueue = new Queue<VPlayerUnit>();
                 unitQueue.Enqueue(result[i]);
-                gradeListMap.Add(result[i].GetLevel(), unitQueue);
+                levelListMap.Add(result[i].GetLevel(), unitQueue);
             }
             else
             {
-                gradeListMap[result[i].GetLevel()].Enqueue(result[i]);
+                levelListMap[result[i].GetLevel()].Enqueue(result[i]);
             }
         }
 
         result.Clear();
 
-        List<int> gradeKeyList = new List<int>(gradeListMap.Keys);
+        List<int> levelKeyList = new List<int>(levelListMap.Keys);
         if (desc)
         {
-            for (int i = gradeKeyList.Count - 1; i >= 0; --i)
+            for (int i = levelKeyList.Count - 1; i >= 0; --i)
             {
-                Queue<VPlayerUnit> unitQueue = gradeListMap[gradeKeyList[i]];
+                Queue<VPlayerUnit> unitQueue = levelListMap[levelKeyList[i]];
                 while (unitQueue.Count != 0)
                 {
                     result.Add(unitQueue.Dequeue());
@@ -3220,9 +3208,9 @@ public class UI_CharSelectList : MonoBehaviour
         }
         else
         {
-            for (int i = 0; i < gradeKeyList.Count; ++i)
+            for (int i = 0; i < levelKeyList.Count; ++i)
             {
-                Queue<VPlayerUnit> unitQueue = gradeListMap[gradeKeyList[i]];
+                Queue<VPlayerUnit> unitQueue = levelListMap[levelKeyList[i]];
                 while (unitQueue.Count != 0)
                 {
                     result.Add(unitQueue.Dequeue());

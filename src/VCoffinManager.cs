@@ -21,7 +21,7 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 	/// Recovery seconds per grade, where index 0 is grade 1. LoadData fills it, so every entry is
 	/// zero before that runs.
 	/// </summary>
-	private int[] gradeByNeedTime = new int[5];
+	private int[] needTimeByGrade = new int[5];
 
 	public int unlockedCoffinSlotCount
 	{
@@ -36,18 +36,18 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 	{
 		get
 		{
-			int num = unlockedCoffinSlotCount;
+			int freeSlotCount = unlockedCoffinSlotCount;
 			List<VPlayerUnit> list = Singleton<VPlayerManager>.Instance.GetList();
 			for (int i = 0; i < list.Count; i++)
 			{
 				// HumanType -2 marks a resting unit, and each one takes a slot. The result goes
 				// negative if more units rest than slots are unlocked.
-				if (list[i].HumanType == -2)
+				if (list[i].HumanType == defHumanType.Coffin)
 				{
-					num--;
+					freeSlotCount--;
 				}
 			}
-			return num;
+			return freeSlotCount;
 		}
 	}
 
@@ -68,17 +68,17 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 	{
 		// Request 9 returns the unit ID in strParam1 and the recovery start timestamp in
 		// strParam2. Local state changes only in the success callback.
-		Singleton<VPlayerManager>.Instance.NetRequest(9, _pUnit.GetUniqID().ToString(), string.Empty, string.Empty, true, delegate(NetPackage netPackage)
+		Singleton<VPlayerManager>.Instance.NetRequest(defUpdatePlayerCmd.CoffinEnter, _pUnit.GetUniqID().ToString(), string.Empty, string.Empty, true, delegate(NetPackage netPackage)
 		{
 			ActionResult responseData = netPackage.GetResponseData();
-			string text = responseData.Get<string>("strParam1");
-			string text2 = responseData.Get<string>("strParam2");
-			long uID = text.ToLong();
-			long num = text2.ToLong();
+			string uIDText = responseData.Get<string>("strParam1");
+			string startText = responseData.Get<string>("strParam2");
+			long uID = uIDText.ToLong();
+			long coffinTimestamp = startText.ToLong();
 			uIDList.Add(uID);
 			SaveLocal();
-			_pUnit.HumanType = -2;
-			_pUnit.m_Data.m_coffinDate = NetTimeUtil.TimeFromTimestamp(num);
+			_pUnit.HumanType = defHumanType.Coffin;
+			_pUnit.m_Data.m_coffinDate = NetTimeUtil.TimeFromTimestamp(coffinTimestamp);
 			if (_successCallBack != null)
 			{
 				_successCallBack();
@@ -110,15 +110,14 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 			}
 			VPlayerUnit pUnit = Singleton<VPlayerManager>.Instance.FindUniqID(_uID);
 			CUserRewardPacket cUserRewardPacket = new CUserRewardPacket();
-			cUserRewardPacket.reqType = 38;
+			cUserRewardPacket.reqType = (int)CUserRewardPacket.TYPE.COFFIN_DEC_TIME;
 			cUserRewardPacket.paramStr = _uID.ToString();
 			cUserRewardPacket.resultStr1 = useCount.ToString();
 			Singleton<VRewardManager>.Instance.SendRequest(cUserRewardPacket, delegate(NetPackage package)
 			{
 				ActionResult responseData = package.GetResponseData();
-				string json = responseData.Get<string>("RewardJson");
-				CUserRewardPacket cUserRewardPacket2 = MathUtils.ParseJson<CUserRewardPacket>(json);
-				long timestamp = cUserRewardPacket2.resultStr1.ToLong();
+				CUserRewardPacket result = MathUtils.ParseJson<CUserRewardPacket>(responseData.Get<string>("RewardJson"));
+				long timestamp = result.resultStr1.ToLong();
 				pUnit.m_Data.m_coffinDate = NetTimeUtil.TimeFromTimestamp(timestamp);
 				if (_callBack != null)
 				{
@@ -141,11 +140,11 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 			{
 				continue;
 			}
-			int gradeByNeedTime = GetGradeByNeedTime(vPlayerUnit.GetGrade());
+			int needTime = GetNeedTimeByGrade(vPlayerUnit.GetGrade());
 			// A unit is done once its start date plus its grade's seconds has passed. For example,
 			// a start of 10:00 with 3600 s is done after 11:00. An out-of-range grade gives -1 s,
 			// so that unit counts as done right after it starts.
-			TimeSpan timeSpan = vPlayerUnit.m_Data.m_coffinDate.AddSeconds(gradeByNeedTime) - NetDateTime.Now;
+			TimeSpan timeSpan = vPlayerUnit.m_Data.m_coffinDate.AddSeconds(needTime) - NetDateTime.Now;
 			if (timeSpan.TotalMinutes < 0.0)
 			{
 				return true;
@@ -161,12 +160,12 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 	public void ImmediateRecover(long _uID, Action _callBack)
 	{
 		CUserRewardPacket cUserRewardPacket = new CUserRewardPacket();
-		cUserRewardPacket.reqType = 37;
+		cUserRewardPacket.reqType = (int)CUserRewardPacket.TYPE.COFFIN_IMMEDIATE_RECOVERY;
 		cUserRewardPacket.paramStr = _uID.ToString();
 		Singleton<VRewardManager>.Instance.SendRequest(cUserRewardPacket, delegate
 		{
 			VPlayerUnit vPlayerUnit = Singleton<VPlayerManager>.Instance.FindUniqID(_uID);
-			vPlayerUnit.HumanType = 0;
+			vPlayerUnit.HumanType = defHumanType.Human;
 			vPlayerUnit.m_Data.m_hp = vPlayerUnit.GetMaxHP();
 			vPlayerUnit.m_Data.m_mp = vPlayerUnit.GetMaxMP();
 			RemoveCoffinList(_uID);
@@ -179,13 +178,12 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 
 	public void RecoverDone(long _uID, Action _callBack)
 	{
-		bool flag = uIDList.Contains(_uID);
-		if (flag)
+		if (uIDList.Contains(_uID))
 		{
-			Singleton<VPlayerManager>.Instance.NetRequest(11, _uID.ToString(), string.Empty, string.Empty, true, delegate
+			Singleton<VPlayerManager>.Instance.NetRequest(defUpdatePlayerCmd.CoffinComplete, _uID.ToString(), string.Empty, string.Empty, true, delegate
 			{
 				VPlayerUnit vPlayerUnit = Singleton<VPlayerManager>.Instance.FindUniqID(_uID);
-				vPlayerUnit.HumanType = 0;
+				vPlayerUnit.HumanType = defHumanType.Human;
 				vPlayerUnit.m_Data.m_hp = vPlayerUnit.GetMaxHP();
 				vPlayerUnit.m_Data.m_mp = vPlayerUnit.GetMaxMP();
 				RemoveCoffinList(_uID);
@@ -196,7 +194,7 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 			}, delegate(NetPackage failPackage)
 			{
 				VPlayerUnit vPlayerUnit = Singleton<VPlayerManager>.Instance.FindUniqID(_uID);
-				vPlayerUnit.HumanType = -2;
+				vPlayerUnit.HumanType = defHumanType.Coffin;
 				CommonPopupManager.Instance.SimpleError("coffin_RecoverError");
 				string data = string.Concat(failPackage.ErrorCode, failPackage.ErrorMsg);
 				Singleton<VGSaveData>.Instance.SetServerData("Coffin Recover Fail", data);
@@ -210,14 +208,13 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 	/// </summary>
 	public void CancleRecovering(long _uID, Action _successCB)
 	{
-		bool flag = uIDList.Contains(_uID);
-		if (flag)
+		if (uIDList.Contains(_uID))
 		{
 			VPlayerUnit pUnit = Singleton<VPlayerManager>.Instance.FindUniqID(_uID);
-			Singleton<VPlayerManager>.Instance.NetRequest(10, _uID.ToString(), string.Empty, string.Empty, true, delegate(NetPackage package)
+			Singleton<VPlayerManager>.Instance.NetRequest(defUpdatePlayerCmd.CoffinCancel, _uID.ToString(), string.Empty, string.Empty, true, delegate(NetPackage package)
 			{
 				ActionResult responseData = package.GetResponseData();
-				pUnit.HumanType = -1;
+				pUnit.HumanType = defHumanType.Dead;
 				RemoveCoffinList(_uID);
 				if (_successCB != null)
 				{
@@ -225,7 +222,7 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 				}
 			}, delegate
 			{
-				pUnit.HumanType = -1;
+				pUnit.HumanType = defHumanType.Dead;
 				RemoveCoffinList(_uID);
 			});
 		}
@@ -236,10 +233,10 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 		string icon = string.Empty;
 		switch (costType)
 		{
-		case 1:
+		case defRewardType.Gold:
 			icon = "icon_gold";
 			break;
-		case 2:
+		case defRewardType.Gem:
 			icon = "icon_gem";
 			break;
 		}
@@ -247,18 +244,15 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 		{
 			// The player must be able to pay cost in costType before the request is sent. The new
 			// slot value is taken from the server's reply.
-			bool flag = Singleton<VRewardManager>.Instance.IsValid(costType, string.Empty, -cost, 1);
-			if (flag)
+			if (Singleton<VRewardManager>.Instance.IsValid(costType, string.Empty, -cost, 1))
 			{
 				CUserRewardPacket cUserRewardPacket = new CUserRewardPacket();
-				cUserRewardPacket.reqType = 8;
+				cUserRewardPacket.reqType = (int)CUserRewardPacket.TYPE.COFFIN_EXPAND;
 				Singleton<VRewardManager>.Instance.SendRequest(cUserRewardPacket, delegate(NetPackage netPackage)
 				{
 					ActionResult responseData = netPackage.GetResponseData();
-					string json = responseData.Get<string>("RewardJson");
-					CUserRewardPacket cUserRewardPacket2 = MathUtils.ParseJson<CUserRewardPacket>(json);
-					int coffinSlot2 = cUserRewardPacket2.resultStr1.ToInt();
-					Singleton<VUserManager>.Instance.m_userInfo.m_Data.m_coffinSlot = coffinSlot2;
+					CUserRewardPacket result = MathUtils.ParseJson<CUserRewardPacket>(responseData.Get<string>("RewardJson"));
+					Singleton<VUserManager>.Instance.m_userInfo.m_Data.m_coffinSlot = result.resultStr1.ToInt();
 					if (_successAction != null)
 					{
 						_successAction();
@@ -323,34 +317,34 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 	{
 		// The list is rebuilt from the HumanType -2 units only when the counts differ. Equal
 		// counts keep the saved order.
-		int num = 0;
-		List<VPlayerUnit> list = Singleton<VPlayerManager>.Instance.GetList();
-		List<long> list2 = new List<long>();
-		for (int i = 0; i < list.Count; i++)
+		int restCount = 0;
+		List<VPlayerUnit> units = Singleton<VPlayerManager>.Instance.GetList();
+		List<long> restUIDs = new List<long>();
+		for (int i = 0; i < units.Count; i++)
 		{
-			if (list[i].HumanType == -2)
+			if (units[i].HumanType == defHumanType.Coffin)
 			{
-				num++;
-				list2.Add(list[i].GetUniqID());
+				restCount++;
+				restUIDs.Add(units[i].GetUniqID());
 			}
 		}
-		if (uIDList.Count != num)
+		if (uIDList.Count != restCount)
 		{
 			uIDList.Clear();
-			uIDList = list2;
+			uIDList = restUIDs;
 		}
-		for (int j = 0; j < gradeByNeedTime.Length; j++)
+		for (int j = 0; j < needTimeByGrade.Length; j++)
 		{
-			int num2 = Singleton<AssetManager>.Instance.camp_coffin.FindIndex(j + 1)._need_time;
+			int needTime = Singleton<AssetManager>.Instance.camp_coffin.FindIndex(j + 1)._need_time;
 			// Outside nation code 1, each grade's table time is scaled by a config factor that
 			// defaults to 1. For example, 3600 s with factor 0.5 gives 1800 s, truncated to int.
-			if (VNetManager.Instance.GetNationCode() != 1)
+			if (VNetManager.Instance.GetNationCode() != defNationCode.Korea)
 			{
-				string text = string.Format("REVIVAL_TIME_{0}_FACTOR", j + 1);
-				float num3 = Singleton<VGConfig>.Instance.Get(text, 1f).ToFloat();
-				num2 = (int)((float)num2 * num3);
+				string factorKey = string.Format("REVIVAL_TIME_{0}_FACTOR", j + 1);
+				float factor = Singleton<VGConfig>.Instance.Get(factorKey, 1f).ToFloat();
+				needTime = (int)((float)needTime * factor);
 			}
-			gradeByNeedTime[j] = num2;
+			needTimeByGrade[j] = needTime;
 		}
 	}
 
@@ -358,17 +352,17 @@ internal class VCoffinManager : Singleton<VCoffinManager>
 	{
 	}
 
-	public int GetGradeByNeedTime(int _grade)
+	public int GetNeedTimeByGrade(int _grade)
 	{
 		// Returns -1 for any grade outside 1..5.
 		if (_grade <= 0)
 		{
 			return -1;
 		}
-		if (_grade > gradeByNeedTime.Length)
+		if (_grade > needTimeByGrade.Length)
 		{
 			return -1;
 		}
-		return gradeByNeedTime[_grade - 1];
+		return needTimeByGrade[_grade - 1];
 	}
 }
