@@ -1,3 +1,5 @@
+using JalbeRa;
+
 /// <summary>
 /// Hiding effect that marks the unit as not harmed; the base class keeps the unit's turn.
 /// </summary>
@@ -5,7 +7,7 @@ public class HideAbnormalState : NonTurnSkipState
 {
 	public HideAbnormalState() : base()
 	{
-		this._idx = 4;
+		this._idx = abnormalState.HIDE;
 		this._isHarmful = false;
 	}
 

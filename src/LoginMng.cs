@@ -93,11 +93,11 @@ public class LoginMng
     {
         if (inSuccess)
         {
-            Singleton<VAccountManager>.Instance.SetAccountType(2, getInst.userId(inType), true);
+            Singleton<VAccountManager>.Instance.SetAccountType(defAccountType.Google, getInst.userId(inType), true);
         }
         else
         {
-            GameManager.Instance.SetFailLoginModule(2);
+            GameManager.Instance.SetFailLoginModule(defAccountType.Google);
         }
 
         if (inSuccess)
@@ -113,11 +113,11 @@ public class LoginMng
     {
         if (inSuccess)
         {
-            Singleton<VAccountManager>.Instance.SetAccountType(3, getInst.userId(inType), true);
+            Singleton<VAccountManager>.Instance.SetAccountType(defAccountType.FaceBook, getInst.userId(inType), true);
         }
         else
         {
-            GameManager.Instance.SetFailLoginModule(3);
+            GameManager.Instance.SetFailLoginModule(defAccountType.FaceBook);
         }
 
         if (inSuccess)
@@ -136,11 +136,11 @@ public class LoginMng
         if (inSuccess)
         {
             // 애플 로그인을 진행해준다.
-            Singleton<VAccountManager>.Instance.SetAccountType(4, getInst.userId(inType), true);
+            Singleton<VAccountManager>.Instance.SetAccountType(defAccountType.GameCenter, getInst.userId(inType), true);
         }
         else
         {
-            GameManager.Instance.SetFailLoginModule(4);
+            GameManager.Instance.SetFailLoginModule(defAccountType.GameCenter);
         }
 
         if (inSuccess)

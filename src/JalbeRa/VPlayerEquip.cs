@@ -32,23 +32,23 @@ namespace JalbeRa
 			// Any other text gives -1.
 			if (_parts_type.CompareTo("WEAPON") == 0)
 			{
-				return 0;
+				return defEquipPartIndex.Weapon;
 			}
 			if (_parts_type.CompareTo("HELMET") == 0)
 			{
-				return 1;
+				return defEquipPartIndex.Helmet;
 			}
 			if (_parts_type.CompareTo("ARMOR") == 0)
 			{
-				return 2;
+				return defEquipPartIndex.Armor;
 			}
 			if (_parts_type.CompareTo("BOOTS") == 0)
 			{
-				return 3;
+				return defEquipPartIndex.Boots;
 			}
 			if (_parts_type.CompareTo("ACCESSORY") == 0)
 			{
-				return 4;
+				return defEquipPartIndex.Accessory;
 			}
 			return -1;
 		}
@@ -91,7 +91,7 @@ namespace JalbeRa
 		public void ClearData()
 		{
 			m_equipList = new List<VGEquipInfo>();
-			for (int i = 0; i < 5; i++)
+			for (int i = 0; i < defEquipPartIndex.MAX; i++)
 			{
 				m_equipList.Add(new VGEquipInfo());
 			}
@@ -100,7 +100,7 @@ namespace JalbeRa
 		public void ClearData(List<VDataEquipInfo> equipDataList)
 		{
 			m_equipList = new List<VGEquipInfo>();
-			for (int i = 0; i < 5; i++)
+			for (int i = 0; i < defEquipPartIndex.MAX; i++)
 			{
 				// Entries are placed by position, so the data must already be in part order.
 				// Missing trailing entries become blank slots, and entries beyond five are
@@ -210,9 +210,9 @@ namespace JalbeRa
 			{
 				return RemoveEquip(_partIndex);
 			}
-			// The item must be in inventory type 100, owned by this unit, and belong to this part.
+			// The item must be in inventory type defInvenType.Player, owned by this unit, and belong to this part.
 			// If any check fails, the slot is left unchanged and false is returned.
-			if (_item.m_Data.m_invenType != 100)
+			if (_item.m_Data.m_invenType != defInvenType.Player)
 			{
 				return false;
 			}

@@ -96,29 +96,27 @@ namespace JalbeRa
 		}
 		
 		/// <summary>
-		/// The cases are literal numbers, not the constants above, so renumbering a constant means
-		/// editing this list as well. Any ID not listed counts as a battle stat, including Max,
-		/// negative and unknown values.
+		/// Any ID not listed counts as a battle stat, including Max, negative and unknown values.
 		/// </summary>
 		public static bool IsBattleStatType( int _statID )
 		{
 			// 베이스 스텟이 아닌 항목은 배틀 스텟에 적용되지 않도록 하기 위한 코드
 			switch ( _statID )
 			{
-			case 6:		//EXP_UP							  
-			case 7:		//HP_RECOVERY						  
-			case 8:		//MP_RECOVERY						  
-			case 0:		//None							  
-			case 19:		//BAT_SCROLL_RECOVERY			  
-			case 20:		//GOLD_UP						  
-			case 21:		//GOLD_SAVE						  
-			case 22:		//DROP_UP						  
-			case 23:		//POTION_UP						  
-			case 24:		//COST_DOWN						  
-			case 25:		//MAX_SEARCH_CRYSTAL_UP			 
-			case 26:		//REDUCE_TORCH_VALUE			  
-			case 29:		//MAIN_CHA_MAX_LV				  
-			case 34:		//CHARACTER_SLOT_UP				 
+			case EXP_UP:
+			case HP_RECOVERY:
+			case MP_RECOVERY:
+			case None:
+			case BAT_SCROLL_RECOVERY:
+			case GOLD_UP:
+			case GOLD_SAVE:
+			case DROP_UP:
+			case POTION_UP:
+			case COST_DOWN:
+			case MAX_SEARCH_CRYSTAL_UP:
+			case REDUCE_TORCH_VALUE:
+			case MAIN_CHA_MAX_LV:
+			case CHARACTER_SLOT_UP:
 				return false;
 			}
 
