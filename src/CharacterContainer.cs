@@ -189,7 +189,7 @@ public class CharacterContainer : Singleton<CharacterContainer>
         return retVal;
     }
 
-    public CharacterBuffStatPack GetAllIndivPack (int aID)
+    public CharacterBuffStatPack GetIndivPack (int aID)
     {
         CharacterBuffStatPack retVal = new CharacterBuffStatPack();
 
@@ -1141,24 +1141,23 @@ public class CharacterContainer : Singleton<CharacterContainer>
     }
 
     /// <summary>
-    /// Here i holds the count and iend is the ascending index. A boss also matches every tile in
-    /// its FourDir area around its own tile. Entries are checked in order, so an earlier boss
-    /// covering the tile wins over a later exact match.
+    /// A boss also matches every tile in its FourDir area around its own tile. Entries are checked
+    /// in order, so an earlier boss covering the tile wins over a later exact match.
     /// </summary>
     public Character GetBattleEnemy(IntVector2 _tile)
     {
-        for (int i = battleEnemies.Count, iend = 0; iend < i; ++iend )
+        for (int i = 0, iend = battleEnemies.Count; i < iend; ++i )
         {
-            if (battleEnemies[iend]._tileIndex == _tile)
-                return battleEnemies[iend];
+            if (battleEnemies[i]._tileIndex == _tile)
+                return battleEnemies[i];
 
             //보스라면?!
-            if(battleEnemies[iend].IsBoss == true)
+            if(battleEnemies[i].IsBoss == true)
             {
-                List<IntVector2> posArea = VSkillManager.Instance.GetAttackArea((int)VSkillManager.AreaType.FourDir, battleEnemies[iend]._tileIndex);
+                List<IntVector2> posArea = VSkillManager.Instance.GetAttackArea((int)VSkillManager.AreaType.FourDir, battleEnemies[i]._tileIndex);
                 if(posArea.Contains(_tile))
                 {
-                    return battleEnemies[iend];
+                    return battleEnemies[i];
                 }
             }
         }
@@ -1168,10 +1167,10 @@ public class CharacterContainer : Singleton<CharacterContainer>
 
     public Character GetBattleEnemy(string _resName)
     {
-        for (int i = battleEnemies.Count, iend = 0; iend < i; ++iend)
+        for (int i = 0, iend = battleEnemies.Count; i < iend; ++i)
         {
-            if (battleEnemies[iend]._resName == _resName)
-                return battleEnemies[iend];
+            if (battleEnemies[i]._resName == _resName)
+                return battleEnemies[i];
         }
 
         return null;

@@ -21,8 +21,8 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
     this.mWrapContent = this.mMyTransform.GetChild(0).GetChild(0).GetChild(0).GetComponent<UIWrapContent>();
     // Eight pooled rows are created and recycled by UIWrapContent no matter how many entries
     // exist.
-    int num = 8;
-    for (int index = 0; index < num; ++index)
+    int rowCount = 8;
+    for (int index = 0; index < rowCount; ++index)
     {
       Transform child = NGUITools.AddChild(this.mWrapContent.gameObject, this.mBtnHistroyObj).transform;
       UIButton button = child.Find("bt_receive").GetComponent<UIButton>();
@@ -68,9 +68,9 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
 
   private void ShowLimit(NetPackage _package)
   {
-    int recvAbleDefenceCount = Singleton<VMColosseum>.Instance.recvAbleDefenceCount;
+    int claimedDefenceCount = Singleton<VMColosseum>.Instance.claimedDefenceCount;
     int dailyLimit = Singleton<VGConfig>.Instance.Get("COLOSSEUM_DEFENSE_DAILY_LIMIT").ToInt();
-    this.mCountLabel.text = string.Format("{0}", (object) recvAbleDefenceCount);
+    this.mCountLabel.text = string.Format("{0}", (object) claimedDefenceCount);
   }
 
   public void OnStartUI()
@@ -190,9 +190,9 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
             portraitSprite.gameObject.SetActive(true);
             unitLevelLabel.gameObject.SetActive(true);
             gradeSprite.gameObject.SetActive(true);
-            VPacketPvpUnitData iter = unitList[index];
-            T_Character_Info by = Singleton<AssetManager>.Instance.character_Info.Find((Predicate<T_Character_Info>) (m => m.ID == iter.AssetID));
-            VPacketPvpUnitSkinData skinInfo = skinList.Find((Predicate<VPacketPvpUnitSkinData>) (m => m.CharAID == iter.AssetID));
+            VPacketPvpUnitData unitData = unitList[index];
+            T_Character_Info charInfo = Singleton<AssetManager>.Instance.character_Info.Find((Predicate<T_Character_Info>) (m => m.ID == unitData.AssetID));
+            VPacketPvpUnitSkinData skinInfo = skinList.Find((Predicate<VPacketPvpUnitSkinData>) (m => m.CharAID == unitData.AssetID));
             string resName;
             // A skin entry for the same AssetID takes priority over the character's default
             // portrait.
@@ -202,10 +202,10 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
               resName = characterSkinInfo._res_name;
             }
             else
-              resName = by._res_name;
+              resName = charInfo._res_name;
             portraitSprite.spriteName = resName;
-            gradeSprite.spriteName = "grade_" + iter.Grade.ToString();
-            unitLevelLabel.text = "LV." + iter.Level.ToString();
+            gradeSprite.spriteName = "grade_" + unitData.Grade.ToString();
+            unitLevelLabel.text = "LV." + unitData.Level.ToString();
           }
         }
       }
@@ -214,11 +214,11 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
 
   public void OnClick_Request()
   {
-    int recvAbleDefenceCount = Singleton<VMColosseum>.Instance.recvAbleDefenceCount;
+    int claimedDefenceCount = Singleton<VMColosseum>.Instance.claimedDefenceCount;
     int dailyLimit = Singleton<VGConfig>.Instance.Get("COLOSSEUM_DEFENSE_DAILY_LIMIT").ToInt();
     // The claim is refused once the count reaches the daily limit; with a limit of 5 and a count
     // of 5, the limit error is shown.
-    if (dailyLimit <= recvAbleDefenceCount)
+    if (dailyLimit <= claimedDefenceCount)
     {
       CommonPopupManager.Instance.SimpleError("error_TodayDefenceRewardLimit");
     }

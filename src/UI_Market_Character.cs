@@ -49,10 +49,10 @@ public class UI_Market_Character : MonoBehaviour
         for (int i = 0; i < count; i++)
         {
             VDataMartSlot1 card_data = mart_data.m_itemList[i].m_Data;
-            VPlayerUnit item_data = VPlayerManager.Instance.FindIndex(defInvenType.TempBox, i);
+            VPlayerUnit unit = VPlayerManager.Instance.FindIndex(defInvenType.TempBox, i);
 
             // A missing unit leaves its row hidden, since every row was hidden above.
-            if (item_data == null)
+            if (unit == null)
                 continue;
 
             Transform t;
@@ -62,7 +62,7 @@ public class UI_Market_Character : MonoBehaviour
                 t = NGUITools.AddChild(set_goods.gameObject, bt_goods).transform;
                 // The index and position are set only when a row is created.
                 t.GetComponent<ButtonHelper>().index = i;
-                EventDelegate.Add(t.GetComponent<UIButton>().onClick, BuyItem);
+                EventDelegate.Add(t.GetComponent<UIButton>().onClick, OnClickGoods);
                 t.localPosition = GameManager.Instance.SetIconArrayPosX(count, i, 180);
             }
             else
@@ -71,44 +71,44 @@ public class UI_Market_Character : MonoBehaviour
             }
 
             UITexture avatar_tex = t.GetChild(0).GetComponent<UITexture>();
-            avatar_tex.mainTexture = VPlayerManager.Instance.GetPortrait(item_data.GetResName());
+            avatar_tex.mainTexture = VPlayerManager.Instance.GetPortrait(unit.GetResName());
 
-            Transform cost_arrow = t.Find("set_cost");
+            Transform costRoot = t.Find("set_cost");
             // Units still in TempBox show their scout cost for this index. All others show as
             // complete.
-            if (item_data.m_Data.m_invenType == defInvenType.TempBox)
+            if (unit.m_Data.m_invenType == defInvenType.TempBox)
             {
                 t.Find("set_complete").gameObject.SetActive(false);
-                cost_arrow.gameObject.SetActive(true);
-                int _cost = item_data.GetScoutCost(i);
-                cost_arrow.GetChild(0).GetComponent<UILabel>().text = _cost.ToString();
+                costRoot.gameObject.SetActive(true);
+                int _cost = unit.GetScoutCost(i);
+                costRoot.GetChild(0).GetComponent<UILabel>().text = _cost.ToString();
             }
             else
             {
                 t.Find("set_complete").gameObject.SetActive(true);
-                cost_arrow.gameObject.SetActive(false);
+                costRoot.gameObject.SetActive(false);
             }
 
             t.gameObject.SetActive(true);
-            t.Find("txt_title").GetComponent<UILabel>().text = item_data.GetChaNameString();
+            t.Find("txt_title").GetComponent<UILabel>().text = unit.GetChaNameString();
         }
     }
 
     /// <summary>
     /// Does not buy anything itself. It opens the member info for the unit at the row's index.
     /// </summary>
-    void BuyItem()
+    void OnClickGoods()
     {
         int index = UIButton.current.GetComponent<ButtonHelper>().index;
         VMart_Slot1 mart_data = VFieldManager.Instance.GetMartSlot1();
         VDataMartSlot1 card_data = mart_data.m_itemList[index].m_Data;
-        VPlayerUnit item_data = VPlayerManager.Instance.FindIndex(defInvenType.TempBox, index);
+        VPlayerUnit unit = VPlayerManager.Instance.FindIndex(defInvenType.TempBox, index);
 
-        if (item_data == null)
+        if (unit == null)
         {
             return;
         }
 
-        UI_Control.Instance.UIOn_MemberInfo(item_data.GetUniqID());
+        UI_Control.Instance.UIOn_MemberInfo(unit.GetUniqID());
     }
 }

@@ -23,7 +23,7 @@ namespace JalbeRa
 		DateTime m_historyDay;
 
 		/// <summary>Defence rewards claimed today (the server counts them).</summary>
-		public int recvAbleDefenceCount;
+		public int claimedDefenceCount;
 
 		public VPacketColosseumRecord m_recordInfo = new VPacketColosseumRecord();
 		public List<VPacketColosseumRank> m_targetUserList = new List<VPacketColosseumRank>();
@@ -81,7 +81,7 @@ namespace JalbeRa
 				m_historyList.RemoveRange(_start, m_historyList.Count - _start);
 			}
 			m_historyList.AddRange(_list);
-			recvAbleDefenceCount = _recvCount;
+			claimedDefenceCount = _recvCount;
 			m_historyDay = NetDateTime.Now.Date;
 		}
 
@@ -134,7 +134,7 @@ namespace JalbeRa
 			{
 				CUserRewardPacket result = MathUtils.ParseJson<CUserRewardPacket>(_package.GetResponseData().Get<string>("RewardJson"));
 				info.RewardType = 0;
-				recvAbleDefenceCount = result.resultStr1.ToInt();
+				claimedDefenceCount = result.resultStr1.ToInt();
 				_onDone?.Invoke(_index);
 			}, null, 1);
 			return true;

@@ -226,20 +226,20 @@ namespace JalbeRa {
 					break;
 
 				// Adds rings at Manhattan distance 5 down to 1, 4m tiles each: 20 + 16 + 12 + 8 +
-				// 4 = 60, center excluded. yPos shifts x and xPos shifts y.
+				// 4 = 60, center excluded.
 				case (int)eTargetArea.Rectangle5_9:
 					int range1 = 5; //세로 5 가로 9
 					int bigPlus1 = 4;	//커질수록 4씩 키운다.
 					for(int m = range1; m > 0; --m) {
 						int dirPlus = bigPlus1 * m;
 						for( int n = 0, nTot = m * 2 + 1; n < nTot; ++n ) {
-							int yPos = m - n;
-							int xPos = Mathf.Abs(m - Mathf.Abs(yPos));
-							_attArea.Add( new IntVector2(_pos.x + yPos, _pos.y + xPos) );
+							int dx = m - n;
+							int dy = Mathf.Abs(m - Mathf.Abs(dx));
+							_attArea.Add( new IntVector2(_pos.x + dx, _pos.y + dy) );
 							// The ring's two tips have a zero offset; skipping the mirror there
 							// keeps them from being added twice.
-							if(xPos == 0)					continue;
-							_attArea.Add( new IntVector2(_pos.x + yPos, _pos.y - xPos) );
+							if(dy == 0)					continue;
+							_attArea.Add( new IntVector2(_pos.x + dx, _pos.y - dy) );
 						}
 					}
 					break;
@@ -257,11 +257,11 @@ namespace JalbeRa {
 					for(int m = range2; m > 0; --m) {
 						int dirPlus = bigPlus2 * m;
 						for( int n = 0, nTot = m * 2 + 1; n < nTot; ++n ) {
-							int yPos = m - n;
-							int xPos = Mathf.Abs(m - Mathf.Abs(yPos));
-							_attArea.Add( new IntVector2(_pos.x + yPos, _pos.y + xPos) );
-							if(xPos == 0)					continue;
-							_attArea.Add( new IntVector2(_pos.x + yPos, _pos.y - xPos) );
+							int dx = m - n;
+							int dy = Mathf.Abs(m - Mathf.Abs(dx));
+							_attArea.Add( new IntVector2(_pos.x + dx, _pos.y + dy) );
+							if(dy == 0)					continue;
+							_attArea.Add( new IntVector2(_pos.x + dx, _pos.y - dy) );
 						}
 					}
 					break;
@@ -357,11 +357,11 @@ namespace JalbeRa {
 					int bigPlusSquare1 = 4 * big1;
 					for( int y = 0, yTotal = big1 * 2 + 1; y < yTotal; ++y )
 					{
-						int yPower = big1 - y;
-						int positive = Mathf.Abs(big1 - Mathf.Abs(yPower));
-						_attArea.Add( new IntVector2(_pos.x + yPower, _pos.y + positive) );
-						if(positive == 0)			continue;
-						_attArea.Add( new IntVector2(_pos.x + yPower, _pos.y - positive) );
+						int dx = big1 - y;
+						int dy = Mathf.Abs(big1 - Mathf.Abs(dx));
+						_attArea.Add( new IntVector2(_pos.x + dx, _pos.y + dy) );
+						if(dy == 0)			continue;
+						_attArea.Add( new IntVector2(_pos.x + dx, _pos.y - dy) );
 					}
 					break;
 				// Rings at distance 3 and 2, 12 + 8 = 20 tiles. The distance-1 ring and the center
@@ -371,21 +371,21 @@ namespace JalbeRa {
 					int bigPlusSquare2 = 4 * big2;
 					for( int y = 0, yTotal = big2 * 2 + 1; y < yTotal; ++y )
 					{
-						int yPower = big2 - y;
-						int positive = Mathf.Abs(big2 - Mathf.Abs(yPower));
-						_attArea.Add( new IntVector2(_pos.x + yPower, _pos.y + positive) );
-						if(positive == 0)			continue;
-						_attArea.Add( new IntVector2(_pos.x + yPower, _pos.y - positive) );
+						int dx = big2 - y;
+						int dy = Mathf.Abs(big2 - Mathf.Abs(dx));
+						_attArea.Add( new IntVector2(_pos.x + dx, _pos.y + dy) );
+						if(dy == 0)			continue;
+						_attArea.Add( new IntVector2(_pos.x + dx, _pos.y - dy) );
 					}
 					big2 = 2;
 					bigPlusSquare2 = 4 * big2;
 					for( int y = 0, yTotal = big2 * 2 + 1; y < yTotal; ++y )
 					{
-						int yPower = big2 - y;
-						int      positive = Mathf.Abs(big2 - Mathf.Abs(yPower));
-						_attArea.Add( new IntVector2(_pos.x + yPower, _pos.y + positive) );
-						if(positive == 0)			continue;
-						_attArea.Add( new IntVector2(_pos.x + yPower, _pos.y - positive) );
+						int dx = big2 - y;
+						int      dy = Mathf.Abs(big2 - Mathf.Abs(dx));
+						_attArea.Add( new IntVector2(_pos.x + dx, _pos.y + dy) );
+						if(dy == 0)			continue;
+						_attArea.Add( new IntVector2(_pos.x + dx, _pos.y - dy) );
 					}
 					break;
 				case (int)eTargetArea.DiaMond1_1:	//대각선 형 공격
@@ -397,22 +397,22 @@ namespace JalbeRa {
 				case (int)eTargetArea.DiaMond2_2:
 					// Corners are added in walking order, each next one differing in a single
 					// axis, so every side walk below is a straight line.
-					int corner = _attArea.Count;
+					int firstCorner = _attArea.Count;
 					_attArea.Add(new IntVector2(_pos.x - 2, _pos.y - 2));
 					_attArea.Add(new IntVector2(_pos.x - 2, _pos.y + 2));
 					_attArea.Add(new IntVector2(_pos.x + 2, _pos.y + 2));
 					_attArea.Add(new IntVector2(_pos.x + 2, _pos.y - 2));
-					const int kATTACK_RANGE = 4;
+					const int kCornerCount = 4;
 					// Reads the corners at their places in the list (after the center, when it is
 					// in); appended tiles land after them. The last corner links back to the first
 					// to close the outline.
-					for(int i=0; i < kATTACK_RANGE; ++i) {
+					for(int i=0; i < kCornerCount; ++i) {
 						int from = i;
 						int to = i+1;
-						if(from == kATTACK_RANGE-1)		to = 0;
+						if(from == kCornerCount-1)		to = 0;
 						
-						IntVector2 toPoint = _attArea[corner + to];
-						IntVector2 fromPoint = _attArea[corner + from];
+						IntVector2 toPoint = _attArea[firstCorner + to];
+						IntVector2 fromPoint = _attArea[firstCorner + from];
 						
 						bool loop = true;
 						// Steps one tile toward the next corner, x before y, adding each tile

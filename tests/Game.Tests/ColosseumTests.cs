@@ -50,7 +50,7 @@ public class ColosseumTests
 			EngineHost.Click(Record + "/0/0/0/mBtnHistroyObj/bt_receive");
 			RunUntil(Settled);
 		}
-		Assert.Equal((gold + 500, 5), (VUserManager.Instance.GetGold(), colosseum.recvAbleDefenceCount));
+		Assert.Equal((gold + 500, 5), (VUserManager.Instance.GetGold(), colosseum.claimedDefenceCount));
 		Assert.Contains(Record + "/1: \"5\"", EngineHost.DescribeScreen());
 		Assert.Contains("CommonPopup/lbl_msg: \"" + Localization.Get("error_TodayDefenceRewardLimit"), EngineHost.DescribeScreen());
 		Assert.False(colosseum.ReqHistoryReward(0, null));

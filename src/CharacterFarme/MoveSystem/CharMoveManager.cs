@@ -238,28 +238,28 @@ namespace CharacterFarme.MoveSystem
                 // already wins at once and the unit does not move. Otherwise the nearest tile that
                 // is not excluded and has a tile transform wins, and ties keep the earlier tile.
                 // If no tile is closer than 100, destTile stays _tileIndex.
-                List<IntVector2> skillIndex = HFramework.Singleton<JalbeRa.VSkillManager>.Instance.GetAttackArea(moveCha._attack_range, _tileIndex);
+                List<IntVector2> attackArea = HFramework.Singleton<JalbeRa.VSkillManager>.Instance.GetAttackArea(moveCha._attack_range, _tileIndex);
                 int distance = 100;
 
-                for (int i = 0; i < skillIndex.Count; i++)
+                for (int i = 0; i < attackArea.Count; i++)
                 {
-                    if (skillIndex[i] == moveCha._tileIndex)
+                    if (attackArea[i] == moveCha._tileIndex)
                     {
-                        pathMove.destTile = skillIndex[i];
+                        pathMove.destTile = attackArea[i];
                         break;
                     }
 
-                    if (pathMove.excludeTiles.Contains(skillIndex[i]))
+                    if (pathMove.excludeTiles.Contains(attackArea[i]))
                         continue;
 
-					if (GameManager.Instance.GetTileTrans(skillIndex[i]) == null)
+					if (GameManager.Instance.GetTileTrans(attackArea[i]) == null)
 						continue;
 
-					int curDis = IntVector2.Distance(moveCha._tileIndex, skillIndex[i]);
+					int curDis = IntVector2.Distance(moveCha._tileIndex, attackArea[i]);
                     
                     if (curDis < distance)
                     {
-                        pathMove.destTile = skillIndex[i];
+                        pathMove.destTile = attackArea[i];
                         distance = curDis;
                     }
                 }
@@ -350,17 +350,17 @@ namespace CharacterFarme.MoveSystem
             }
         }
 
-        public void MoveStartBattle(Character moveCha, Character targetCha, ActionTile _tileIndex)
+        public void MoveStartBattle(Character moveCha, Character targetCha, ActionTile _actionTile)
         {
             moveCha.DontMove();
 
             // A ChainAttack tile is activated before the destination is recorded.
-            if (_tileIndex.Type == ActionTile.TileType.ChainAttack)
+            if (_actionTile.Type == ActionTile.TileType.ChainAttack)
             { // 틈세 공격은 활성화 먼저
-                _tileIndex.ActiveTile();
+                _actionTile.ActiveTile();
             }
 
-            pathMove.destTile = _tileIndex.tileIndex;
+            pathMove.destTile = _actionTile.tileIndex;
 
             if (targetCha != null)
             {
