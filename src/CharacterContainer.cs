@@ -202,9 +202,7 @@ public class CharacterContainer : Singleton<CharacterContainer>
 
     public List<CharacterBuffStatPack> GetAllIndivPack ()
     {
-        List<CharacterBuffStatPack> retVal = new List<CharacterBuffStatPack>(individualChaDic.Values);
-
-        return retVal;
+        return new List<CharacterBuffStatPack>(individualChaDic.Values);
     }
 
     /// <summary>
@@ -264,9 +262,7 @@ public class CharacterContainer : Singleton<CharacterContainer>
 
     public List<CharacterBuffStatPack> GetAllJobBuffPack ()
     {
-        List<CharacterBuffStatPack> retVal = new List<CharacterBuffStatPack>(classApplyDic.Values);
-
-        return retVal;
+        return new List<CharacterBuffStatPack>(classApplyDic.Values);
     }
 
 
@@ -333,16 +329,12 @@ public class CharacterContainer : Singleton<CharacterContainer>
     /// </summary>
     public CharacterBuffStatPack TryGetIndividualPack(VPlayerUnit pUnit)
     {
-        CharacterBuffStatPack rtnValue = null;
-
         if (pUnit.IsEnemyCamp == false)
         {
             return TryGetIndividualPack(pUnit.m_AssetInfo.ID);
         }
 
-        rtnValue = new CharacterBuffStatPack();
-
-        return rtnValue;
+        return new CharacterBuffStatPack();
     }
 
     public CharacterBuffStatPack TryGetIndividualPack(int _aID)
@@ -394,9 +386,7 @@ public class CharacterContainer : Singleton<CharacterContainer>
             return;
         }
 
-        CharacterBuffStatPack newPack = new CharacterBuffStatPack();
-        
-        individualChaDic.Add(_aID , newPack);
+        individualChaDic.Add(_aID , new CharacterBuffStatPack());
     }
 
     public List<Character> Dead_allies

@@ -31,7 +31,7 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
     UIScrollView _scrollView = this.mWrapContent.GetComponentInParent<UIScrollView>();
     // Fires when the list is dragged past its edge. Scrolling stays disabled until new data
     // arrives, so one drag cannot start overlapping requests.
-    _scrollView.OnRestrictWithPannel = (Action) (() =>
+    _scrollView.OnRestrictWithPannel = () =>
     {
       _scrollView.enabled = false;
       // A dirty history is fetched again from scratch and the list is hidden meanwhile; otherwise
@@ -43,7 +43,7 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
       }
       else
       {
-        Singleton<VMColosseum>.Instance.AddLoadHistoryInfo(Singleton<VMColosseum>.Instance.GetHistoryCount, (Action<NetPackage>) (_package =>
+        Singleton<VMColosseum>.Instance.AddLoadHistoryInfo(Singleton<VMColosseum>.Instance.GetHistoryCount, _package =>
         {
           _scrollView.enabled = true;
           this.mWrapContent.SetMaxIndex(Singleton<VMColosseum>.Instance.GetHistoryCount);
@@ -57,9 +57,9 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
           else
             this.mMyTransform.GetChild(0).GetChild(1).gameObject.SetActive(true);
           _scrollView.ResetPosition();
-        }));
+        });
       }
-    });
+    };
     this.mWrapContent.InitScroll();
     // Set after InitScroll, so rows filled during InitScroll do not pass through SetHistoryData.
     this.mWrapContent.onInitializeItem = new UIWrapContent.OnInitializeItem(this.SetHistoryData);
@@ -70,7 +70,7 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
   {
     int claimedDefenceCount = Singleton<VMColosseum>.Instance.claimedDefenceCount;
     int dailyLimit = Singleton<VGConfig>.Instance.Get("COLOSSEUM_DEFENSE_DAILY_LIMIT").ToInt();
-    this.mCountLabel.text = string.Format("{0}", (object) claimedDefenceCount);
+    this.mCountLabel.text = string.Format("{0}", claimedDefenceCount);
   }
 
   public void OnStartUI()
@@ -86,8 +86,8 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
     else
     {
       this.mMyTransform.GetChild(0).GetChild(1).gameObject.SetActive(false);
-      this.StartScroll((NetPackage) null);
-      this.ShowLimit((NetPackage) null);
+      this.StartScroll(null);
+      this.ShowLimit(null);
     }
   }
 
@@ -100,7 +100,7 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
     this.mWrapContent.StartScroll(false, 0);
     // UpdateHistroyInfo runs after the list is drawn, and the counter is refreshed once its reply
     // arrives.
-    Singleton<VMColosseum>.Instance.UpdateHistroyInfo((Action<NetPackage>) (_p => this.ShowLimit(_p)));
+    Singleton<VMColosseum>.Instance.UpdateHistroyInfo(this.ShowLimit);
   }
 
   private void SetHistoryData(GameObject go, int wrapIndex, int realIndex)
@@ -143,9 +143,9 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
       {
         go.gameObject.SetActive(true);
         // Only RewardType 1 shows the claim button; 0 and any other value hide it.
-        if (historyInfo.RewardType == (short) 0)
+        if (historyInfo.RewardType == 0)
           receiveButton.gameObject.SetActive(false);
-        else if (historyInfo.RewardType == (short) 1)
+        else if (historyInfo.RewardType == 1)
           receiveButton.gameObject.SetActive(true);
         else
           receiveButton.gameObject.SetActive(false);
@@ -162,11 +162,11 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
         TimeSpan timeSpan = NetDateTime.Now - NetTimeUtil.TimeFromTimestamp(historyInfo.PvpDate);
         string text = string.Empty;
         if ((int) timeSpan.TotalHours > 0)
-          text = string.Format(Localization.Get("timeCount3", true), (object) (int) timeSpan.TotalHours, (object) timeSpan.Minutes);
+          text = string.Format(Localization.Get("timeCount3", true), (int) timeSpan.TotalHours, timeSpan.Minutes);
         else if ((int) timeSpan.TotalMinutes > 0)
-          text = string.Format(Localization.Get("timeCount4", true), (object) timeSpan.Minutes, (object) timeSpan.Seconds);
+          text = string.Format(Localization.Get("timeCount4", true), timeSpan.Minutes, timeSpan.Seconds);
         else if (timeSpan.TotalSeconds > 0.0)
-          text = string.Format(Localization.Get("timeCount8", true), (object) timeSpan.Seconds);
+          text = string.Format(Localization.Get("timeCount8", true), timeSpan.Seconds);
         timeLabel.text = text;
         Transform characterSet = child.Find("set_cha");
         List<VPacketPvpUnitData> unitList = MathUtils.ParseJson<List<VPacketPvpUnitData>>(historyInfo.UnitList);
@@ -191,14 +191,14 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
             unitLevelLabel.gameObject.SetActive(true);
             gradeSprite.gameObject.SetActive(true);
             VPacketPvpUnitData unitData = unitList[index];
-            T_Character_Info charInfo = Singleton<AssetManager>.Instance.character_Info.Find((Predicate<T_Character_Info>) (m => m.ID == unitData.AssetID));
-            VPacketPvpUnitSkinData skinInfo = skinList.Find((Predicate<VPacketPvpUnitSkinData>) (m => m.CharAID == unitData.AssetID));
+            T_Character_Info charInfo = Singleton<AssetManager>.Instance.character_Info.Find(m => m.ID == unitData.AssetID);
+            VPacketPvpUnitSkinData skinInfo = skinList.Find(m => m.CharAID == unitData.AssetID);
             string resName;
             // A skin entry for the same AssetID takes priority over the character's default
             // portrait.
             if (skinInfo != null)
             {
-              T_Character_Skin_Info characterSkinInfo = Singleton<AssetManager>.Instance.character_skin.Find((Predicate<T_Character_Skin_Info>) (m => m.ID == skinInfo.SkinAID));
+              T_Character_Skin_Info characterSkinInfo = Singleton<AssetManager>.Instance.character_skin.Find(m => m.ID == skinInfo.SkinAID);
               resName = characterSkinInfo._res_name;
             }
             else
@@ -246,7 +246,7 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
       if (itemIndex == index)
         this.mWrapContent.UpdateItem(child, index);
     }
-    this.ShowLimit((NetPackage) null);
+    this.ShowLimit(null);
   }
 
   public void OnClick_Revenge()

@@ -80,8 +80,7 @@ public class UI_Market_Character : MonoBehaviour
             {
                 t.Find("set_complete").gameObject.SetActive(false);
                 costRoot.gameObject.SetActive(true);
-                int _cost = unit.GetScoutCost(i);
-                costRoot.GetChild(0).GetComponent<UILabel>().text = _cost.ToString();
+                costRoot.GetChild(0).GetComponent<UILabel>().text = unit.GetScoutCost(i).ToString();
             }
             else
             {

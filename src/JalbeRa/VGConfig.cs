@@ -227,8 +227,7 @@ namespace JalbeRa
         /// </summary>
         public int GetInt(string _key, object _default)
         {
-            string _value = Get(_key, _default);
-            return _value.ToInt();
+            return Get(_key, _default).ToInt();
         }
         /// <summary>
         /// Returns the live dictionary, not a copy; changes made through it bypass thisLock.

@@ -194,8 +194,7 @@ namespace JalbeRa
 
 		public bool IsExistUniqID(long _uniqID)
 		{
-			VGEquipInfo vGEquipInfo = FindItem(_uniqID);
-			return vGEquipInfo != null;
+			return FindItem(_uniqID) != null;
 		}
 
 		public void SetOwnerID(long _uniqID)

@@ -54,8 +54,6 @@ namespace JalbeRa {
 		/// </summary>
 		public float SkillFactorValueFloat(VIFieldUnit pFieldUnit, GameAsset.T_Skill_Info info, int lv, int factorIndex) {
 			int stat = 0;
-			float res1 = 0;
-			float res2 = 0;
 			// Only index 1 reads slot 1; every other index, 0 included, reads slot 2.
 			if(factorIndex == 1) {
 				// A bonus stat type other than STR, AGI or INT leaves stat at 0, so only the flat
@@ -64,16 +62,14 @@ namespace JalbeRa {
 				else if(info._bonus_stat_type_1.CompareTo("AGI") == 0)	stat = pFieldUnit.GetAGI();
 				else if(info._bonus_stat_type_1.CompareTo("INT") == 0)	stat = pFieldUnit.GetINT();
 				
-				res1 = info._effect_base_1 + (lv - 1) * info._effect_factor_1 + stat * (info._stat_base_1 + (lv - 1) * info._stat_factor_1);
-				return res1;
+				return info._effect_base_1 + (lv - 1) * info._effect_factor_1 + stat * (info._stat_base_1 + (lv - 1) * info._stat_factor_1);
 			}
 			
 			if(info._bonus_stat_type_2.CompareTo("STR") == 0)		stat = pFieldUnit.GetSTR();
 			else if(info._bonus_stat_type_2.CompareTo("AGI") == 0)	stat = pFieldUnit.GetAGI();
 			else if(info._bonus_stat_type_2.CompareTo("INT") == 0)	stat = pFieldUnit.GetINT();
 			
-			res2 = info._effect_base_2 + (lv - 1) * info._effect_factor_2 + stat * (info._stat_base_2 + (lv - 1) * info._stat_factor_2);
-			return res2;
+			return info._effect_base_2 + (lv - 1) * info._effect_factor_2 + stat * (info._stat_base_2 + (lv - 1) * info._stat_factor_2);
 		}
 
 		/// <summary>
