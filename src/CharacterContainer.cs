@@ -175,27 +175,22 @@ public class CharacterContainer : Singleton<CharacterContainer>
     }
 
     /// <summary>
-    /// When the asset ID is not registered, TryGetValue sets retVal to null, so null is returned,
-    /// not the new pack.
+    /// When the asset ID is not registered, TryGetValue sets retVal to null, so null is returned.
     /// </summary>
     public CharacterBuffStatPack GetIndivPack(VPlayerUnit pUnit)
     {
-        CharacterBuffStatPack retVal = new CharacterBuffStatPack();
+        CharacterBuffStatPack retVal;
 
-        if (individualChaDic.TryGetValue(pUnit.m_AssetInfo.ID, out retVal))
-        {
-        }
+        individualChaDic.TryGetValue(pUnit.m_AssetInfo.ID, out retVal);
 
         return retVal;
     }
 
     public CharacterBuffStatPack GetIndivPack (int aID)
     {
-        CharacterBuffStatPack retVal = new CharacterBuffStatPack();
+        CharacterBuffStatPack retVal;
 
-        if (individualChaDic.TryGetValue (aID, out retVal))
-        {
-        }
+        individualChaDic.TryGetValue (aID, out retVal);
 
         return retVal;
     }
@@ -210,40 +205,28 @@ public class CharacterContainer : Singleton<CharacterContainer>
     /// </summary>
     public CharacterBuffStatPack GetJobBuffPack(VPlayerUnit pUnit)
     {
-        CharacterBuffStatPack retVal = new CharacterBuffStatPack();
-        CharacterBuffStatPack jobVal = new CharacterBuffStatPack();
+        CharacterBuffStatPack retVal;
+        CharacterBuffStatPack jobVal;
 
-        int jobTypeID = 0;
-        jobTypeID = VPlayerUnit.RtnJobTypeID(pUnit.m_AssetJob);
+        int jobTypeID = VPlayerUnit.RtnJobTypeID(pUnit.m_AssetJob);
 
-        if (classApplyDic.TryGetValue(jobTypeID, out retVal))
-        {
-        }
+        classApplyDic.TryGetValue(jobTypeID, out retVal);
 
-        if (jobApplyDic.TryGetValue(pUnit.m_AssetJob.ID, out jobVal))
-        {
-        }
+        jobApplyDic.TryGetValue(pUnit.m_AssetJob.ID, out jobVal);
 
         return retVal + jobVal;
     }
 
     public CharacterBuffStatPack GetJobBuffPack(T_Character_Job_Info jobInfo)
     {
-        CharacterBuffStatPack retVal = new CharacterBuffStatPack();
-        CharacterBuffStatPack jobVal = new CharacterBuffStatPack();
+        CharacterBuffStatPack retVal;
+        CharacterBuffStatPack jobVal;
 
-        int jobTypeID = 0;
+        int jobTypeID = VPlayerUnit.RtnJobTypeID(jobInfo);
 
+        classApplyDic.TryGetValue(jobTypeID, out retVal);
 
-        jobTypeID = VPlayerUnit.RtnJobTypeID(jobInfo);
-
-        if (classApplyDic.TryGetValue(jobTypeID, out retVal))
-        {
-        }
-
-        if (jobApplyDic.TryGetValue(jobInfo.ID, out jobVal))
-        {
-        }
+        jobApplyDic.TryGetValue(jobInfo.ID, out jobVal);
 
         return retVal + jobVal;
     }

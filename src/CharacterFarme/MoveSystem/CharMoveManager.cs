@@ -362,13 +362,7 @@ namespace CharacterFarme.MoveSystem
 
             pathMove.destTile = _actionTile.tileIndex;
 
-            if (targetCha != null)
-            {
-                moveCha._targetEnemy = targetCha;
-            }
-            else {
-                moveCha._targetEnemy = null;
-            }
+            moveCha._targetEnemy = targetCha;
 
             // Outside emergency mode this only advances when beginEvents is current. In emergency
             // mode beginEvents advances using whichever state is current.
