@@ -5,8 +5,8 @@ using UnityEngine;
 using JalbeRa;
 
 /// <summary>
-/// Deals damage and puts a three-turn evasion buff on the target, sized by factor value 2. A repeat
-/// cast refreshes the buff instead of stacking it.
+/// Deals damage and puts a three-turn evasion-down debuff on the target, sized by factor value 2. A
+/// repeat cast refreshes the buff instead of stacking it.
 /// </summary>
 public class DAMAGE_ATK_EVA_DOWN : SkillDealDamage {
     private T_Skill_Info m_info;

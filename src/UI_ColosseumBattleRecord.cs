@@ -120,8 +120,6 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
     UILabel gradeLabel = leagueTransform.GetChild(2).GetComponent<UILabel>();
     UILabel timeLabel = child.Find("num_time").GetComponent<UILabel>();
     UIButton receiveButton = child.Find("bt_receive").GetComponent<UIButton>();
-    // The handler is added again on every refresh of a recycled row, on top of the one added in
-    // Awake; a single tap can then fire OnClick_Request more than once.
     EventDelegate.Add(receiveButton.onClick, new EventDelegate.Callback(this.OnClick_Request));
     go.transform.GetComponent<ButtonHelper>().index = realIndex;
     // A realIndex equal to GetHistoryCount is not hidden here; it falls through to GetHistoryInfo,

@@ -3,8 +3,8 @@ using HFramework;
 namespace JalbeRa
 {
 	/// <summary>
-	/// The user's bag of (non-equipment) items: its count of filled slots (no job loads the bag's
-	/// items, 1208, so it stays 0) against its size (config Max_INVENTORY).
+	/// The user's bag of (non-equipment) items: its count of filled slots (nothing handles 1208,
+	/// defActionType.Load_ItemNormal, so it stays 0) against its size (config Max_INVENTORY).
 	/// </summary>
 	public class VItemManager : Singleton<VItemManager>
 	{
