@@ -175,36 +175,29 @@ public class CharacterContainer : Singleton<CharacterContainer>
     }
 
     /// <summary>
-    /// When the asset ID is not registered, TryGetValue sets retVal to null, so null is returned,
-    /// not the new pack.
+    /// When the asset ID is not registered, TryGetValue sets retVal to null, so null is returned.
     /// </summary>
     public CharacterBuffStatPack GetIndivPack(VPlayerUnit pUnit)
     {
-        CharacterBuffStatPack retVal = new CharacterBuffStatPack();
+        CharacterBuffStatPack retVal;
 
-        if (individualChaDic.TryGetValue(pUnit.m_AssetInfo.ID, out retVal))
-        {
-        }
+        individualChaDic.TryGetValue(pUnit.m_AssetInfo.ID, out retVal);
 
         return retVal;
     }
 
-    public CharacterBuffStatPack GetAllIndivPack (int aID)
+    public CharacterBuffStatPack GetIndivPack (int aID)
     {
-        CharacterBuffStatPack retVal = new CharacterBuffStatPack();
+        CharacterBuffStatPack retVal;
 
-        if (individualChaDic.TryGetValue (aID, out retVal))
-        {
-        }
+        individualChaDic.TryGetValue (aID, out retVal);
 
         return retVal;
     }
 
     public List<CharacterBuffStatPack> GetAllIndivPack ()
     {
-        List<CharacterBuffStatPack> retVal = new List<CharacterBuffStatPack>(individualChaDic.Values);
-
-        return retVal;
+        return new List<CharacterBuffStatPack>(individualChaDic.Values);
     }
 
     /// <summary>
@@ -212,40 +205,28 @@ public class CharacterContainer : Singleton<CharacterContainer>
     /// </summary>
     public CharacterBuffStatPack GetJobBuffPack(VPlayerUnit pUnit)
     {
-        CharacterBuffStatPack retVal = new CharacterBuffStatPack();
-        CharacterBuffStatPack jobVal = new CharacterBuffStatPack();
+        CharacterBuffStatPack retVal;
+        CharacterBuffStatPack jobVal;
 
-        int jobTypeID = 0;
-        jobTypeID = VPlayerUnit.RtnJobTypeID(pUnit.m_AssetJob);
+        int jobTypeID = VPlayerUnit.RtnJobTypeID(pUnit.m_AssetJob);
 
-        if (classApplyDic.TryGetValue(jobTypeID, out retVal))
-        {
-        }
+        classApplyDic.TryGetValue(jobTypeID, out retVal);
 
-        if (jobApplyDic.TryGetValue(pUnit.m_AssetJob.ID, out jobVal))
-        {
-        }
+        jobApplyDic.TryGetValue(pUnit.m_AssetJob.ID, out jobVal);
 
         return retVal + jobVal;
     }
 
     public CharacterBuffStatPack GetJobBuffPack(T_Character_Job_Info jobInfo)
     {
-        CharacterBuffStatPack retVal = new CharacterBuffStatPack();
-        CharacterBuffStatPack jobVal = new CharacterBuffStatPack();
+        CharacterBuffStatPack retVal;
+        CharacterBuffStatPack jobVal;
 
-        int jobTypeID = 0;
+        int jobTypeID = VPlayerUnit.RtnJobTypeID(jobInfo);
 
+        classApplyDic.TryGetValue(jobTypeID, out retVal);
 
-        jobTypeID = VPlayerUnit.RtnJobTypeID(jobInfo);
-
-        if (classApplyDic.TryGetValue(jobTypeID, out retVal))
-        {
-        }
-
-        if (jobApplyDic.TryGetValue(jobInfo.ID, out jobVal))
-        {
-        }
+        jobApplyDic.TryGetValue(jobInfo.ID, out jobVal);
 
         return retVal + jobVal;
     }
@@ -264,9 +245,7 @@ public class CharacterContainer : Singleton<CharacterContainer>
 
     public List<CharacterBuffStatPack> GetAllJobBuffPack ()
     {
-        List<CharacterBuffStatPack> retVal = new List<CharacterBuffStatPack>(classApplyDic.Values);
-
-        return retVal;
+        return new List<CharacterBuffStatPack>(classApplyDic.Values);
     }
 
 
@@ -333,16 +312,12 @@ public class CharacterContainer : Singleton<CharacterContainer>
     /// </summary>
     public CharacterBuffStatPack TryGetIndividualPack(VPlayerUnit pUnit)
     {
-        CharacterBuffStatPack rtnValue = null;
-
         if (pUnit.IsEnemyCamp == false)
         {
             return TryGetIndividualPack(pUnit.m_AssetInfo.ID);
         }
 
-        rtnValue = new CharacterBuffStatPack();
-
-        return rtnValue;
+        return new CharacterBuffStatPack();
     }
 
     public CharacterBuffStatPack TryGetIndividualPack(int _aID)
@@ -394,9 +369,7 @@ public class CharacterContainer : Singleton<CharacterContainer>
             return;
         }
 
-        CharacterBuffStatPack newPack = new CharacterBuffStatPack();
-        
-        individualChaDic.Add(_aID , newPack);
+        individualChaDic.Add(_aID , new CharacterBuffStatPack());
     }
 
     public List<Character> Dead_allies
@@ -1141,24 +1114,23 @@ public class CharacterContainer : Singleton<CharacterContainer>
     }
 
     /// <summary>
-    /// Here i holds the count and iend is the ascending index. A boss also matches every tile in
-    /// its FourDir area around its own tile. Entries are checked in order, so an earlier boss
-    /// covering the tile wins over a later exact match.
+    /// A boss also matches every tile in its FourDir area around its own tile. Entries are checked
+    /// in order, so an earlier boss covering the tile wins over a later exact match.
     /// </summary>
     public Character GetBattleEnemy(IntVector2 _tile)
     {
-        for (int i = battleEnemies.Count, iend = 0; iend < i; ++iend )
+        for (int i = 0, iend = battleEnemies.Count; i < iend; ++i )
         {
-            if (battleEnemies[iend]._tileIndex == _tile)
-                return battleEnemies[iend];
+            if (battleEnemies[i]._tileIndex == _tile)
+                return battleEnemies[i];
 
             //보스라면?!
-            if(battleEnemies[iend].IsBoss == true)
+            if(battleEnemies[i].IsBoss == true)
             {
-                List<IntVector2> posArea = VSkillManager.Instance.GetAttackArea((int)VSkillManager.AreaType.FourDir, battleEnemies[iend]._tileIndex);
+                List<IntVector2> posArea = VSkillManager.Instance.GetAttackArea((int)VSkillManager.AreaType.FourDir, battleEnemies[i]._tileIndex);
                 if(posArea.Contains(_tile))
                 {
-                    return battleEnemies[iend];
+                    return battleEnemies[i];
                 }
             }
         }
@@ -1168,10 +1140,10 @@ public class CharacterContainer : Singleton<CharacterContainer>
 
     public Character GetBattleEnemy(string _resName)
     {
-        for (int i = battleEnemies.Count, iend = 0; iend < i; ++iend)
+        for (int i = 0, iend = battleEnemies.Count; i < iend; ++i)
         {
-            if (battleEnemies[iend]._resName == _resName)
-                return battleEnemies[iend];
+            if (battleEnemies[i]._resName == _resName)
+                return battleEnemies[i];
         }
 
         return null;

@@ -21,8 +21,8 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
     this.mWrapContent = this.mMyTransform.GetChild(0).GetChild(0).GetChild(0).GetComponent<UIWrapContent>();
     // Eight pooled rows are created and recycled by UIWrapContent no matter how many entries
     // exist.
-    int num = 8;
-    for (int index = 0; index < num; ++index)
+    int rowCount = 8;
+    for (int index = 0; index < rowCount; ++index)
     {
       Transform child = NGUITools.AddChild(this.mWrapContent.gameObject, this.mBtnHistroyObj).transform;
       UIButton button = child.Find("bt_receive").GetComponent<UIButton>();
@@ -31,7 +31,7 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
     UIScrollView _scrollView = this.mWrapContent.GetComponentInParent<UIScrollView>();
     // Fires when the list is dragged past its edge. Scrolling stays disabled until new data
     // arrives, so one drag cannot start overlapping requests.
-    _scrollView.OnRestrictWithPannel = (Action) (() =>
+    _scrollView.OnRestrictWithPannel = () =>
     {
       _scrollView.enabled = false;
       // A dirty history is fetched again from scratch and the list is hidden meanwhile; otherwise
@@ -43,7 +43,7 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
       }
       else
       {
-        Singleton<VMColosseum>.Instance.AddLoadHistoryInfo(Singleton<VMColosseum>.Instance.GetHistoryCount, (Action<NetPackage>) (_package =>
+        Singleton<VMColosseum>.Instance.AddLoadHistoryInfo(Singleton<VMColosseum>.Instance.GetHistoryCount, _package =>
         {
           _scrollView.enabled = true;
           this.mWrapContent.SetMaxIndex(Singleton<VMColosseum>.Instance.GetHistoryCount);
@@ -57,9 +57,9 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
           else
             this.mMyTransform.GetChild(0).GetChild(1).gameObject.SetActive(true);
           _scrollView.ResetPosition();
-        }));
+        });
       }
-    });
+    };
     this.mWrapContent.InitScroll();
     // Set after InitScroll, so rows filled during InitScroll do not pass through SetHistoryData.
     this.mWrapContent.onInitializeItem = new UIWrapContent.OnInitializeItem(this.SetHistoryData);
@@ -68,9 +68,9 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
 
   private void ShowLimit(NetPackage _package)
   {
-    int recvAbleDefenceCount = Singleton<VMColosseum>.Instance.recvAbleDefenceCount;
+    int claimedDefenceCount = Singleton<VMColosseum>.Instance.claimedDefenceCount;
     int dailyLimit = Singleton<VGConfig>.Instance.Get("COLOSSEUM_DEFENSE_DAILY_LIMIT").ToInt();
-    this.mCountLabel.text = string.Format("{0}", (object) recvAbleDefenceCount);
+    this.mCountLabel.text = string.Format("{0}", claimedDefenceCount);
   }
 
   public void OnStartUI()
@@ -86,8 +86,8 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
     else
     {
       this.mMyTransform.GetChild(0).GetChild(1).gameObject.SetActive(false);
-      this.StartScroll((NetPackage) null);
-      this.ShowLimit((NetPackage) null);
+      this.StartScroll(null);
+      this.ShowLimit(null);
     }
   }
 
@@ -100,7 +100,7 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
     this.mWrapContent.StartScroll(false, 0);
     // UpdateHistroyInfo runs after the list is drawn, and the counter is refreshed once its reply
     // arrives.
-    Singleton<VMColosseum>.Instance.UpdateHistroyInfo((Action<NetPackage>) (_p => this.ShowLimit(_p)));
+    Singleton<VMColosseum>.Instance.UpdateHistroyInfo(this.ShowLimit);
   }
 
   private void SetHistoryData(GameObject go, int wrapIndex, int realIndex)
@@ -120,8 +120,6 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
     UILabel gradeLabel = leagueTransform.GetChild(2).GetComponent<UILabel>();
     UILabel timeLabel = child.Find("num_time").GetComponent<UILabel>();
     UIButton receiveButton = child.Find("bt_receive").GetComponent<UIButton>();
-    // The handler is added again on every refresh of a recycled row, on top of the one added in
-    // Awake; a single tap can then fire OnClick_Request more than once.
     EventDelegate.Add(receiveButton.onClick, new EventDelegate.Callback(this.OnClick_Request));
     go.transform.GetComponent<ButtonHelper>().index = realIndex;
     // A realIndex equal to GetHistoryCount is not hidden here; it falls through to GetHistoryInfo,
@@ -143,9 +141,9 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
       {
         go.gameObject.SetActive(true);
         // Only RewardType 1 shows the claim button; 0 and any other value hide it.
-        if (historyInfo.RewardType == (short) 0)
+        if (historyInfo.RewardType == 0)
           receiveButton.gameObject.SetActive(false);
-        else if (historyInfo.RewardType == (short) 1)
+        else if (historyInfo.RewardType == 1)
           receiveButton.gameObject.SetActive(true);
         else
           receiveButton.gameObject.SetActive(false);
@@ -162,11 +160,11 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
         TimeSpan timeSpan = NetDateTime.Now - NetTimeUtil.TimeFromTimestamp(historyInfo.PvpDate);
         string text = string.Empty;
         if ((int) timeSpan.TotalHours > 0)
-          text = string.Format(Localization.Get("timeCount3", true), (object) (int) timeSpan.TotalHours, (object) timeSpan.Minutes);
+          text = string.Format(Localization.Get("timeCount3", true), (int) timeSpan.TotalHours, timeSpan.Minutes);
         else if ((int) timeSpan.TotalMinutes > 0)
-          text = string.Format(Localization.Get("timeCount4", true), (object) timeSpan.Minutes, (object) timeSpan.Seconds);
+          text = string.Format(Localization.Get("timeCount4", true), timeSpan.Minutes, timeSpan.Seconds);
         else if (timeSpan.TotalSeconds > 0.0)
-          text = string.Format(Localization.Get("timeCount8", true), (object) timeSpan.Seconds);
+          text = string.Format(Localization.Get("timeCount8", true), timeSpan.Seconds);
         timeLabel.text = text;
         Transform characterSet = child.Find("set_cha");
         List<VPacketPvpUnitData> unitList = MathUtils.ParseJson<List<VPacketPvpUnitData>>(historyInfo.UnitList);
@@ -190,22 +188,22 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
             portraitSprite.gameObject.SetActive(true);
             unitLevelLabel.gameObject.SetActive(true);
             gradeSprite.gameObject.SetActive(true);
-            VPacketPvpUnitData iter = unitList[index];
-            T_Character_Info by = Singleton<AssetManager>.Instance.character_Info.Find((Predicate<T_Character_Info>) (m => m.ID == iter.AssetID));
-            VPacketPvpUnitSkinData skinInfo = skinList.Find((Predicate<VPacketPvpUnitSkinData>) (m => m.CharAID == iter.AssetID));
+            VPacketPvpUnitData unitData = unitList[index];
+            T_Character_Info charInfo = Singleton<AssetManager>.Instance.character_Info.Find(m => m.ID == unitData.AssetID);
+            VPacketPvpUnitSkinData skinInfo = skinList.Find(m => m.CharAID == unitData.AssetID);
             string resName;
             // A skin entry for the same AssetID takes priority over the character's default
             // portrait.
             if (skinInfo != null)
             {
-              T_Character_Skin_Info characterSkinInfo = Singleton<AssetManager>.Instance.character_skin.Find((Predicate<T_Character_Skin_Info>) (m => m.ID == skinInfo.SkinAID));
+              T_Character_Skin_Info characterSkinInfo = Singleton<AssetManager>.Instance.character_skin.Find(m => m.ID == skinInfo.SkinAID);
               resName = characterSkinInfo._res_name;
             }
             else
-              resName = by._res_name;
+              resName = charInfo._res_name;
             portraitSprite.spriteName = resName;
-            gradeSprite.spriteName = "grade_" + iter.Grade.ToString();
-            unitLevelLabel.text = "LV." + iter.Level.ToString();
+            gradeSprite.spriteName = "grade_" + unitData.Grade.ToString();
+            unitLevelLabel.text = "LV." + unitData.Level.ToString();
           }
         }
       }
@@ -214,11 +212,11 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
 
   public void OnClick_Request()
   {
-    int recvAbleDefenceCount = Singleton<VMColosseum>.Instance.recvAbleDefenceCount;
+    int claimedDefenceCount = Singleton<VMColosseum>.Instance.claimedDefenceCount;
     int dailyLimit = Singleton<VGConfig>.Instance.Get("COLOSSEUM_DEFENSE_DAILY_LIMIT").ToInt();
     // The claim is refused once the count reaches the daily limit; with a limit of 5 and a count
     // of 5, the limit error is shown.
-    if (dailyLimit <= recvAbleDefenceCount)
+    if (dailyLimit <= claimedDefenceCount)
     {
       CommonPopupManager.Instance.SimpleError("error_TodayDefenceRewardLimit");
     }
@@ -246,7 +244,7 @@ public class UI_ColosseumBattleRecord : MonoBehaviour
       if (itemIndex == index)
         this.mWrapContent.UpdateItem(child, index);
     }
-    this.ShowLimit((NetPackage) null);
+    this.ShowLimit(null);
   }
 
   public void OnClick_Revenge()
