@@ -29,8 +29,8 @@ public class UI_Map : MonoBehaviour
 		goPoint.z = 0;
 		point.localPosition = goPoint * 8.4f;
 
-		bool hasMiniMap = VUserManager.Instance.GetMapDetailMode();
-		if (hasMiniMap)
+		bool detailMode = VUserManager.Instance.GetMapDetailMode();
+		if (detailMode)
 		{
 			var respawn = GameObject.FindWithTag("Respawn").GetComponent<Respawn>();
 			var list = respawn.GetSpecialObj();

@@ -255,11 +255,11 @@ namespace JalbeRa
 				return false;
 			}
 
-			int m = RandomUtils.GetRandomMax(_assetGoods._decrease_cost_pct_min, _assetGoods._decrease_cost_pct_max);
+			int salePct = RandomUtils.GetRandomMax(_assetGoods._decrease_cost_pct_min, _assetGoods._decrease_cost_pct_max);
 
 			VGMartSlot1 goods = new VGMartSlot1();
 			goods.m_Data.m_aID = _assetGoods.ID;
-			goods.m_Data.m_salePct = m;
+			goods.m_Data.m_salePct = salePct;
 			goods.m_Data.m_count = 0;
 			goods.m_Data.m_uSerial = _uSerial;
 			goods.m_Data.m_assetID = _assetID;
@@ -375,9 +375,9 @@ namespace JalbeRa
 				VGMartSlot1 goods = new VGMartSlot1(item);
 				m_itemList.Add(goods);
 
-				string temp = MathUtils.ToJson(new VReward_CharacterInfo { UniqID = goods.m_Data.m_uSerial, MaxLevel = goods.m_Data.m_maxLv });
-				VPlayerUnit data = VPlayerManager.Instance.AddNewUnit(temp, goods.m_Data.m_assetID, (int)VPlayerManager.PlayerType.BUDDY, goods.m_Data.m_grade, true);
-				if (data == null)
+				string unitJson = MathUtils.ToJson(new VReward_CharacterInfo { UniqID = goods.m_Data.m_uSerial, MaxLevel = goods.m_Data.m_maxLv });
+				VPlayerUnit unit = VPlayerManager.Instance.AddNewUnit(unitJson, goods.m_Data.m_assetID, (int)VPlayerManager.PlayerType.BUDDY, goods.m_Data.m_grade, true);
+				if (unit == null)
 				{
 					LOG.Warning("VMart_Slot1.SetLoadData AddNewUnit Fail");
 					continue;

@@ -808,11 +808,11 @@ namespace Assets.script.Turn
             // is drained.
             if (startEventQueue.Count > 0)
             {
-                bPopBattleStartEvent = defEventPopReady;
+                battleStartEventState = defEventPopReady;
             }
             else
             {
-                bPopBattleStartEvent = defEventNone;
+                battleStartEventState = defEventNone;
             }
             
             isPlaying = true;
@@ -872,11 +872,11 @@ namespace Assets.script.Turn
         {
             if(startEventQueue.Count > 0)
             {
-                bPopBattleStartEvent = defEventPopReady;
+                battleStartEventState = defEventPopReady;
             }
             else
             {
-                bPopBattleStartEvent = defEventNone;
+                battleStartEventState = defEventNone;
             }
         }
 
@@ -889,7 +889,7 @@ namespace Assets.script.Turn
         /// Handshake states for battle start events: None lets turns run, PopReady fires the next
         /// event, and FinishReady waits for PopBattleStartEvent.
         /// </summary>
-        private int bPopBattleStartEvent = defEventNone;
+        private int battleStartEventState = defEventNone;
         private const int defEventNone = 0;
         private const int defEventPopReady = 1;
         private const int defEventFinishReady = 2;
@@ -919,18 +919,18 @@ namespace Assets.script.Turn
                 if (!isPlaying)
                     return;
                 
-                if (bPopBattleStartEvent == defEventPopReady)
+                if (battleStartEventState == defEventPopReady)
                 {
                     BattleStartEventInfo info = startEventQueue.Dequeue();
                     // The state is set before the event is invoked, so a callback that calls
                     // PopBattleStartEvent synchronously is not overwritten.
-                    bPopBattleStartEvent = defEventFinishReady;
+                    battleStartEventState = defEventFinishReady;
                     info.evnt(info.cha);
                     return;
                 }
                 if (startEventQueue.Count > 0)
                     return;
-                if (bPopBattleStartEvent != defEventNone)
+                if (battleStartEventState != defEventNone)
                     return;
 
                 if (isPause)
@@ -973,7 +973,7 @@ namespace Assets.script.Turn
                 {
                     startEventQueue.Clear();
                 }
-                bPopBattleStartEvent = defEventNone;
+                battleStartEventState = defEventNone;
                 // In ExitState the current turn is ended and the queue moves to the next slot, or
                 // the round ends when no slot is left.
                 if (playerHandler.CurrentMoveManagerState == "ExitState")
