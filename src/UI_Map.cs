@@ -14,8 +14,7 @@ public class UI_Map : MonoBehaviour
 
 	void OnStartUI()
 	{
-		var tex = UIRefreshManager.Instance.GetMiniMapTex();
-		img.GetComponent<MeshRenderer>().material.mainTexture = tex;
+		img.GetComponent<MeshRenderer>().material.mainTexture = UIRefreshManager.Instance.GetMiniMapTex();
 		// The Player lookup is cached after the first open.
 		if ( target == null )
 		{

@@ -133,8 +133,7 @@ namespace JalbeRa
 				jsonList.Add(item.m_Data);
 			}
 
-			string jsonOut = MathUtils.ToJson(jsonList);
-			return jsonOut;
+			return MathUtils.ToJson(jsonList);
 		}
 
 		public bool SetLoadData(VPacketFMartInfo _martInfo, int _martLevel)
@@ -344,8 +343,7 @@ namespace JalbeRa
 				jsonList.Add(item.m_Data);
 			}
 
-			string jsonOut = MathUtils.ToJson(jsonList);
-			return jsonOut;
+			return MathUtils.ToJson(jsonList);
 		}
 
 		public bool SetLoadData(VPacketFMartInfo _martInfo, string _mart_slot1_type)

@@ -24,12 +24,9 @@ namespace SkillTriggerSys
                 return;
             }
 
-            // Handler is invoked only when it is the char-char delegate type, otherwise the event
-            // does nothing.
-            TriggerEvent.EventCall_char_char e = handler as TriggerEvent.EventCall_char_char;
-            if (e != null)
+            if (handler != null)
             {
-                e(ID, c, val);
+                handler(ID, c, val);
             }
         }
 

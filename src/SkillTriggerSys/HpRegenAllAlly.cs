@@ -26,19 +26,10 @@ namespace SkillTriggerSys
 			 {
 				 if(hitCue != null)
 				 {
-					List<string> valueList = new List<string>();
-
-					hitCue(allies[i], ID, valueList, idx, regenValue);
+					hitCue(allies[i], ID, new List<string>(), idx, regenValue);
 				 }
 
-				 if(isPercent) 
-				 { 
-					 allies[i].Recovery_HpAction(this, isSave);
-				 } 
-				 else 
-				 {
-					 allies[i].Recovery_HpAction(this, isSave);
-				 }
+				 allies[i].Recovery_HpAction(this, isSave);
 			 }
 		}
 	}

@@ -423,8 +423,7 @@ namespace Assets.script.Turn
         }
         public void RegistEnemy(Character _cha, int order)
         {
-            PawnObserver pobs = new PawnObserver();
-            _cha.Observer = pobs;
+            _cha.Observer = new PawnObserver();
             _cha.Observer.order = order;
             _cha.Observer.uID = _cha._uniqID;
             _cha.Observer.name = _cha._name;
