@@ -57,9 +57,9 @@ namespace JalbeRa
 			}
 
 			long uniqID = 0L;
-			// Only types 30 and 31 get a real item in the MERCHANT inventory. Every other type
+			// Only types Equip and EquipBox get a real item in the MERCHANT inventory. Every other type
 			// keeps uniqID 0.
-			if (rewardItem.m_Type == 30 || rewardItem.m_Type == 31)
+			if (rewardItem.m_Type == defRewardType.Equip || rewardItem.m_Type == defRewardType.EquipBox)
 			{
 				uniqID = VEquipManager.Instance.AddNewItem(string.Empty, (int)InvenType.MERCHANT, rewardItem.m_ID, rewardItem.m_Count, true, false);
 			}
@@ -169,7 +169,7 @@ namespace JalbeRa
 				VGChochiriMart goods = new VGChochiriMart(item);
 
 				// 00. 유니크ID  0 일때 아직 생성되지 않은 상점이므로 새로운 유니크ID 생성용
-				if (goods.m_Data.m_rType == 31 && goods.m_Data.m_rUniqID == 0L)
+				if (goods.m_Data.m_rType == defRewardType.EquipBox && goods.m_Data.m_rUniqID == 0L)
 				{
 					int assetID = goods.m_Data.m_rID;
 					int count = goods.m_Data.m_rValue;

@@ -332,11 +332,11 @@ namespace JalbeRa
 			}
 			switch (_grade)
 			{
-				case 1:	return row._grade_1;
-				case 2:	return row._grade_2;
-				case 3:	return row._grade_3;
-				case 4:	return row._grade_4;
-				case 5:	return row._grade_5;
+				case defUnitGradeType.Grade1:	return row._grade_1;
+				case defUnitGradeType.Grade2:	return row._grade_2;
+				case defUnitGradeType.Grade3:	return row._grade_3;
+				case defUnitGradeType.Grade4:	return row._grade_4;
+				case defUnitGradeType.Grade5:	return row._grade_5;
 			}
 			return 0;
 		}
