@@ -14,8 +14,7 @@ public class UI_Map : MonoBehaviour
 
 	void OnStartUI()
 	{
-		var tex = UIRefreshManager.Instance.GetMiniMapTex();
-		img.GetComponent<MeshRenderer>().material.mainTexture = tex;
+		img.GetComponent<MeshRenderer>().material.mainTexture = UIRefreshManager.Instance.GetMiniMapTex();
 		// The Player lookup is cached after the first open.
 		if ( target == null )
 		{
@@ -29,8 +28,8 @@ public class UI_Map : MonoBehaviour
 		goPoint.z = 0;
 		point.localPosition = goPoint * 8.4f;
 
-		bool hasMiniMap = VUserManager.Instance.GetMapDetailMode();
-		if (hasMiniMap)
+		bool detailMode = VUserManager.Instance.GetMapDetailMode();
+		if (detailMode)
 		{
 			var respawn = GameObject.FindWithTag("Respawn").GetComponent<Respawn>();
 			var list = respawn.GetSpecialObj();

@@ -57,9 +57,9 @@ namespace JalbeRa
 			}
 
 			long uniqID = 0L;
-			// Only types 30 and 31 get a real item in the MERCHANT inventory. Every other type
+			// Only types Equip and EquipBox get a real item in the MERCHANT inventory. Every other type
 			// keeps uniqID 0.
-			if (rewardItem.m_Type == 30 || rewardItem.m_Type == 31)
+			if (rewardItem.m_Type == defRewardType.Equip || rewardItem.m_Type == defRewardType.EquipBox)
 			{
 				uniqID = VEquipManager.Instance.AddNewItem(string.Empty, (int)InvenType.MERCHANT, rewardItem.m_ID, rewardItem.m_Count, true, false);
 			}
@@ -133,8 +133,7 @@ namespace JalbeRa
 				jsonList.Add(item.m_Data);
 			}
 
-			string jsonOut = MathUtils.ToJson(jsonList);
-			return jsonOut;
+			return MathUtils.ToJson(jsonList);
 		}
 
 		public bool SetLoadData(VPacketFMartInfo _martInfo, int _martLevel)
@@ -170,7 +169,7 @@ namespace JalbeRa
 				VGChochiriMart goods = new VGChochiriMart(item);
 
 				// 00. 유니크ID  0 일때 아직 생성되지 않은 상점이므로 새로운 유니크ID 생성용
-				if (goods.m_Data.m_rType == 31 && goods.m_Data.m_rUniqID == 0L)
+				if (goods.m_Data.m_rType == defRewardType.EquipBox && goods.m_Data.m_rUniqID == 0L)
 				{
 					int assetID = goods.m_Data.m_rID;
 					int count = goods.m_Data.m_rValue;
@@ -255,11 +254,11 @@ namespace JalbeRa
 				return false;
 			}
 
-			int m = RandomUtils.GetRandomMax(_assetGoods._decrease_cost_pct_min, _assetGoods._decrease_cost_pct_max);
+			int salePct = RandomUtils.GetRandomMax(_assetGoods._decrease_cost_pct_min, _assetGoods._decrease_cost_pct_max);
 
 			VGMartSlot1 goods = new VGMartSlot1();
 			goods.m_Data.m_aID = _assetGoods.ID;
-			goods.m_Data.m_salePct = m;
+			goods.m_Data.m_salePct = salePct;
 			goods.m_Data.m_count = 0;
 			goods.m_Data.m_uSerial = _uSerial;
 			goods.m_Data.m_assetID = _assetID;
@@ -344,8 +343,7 @@ namespace JalbeRa
 				jsonList.Add(item.m_Data);
 			}
 
-			string jsonOut = MathUtils.ToJson(jsonList);
-			return jsonOut;
+			return MathUtils.ToJson(jsonList);
 		}
 
 		public bool SetLoadData(VPacketFMartInfo _martInfo, string _mart_slot1_type)
@@ -375,9 +373,9 @@ namespace JalbeRa
 				VGMartSlot1 goods = new VGMartSlot1(item);
 				m_itemList.Add(goods);
 
-				string temp = MathUtils.ToJson(new VReward_CharacterInfo { UniqID = goods.m_Data.m_uSerial, MaxLevel = goods.m_Data.m_maxLv });
-				VPlayerUnit data = VPlayerManager.Instance.AddNewUnit(temp, goods.m_Data.m_assetID, (int)VPlayerManager.PlayerType.BUDDY, goods.m_Data.m_grade, true);
-				if (data == null)
+				string unitJson = MathUtils.ToJson(new VReward_CharacterInfo { UniqID = goods.m_Data.m_uSerial, MaxLevel = goods.m_Data.m_maxLv });
+				VPlayerUnit unit = VPlayerManager.Instance.AddNewUnit(unitJson, goods.m_Data.m_assetID, (int)VPlayerManager.PlayerType.BUDDY, goods.m_Data.m_grade, true);
+				if (unit == null)
 				{
 					LOG.Warning("VMart_Slot1.SetLoadData AddNewUnit Fail");
 					continue;
