@@ -13,10 +13,7 @@ public static class Hash
     public static int animKey_offset = Animator.StringToHash("offset");
     public static int animKey_walkMode = Animator.StringToHash("walkMode");
 
-    /// <summary>
-    /// The field name differs from the property: this ID targets "_TintColor".
-    /// </summary>
-    public static int shader_tileColor = Shader.PropertyToID("_TintColor");
+    public static int shader_tintColor = Shader.PropertyToID("_TintColor");
     public static int shader_color = Shader.PropertyToID("_Color");
     public static int shader_alpha = Shader.PropertyToID("_Alpha");
 
@@ -36,10 +33,7 @@ public static class Hash
     public static int shader_rimPower = Shader.PropertyToID("_RimPower");
     public static int shader_slice = Shader.PropertyToID("_SliceAmount");
 
-    /// <summary>
-    /// Targets "_RimColor", despite the field name.
-    /// </summary>
-    public static int shader_color2 = Shader.PropertyToID("_RimColor");
+    public static int shader_rimColor = Shader.PropertyToID("_RimColor");
 
     public static int anim_move1 = Animator.StringToHash("Move1");
     public static int anim_move2 = Animator.StringToHash("Move2");

@@ -32,9 +32,9 @@ public class POPUP_newbieGuide : MonoBehaviour
         {
             if (GameHelper.Instance.JudgeShowHelper(GameHelper.eHelpType.setParty))
             {
-                List<VPlayerUnit> lm = Singleton<VPlayerManager>.Instance.GetList();
+                List<VPlayerUnit> unitList = Singleton<VPlayerManager>.Instance.GetList();
 
-                int count = lm.Count;
+                int count = unitList.Count;
                 for (int i = 0; i < count; i++)
                 {
                     VPlayerUnit pUnit = Singleton<VPlayerManager>.Instance.m_UnitList[i];

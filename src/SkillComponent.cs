@@ -37,7 +37,7 @@ public class DAMAGE_MAGIC_ALL_RECOVERY_PCT : SkillCompoenent
 		int retDamage = 0;
 
 		int type = this.caster.GetUnitData().GetSkillDamageType(this.caster._activeSkillIndex);
-		int disLV = IntVector2.DistanceCross (caster._tileIndex, targetChar._tileIndex);
+		int dist = IntVector2.DistanceCross (caster._tileIndex, targetChar._tileIndex);
 
 		AccData accData = caster.GetAccData();
 		EvaData evaData = targetChar.GetEvaData();
@@ -58,7 +58,7 @@ public class DAMAGE_MAGIC_ALL_RECOVERY_PCT : SkillCompoenent
 			if (targetChar._trans == null) 
 				return retDamage;
 			
-			JalbeRa.VDamageData damageData = targetChar._Damage.Create(caster.GetAttackData(type, disLV, caster._activeSkillIndex), targetChar.GetDefenceData(type, disLV));
+			JalbeRa.VDamageData damageData = targetChar._Damage.Create(caster.GetAttackData(type, dist, caster._activeSkillIndex), targetChar.GetDefenceData(type, dist));
 			// Per-hit share of the full damage, truncated toward zero: 1000 over 3 hits gives 333
 			// each. Max(1, …) keeps a zero hit count from dividing by zero.
 			retDamage = (int)((float)damageData.resultDamage / Mathf.Max(1, _totCount));
@@ -175,7 +175,7 @@ public class SkillDualAtk : SkillCompoenent
 public class REST : SkillCompoenent
 {
 	private T_Skill_Info info;
-	private int arg1, arg2;
+	private int defVal, atkVal;
 
 	public REST()
 	{
@@ -188,16 +188,16 @@ public class REST : SkillCompoenent
 		base.Setup (info, _caster);
 		this.info = info;
 
-		HFramework.Singleton<SkillComponentFactory>.Instance.SetFactorValue (info, _caster, out arg1, out arg2);
+		HFramework.Singleton<SkillComponentFactory>.Instance.SetFactorValue (info, _caster, out defVal, out atkVal);
 	}
 
 	public override int SkillActive(int _totCount, int _curCount, IntVector2 tile, Character _caster, Character targetChar, UI_Stage ui, Player player, bool isDebug = false)
 	{
 		// Always applies to the caster, whatever targetChar is, and adds a new buff without
 		// checking for an existing one.
-		DefComp def = new DefComp ((float)arg1, true, true, true);
+		DefComp def = new DefComp ((float)defVal, true, true, true);
 		def.isInstance = true;
-		BuffElement buff = new BuffElement(info.ID, this.caster._activeSkillIndex, this.caster, caster.RemoveBuff, player.ShowHitActiveEffect, arg1, 1);
+		BuffElement buff = new BuffElement(info.ID, this.caster._activeSkillIndex, this.caster, caster.RemoveBuff, player.ShowHitActiveEffect, defVal, 1);
 
 
 		buff.isInfinite = false;
@@ -210,7 +210,7 @@ public class REST : SkillCompoenent
 
 		player.ShowPrecastingEffect (caster, new List<Character>(), info.ID, caster._activeSkillIndex, null);
 		// When the rest ends, the defence buff found under this skill ID is ended and replaced by
-		// a one-turn attack buff of arg2. If no buff with this ID remains by then, no attack bonus
+		// a one-turn attack buff of atkVal. If no buff with this ID remains by then, no attack bonus
 		// is given.
 		AbnormalComp.SetRest(info.ID, this.defaultTarget, this.caster._activeSkillIndex, player.ShowHitActiveEffect, delegate() 
 			{ 
@@ -221,10 +221,10 @@ public class REST : SkillCompoenent
 					// beList[0] is taken before buff2 is added under the same skill ID, so it
 					// cannot be the new attack buff.
 					player.EndBuffEffect(caster, info.ID, caster._activeSkillIndex, beList[0]);	
-					ATKComp atkUp = new ATKComp((float)this.arg2, false, true, true);
+					ATKComp atkUp = new ATKComp((float)this.atkVal, false, true, true);
 					atkUp.isInstance = true;
 					BuffElement buff2 = new BuffElement(info.ID, this.caster._activeSkillIndex, this.caster, 
-					                                   caster.RemoveBuff, player.ShowHitActiveEffect, arg2, 1);
+					                                   caster.RemoveBuff, player.ShowHitActiveEffect, atkVal, 1);
 
 
 					buff2.isInfinite = false;

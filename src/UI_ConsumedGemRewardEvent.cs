@@ -284,16 +284,16 @@ public class UI_ConsumedGemRewardEvent : MonoBehaviour
 
     private void SetDisplayData()
     {
-        UILabel findCountLabel = transform.GetChild(0).Find("set_myUseGem").GetChild(0).GetComponent<UILabel>();
-        findCountLabel.text = string.Format("icon_gem {0:n0}", Singleton<VMInGameEvent>.Instance.GetCurrentConsumedGemCount());
+        UILabel myUsedGemLabel = transform.GetChild(0).Find("set_myUseGem").GetChild(0).GetComponent<UILabel>();
+        myUsedGemLabel.text = string.Format("icon_gem {0:n0}", Singleton<VMInGameEvent>.Instance.GetCurrentConsumedGemCount());
         
         Transform remainTimeTrans = transform.GetChild(0).Find("set_remainTime");
-        UILabel descLabel = transform.GetChild(3).GetChild(4).GetComponent<UILabel>();
+        UILabel titleLabel = transform.GetChild(3).GetChild(4).GetComponent<UILabel>();
 
         Transform timerDescTrans = remainTimeTrans.GetChild(0);
         UILabel timerDescLabel = remainTimeTrans.GetChild(1).GetComponent<UILabel>();
 
-        StartEventProgressCountTimer(timerDescTrans, timerDescLabel, descLabel);
+        StartEventProgressCountTimer(timerDescTrans, timerDescLabel, titleLabel);
     }
 
     #region Count Down Timer

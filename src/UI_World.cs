@@ -71,15 +71,15 @@ public class UI_World : MonoBehaviour
 
 		for (int i = 0; i < wrapContent.transform.childCount; ++i)
 		{
-			Transform go = wrapContent.transform.GetChild(i);
-			ButtonHelper helper = go.GetComponent<ButtonHelper>();
+			Transform item = wrapContent.transform.GetChild(i);
+			ButtonHelper helper = item.GetComponent<ButtonHelper>();
 			if(helper == null)
 				continue;
 
-			wrapContent.UpdateItem(go, helper.index - 1);
+			wrapContent.UpdateItem(item, helper.index - 1);
 		}
 
-		if(VFieldRewardManager.Instance.hasCubeAreas > 0)
+		if(VFieldRewardManager.Instance.cubeAreaCount > 0)
 		{
 			bt_cubeReward.GetChild(0).GetChild(0).gameObject.SetActive(true);
 			if(GameHelper.Instance.JudgeShowHelper(GameHelper.eHelpType.cubeReward) == true)
@@ -173,16 +173,16 @@ public class UI_World : MonoBehaviour
 			VPlayerDeck playerDeck = VPlayerManager.Instance.GetDeck();
 			List<VPlayerUnit> partyList = playerDeck.RtnUnitList();
 
-			bool bMainCharDead = false;
+			bool bHasMainChar = false;
 			bool bPartyDead = false;
-			// bMainCharDead becomes true when a HumanType 2 unit is in the party, and the story
+			// bHasMainChar becomes true when a HumanType 2 unit is in the party, and the story
 			// check requires that. The loop stops at that unit, so negative HumanType entries
 			// after it are not counted in bPartyDead.
 			for(int i=0; i<partyList.Count; ++i)
 			{
 				if(partyList[i].HumanType == 2)
 				{
-					bMainCharDead = true;
+					bHasMainChar = true;
 					break;
 				}
 				if(partyList[i].HumanType < 0)
@@ -203,7 +203,7 @@ public class UI_World : MonoBehaviour
 					                                       , UI_Control.Instance.UIOn_Breed, null, string.Empty, Localization.Get("go_to_level_up"), string.Empty, string.Empty );
 					return;
 				}
-				else if(VAccountManager.Instance.IsLoadCharacter() == true && bMainCharDead == false)	// 메인 캐릭 편성되었는지 확인
+				else if(VAccountManager.Instance.IsLoadCharacter() == true && bHasMainChar == false)	// 메인 캐릭 편성되었는지 확인
 				{
 					CommonPopupManager.Instance.SimpleError("warnig_MainCharacter");
 					return;
@@ -452,7 +452,7 @@ public class UI_World : MonoBehaviour
 			return;
 		}
 
-		Transform scrollView = wrapContent.transform;
+		Transform wrapTrans = wrapContent.transform;
 		
 		centerTrans = centeredObject.transform;
 		
@@ -462,9 +462,9 @@ public class UI_World : MonoBehaviour
 		selectIndex = helper.index;
 		
 		
-		for(int i = 0; i < scrollView.childCount; ++i)
+		for(int i = 0; i < wrapTrans.childCount; ++i)
 		{
-			Transform child = scrollView.GetChild(i);
+			Transform child = wrapTrans.GetChild(i);
 			
 			if(child == centerTrans)
 			{

@@ -27,7 +27,7 @@ public class VMTrap : Singleton<VMTrap>
         public Transform trans;
         public bool isBoss               { get; private set; }
         public eTrapType trapType;
-        public eAcitveState isActive;
+        public eAcitveState activeState;
         public int argVal1;
         public int argVal2;
 
@@ -41,7 +41,7 @@ public class VMTrap : Singleton<VMTrap>
         {
             this.pos = _pos;
             this.trans = _trans;
-            this.isActive = _isActive ? eAcitveState.Active : eAcitveState.Ready;
+            this.activeState = _isActive ? eAcitveState.Active : eAcitveState.Ready;
             this.trans.gameObject.SetActive(_isActive);
             this.isBoss = _isBoss;
             this.trapType = eTrapType.SummonEnemy;
@@ -53,7 +53,7 @@ public class VMTrap : Singleton<VMTrap>
         {
             this.pos = _pos;
             this.trans = _trans;
-            this.isActive = _isActive ? eAcitveState.Active : eAcitveState.Ready;
+            this.activeState = _isActive ? eAcitveState.Active : eAcitveState.Ready;
             if (this.trans != null)
             {
                 this.trans.gameObject.SetActive(_isActive);
@@ -113,7 +113,7 @@ public class VMTrap : Singleton<VMTrap>
     {
         for (int i = 0; i < this.trapContainer.Count; i++)
         {
-            if (this.trapContainer[i].isActive == TrapInfo.eAcitveState.Active)
+            if (this.trapContainer[i].activeState == TrapInfo.eAcitveState.Active)
             {
                 return this.trapContainer[i].trans;
             }
@@ -178,7 +178,7 @@ public class VMTrap : Singleton<VMTrap>
         }
         
 
-        act.isActive = TrapInfo.eAcitveState.Active;
+        act.activeState = TrapInfo.eAcitveState.Active;
         act.trans.gameObject.SetActive(true);
     }
 
@@ -193,7 +193,7 @@ public class VMTrap : Singleton<VMTrap>
             return m.isBoss == b;
         });
 
-        act.isActive = TrapInfo.eAcitveState.Active;
+        act.activeState = TrapInfo.eAcitveState.Active;
         act.trans.gameObject.SetActive(true);
     }
     public bool CheckActiveTrap(eTrapType findType, IntVector2 movePos)
@@ -206,7 +206,7 @@ public class VMTrap : Singleton<VMTrap>
 
         TrapInfo activeTrap = this.trapContainer.Find(delegate (TrapInfo m)
         {
-            return m.isActive == TrapInfo.eAcitveState.Active &&
+            return m.activeState == TrapInfo.eAcitveState.Active &&
             m.pos == movePos && m.trapType == findType;
         });
 
@@ -324,13 +324,13 @@ public class VMTrap : Singleton<VMTrap>
             else
             {
                 // The wave spawns at the first ally's tile, falling back to the trap's own tile.
-                Character a = CharacterContainer.Instance.GetAlly(0);
-                IntVector2 v = activeTrap.pos;
-                if (a != null)
+                Character leader = CharacterContainer.Instance.GetAlly(0);
+                IntVector2 spawnPos = activeTrap.pos;
+                if (leader != null)
                 {
-                    v = a._tileIndex;
+                    spawnPos = leader._tileIndex;
                 }
-                this.trapRespawner.RespawnWave(v, DisableTrap, activeTrap.argVal1, activeTrap.argVal2);
+                this.trapRespawner.RespawnWave(spawnPos, DisableTrap, activeTrap.argVal1, activeTrap.argVal2);
             }
             //몬스터 소환.
         }
@@ -346,7 +346,7 @@ public class VMTrap : Singleton<VMTrap>
         }
         TrapInfo activeTrap = this.trapContainer.Find(delegate (TrapInfo m)
         {
-            return m.isActive == TrapInfo.eAcitveState.Active && m.pos == movePos;
+            return m.activeState == TrapInfo.eAcitveState.Active && m.pos == movePos;
         });
 
         if (activeTrap != null && (activeTrap.pos.x != 0 || activeTrap.pos.y != 0))
@@ -363,7 +363,7 @@ public class VMTrap : Singleton<VMTrap>
     private void DisableTrap()
     {
         this.trapContainer[this.selectedTrapIdx].trans.GetChild(1).gameObject.SetActive(false);
-        this.trapContainer[this.selectedTrapIdx].isActive = TrapInfo.eAcitveState.Done;
+        this.trapContainer[this.selectedTrapIdx].activeState = TrapInfo.eAcitveState.Done;
         this.selectedTrapIdx = 0;
     }
 
@@ -398,7 +398,7 @@ public class VMTrap : Singleton<VMTrap>
         int count = 0;
         for (int i = 0; i < this.trapContainer.Count; i++)
         {
-            if (this.trapContainer[i].isActive <= TrapInfo.eAcitveState.Active)
+            if (this.trapContainer[i].activeState <= TrapInfo.eAcitveState.Active)
             {
                 count++;
             }
@@ -455,19 +455,19 @@ public class VMTrap : Singleton<VMTrap>
             Transform trapTrans = null;
             if (loadInfo[i].type == eTrapType.DealDmg)
             {
-                int val = 0;
+                int trapObjType = 0;
 
                 // Maps the stored range index to a visual variant. Any value other than 1, 2, 4 or
                 // 6 gives variant 0.
                 switch (loadInfo[i].argVal2)
                 {
-                    case 1: val = 1; break;
-                    case 2: val = 2; break;
-                    case 4: val = 3; break;
-                    case 6: val = 4; break;
+                    case 1: trapObjType = 1; break;
+                    case 2: trapObjType = 2; break;
+                    case 4: trapObjType = 3; break;
+                    case 6: trapObjType = 4; break;
                 }
                 
-                trapTrans = trapRespawner.LoadTrapObj(loadInfo[i].pos, Singleton<VUserManager>.Instance.GameMode, val);
+                trapTrans = trapRespawner.LoadTrapObj(loadInfo[i].pos, Singleton<VUserManager>.Instance.GameMode, trapObjType);
             }
             else if (loadInfo[i].type == eTrapType.SummonEnemy)
             {

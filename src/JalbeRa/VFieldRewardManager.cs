@@ -41,7 +41,7 @@ namespace JalbeRa
 		}
 
 		/// <summary>The zones with cubes to open.</summary>
-		public int hasCubeAreas
+		public int cubeAreaCount
 		{
 			get { return m_recordList.FindAll(m => m.CubeCount > 0).Count; }
 		}
