@@ -536,12 +536,9 @@ public class ENCHANT_WEAPON : SkillCompoenent
 		
 		int tempLifeTime = 0;
 		
-		int tempAtkVal = 0;
-		
-		HFramework.Singleton<SkillComponentFactory>.Instance.SetFactorValue(this.m_info, _caster, out tempLifeTime, out tempAtkVal);
+		HFramework.Singleton<SkillComponentFactory>.Instance.SetFactorValue(this.m_info, _caster, out tempLifeTime, out this.atkVal);
 		
 		this.lifeTime = (ushort)tempLifeTime;
-		this.atkVal = tempAtkVal;
 		// Range change is always 5. Only the duration and attack value come from the table.
 		this.rangeVal = 5;
 	}
@@ -596,12 +593,9 @@ public class ATK_VAMPIRE_ACTIVE : SkillCompoenent
 
 		int tempLifeTime = 0;
 
-		int tempVampVal = 0;
-
-		HFramework.Singleton<SkillComponentFactory>.Instance.SetFactorValue(this.m_info, _caster, out tempLifeTime, out tempVampVal);
+		HFramework.Singleton<SkillComponentFactory>.Instance.SetFactorValue(this.m_info, _caster, out tempLifeTime, out this.vampVal);
 
 		this.lifeTime = (ushort)tempLifeTime;
-		this.vampVal = tempVampVal;
 	}
 	
 	public override int SkillActive(int _totCount, int _curCount, IntVector2 tile, Character _caster, Character targetChar, UI_Stage ui, Player player, bool isDebug = false)
@@ -656,7 +650,7 @@ public class ATK_VAMPIRE_ACTIVE_ACC: SkillCompoenent
 	{
 		if (IsFindApplyedBuff (targetChar) == false) 
 		{
-			BuffElement buff = new BuffElement(m_info.ID, caster._activeSkillIndex, this.caster, targetChar.RemoveBuff, player.ShowHitActiveEffect, vampVal, (ushort)this.lifeTime);
+			BuffElement buff = new BuffElement(m_info.ID, caster._activeSkillIndex, this.caster, targetChar.RemoveBuff, player.ShowHitActiveEffect, vampVal, this.lifeTime);
 			VampComp vamp = new VampComp(this.vampVal, targetChar);
 			AccComp acc = new AccComp(this.accVal, false, true);
 			buff.SetComp (targetChar, vamp, true);
@@ -699,13 +693,11 @@ public class DOUBT : SkillCompoenent
 	public override int SkillActive(int _totCount, int _curCount, IntVector2 tile, Character _caster, Character targetChar, UI_Stage ui, Player player, bool isDebug = false)
 	{
 		// Buff and snare are applied on the first hit of a multi-hit skill only.
-		bool isFirst = IsFirstHit (_totCount, _curCount);
-
-		if (isFirst == true) 
+		if (IsFirstHit (_totCount, _curCount)) 
 		{
 			if (IsFindApplyedBuff (targetChar) == false) 
 			{
-				BuffElement buff = new BuffElement (this.m_info.ID, caster._activeSkillIndex, caster, targetChar.RemoveBuff, player.ShowHitActiveEffect, this.val, (ushort)this.lifeTime);
+				BuffElement buff = new BuffElement (this.m_info.ID, caster._activeSkillIndex, caster, targetChar.RemoveBuff, player.ShowHitActiveEffect, this.val, this.lifeTime);
 				DefComp def = new DefComp((float)this.val, true, true, true);
 				buff.SetComp (targetChar, def, false);
 				targetChar.AddNewBuff (buff);
@@ -752,8 +744,7 @@ public class ABSOLUTE_EVASION : SkillCompoenent
 	/// </summary>
 	public override int SkillActive(int _totCount, int _curCount, IntVector2 tile, Character caster, Character targetChar, UI_Stage ui, Player player, bool isDebug = false)
 	{
-		bool isFirst = IsFirstHit(_totCount, _curCount);
-		if (isFirst)
+		if (IsFirstHit(_totCount, _curCount))
 		{
 			if(IsFindApplyedBuff(targetChar) == false) 
 			{
@@ -839,9 +830,7 @@ public class HP_RECOVERY_BY_TARGETCOUNT : SkillDealDamage
 		int retDamage = base.SkillActive(_totCount, _curCount, tile, this.caster, targetChar, ui, player, isDebug);
 		
 		// The regen runs on the first hit only, so a multi-hit activation heals the caster once.
-		bool isFirst = IsFirstHit(_totCount, _curCount);
-		
-		if (isFirst)
+		if (IsFirstHit(_totCount, _curCount))
 		{
 			caster.Recovery_HpAction(regenAction);
 		}

@@ -234,8 +234,7 @@ public class UI_World : MonoBehaviour
 				if (info.IsValidData () == true 
 				    && VFieldManager.Instance.IsStoryMode(info.CurrentFieldAID) == false)
 				{
-					string strInfo = Localization.Get ("RemovePortal");
-					CommonPopupManager.Instance.StartPopup( CommonPopupManager.ePopupType.YESNO, strInfo
+					CommonPopupManager.Instance.StartPopup( CommonPopupManager.ePopupType.YESNO, Localization.Get ("RemovePortal")
 					                                       , ()=>{
 						// With fewer than 4 party members the newbie guide is shown. Both branches
 						// end in NetStageStart.
@@ -368,8 +367,7 @@ public class UI_World : MonoBehaviour
 					shortBlock.gameObject.SetActive(false);
 				}	
 					
-				string strChapter = string.Format( Localization.Get("chapter"), zoneIndex );
-				grade.text = strChapter;
+				grade.text = string.Format( Localization.Get("chapter"), zoneIndex );
 				
 
 				_go.GetComponent<ButtonHelper>().index = storyZoneIndex;

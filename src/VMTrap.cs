@@ -189,8 +189,7 @@ public class VMTrap : Singleton<VMTrap>
     {
         TrapInfo act = this.trapContainer.Find(delegate (TrapInfo m)
         {
-            bool b = true;
-            return m.isBoss == b;
+            return m.isBoss;
         });
 
         act.activeState = TrapInfo.eAcitveState.Active;

@@ -60,9 +60,7 @@ public class SkillDealDamage : SkillCompoenent {
                 Singleton<VUserManager>.Instance.AddDamageMeterFuncByMode(dmgResult);
             }
 
-            bool isFirstAttack = IsFirstHit(_totCount, curCount);
-
-			if (isFirstAttack) {
+			if (IsFirstHit(_totCount, curCount)) {
 				// A failed roll returns here. The damage has already been dealt, and only the
 				// status is skipped.
 				if (abnormalActivePct > 0 && !RandomUtils.IsHit(abnormalActivePct)) {
