@@ -74,7 +74,7 @@ public class POPUP_newbieGuide : MonoBehaviour
             float mp_per = (float)partyPlayerList[i].GetMP() / (float)partyPlayerList[i].GetMaxMP();
 
             // For units with HumanType 1 or above, both bars always show full.
-            if (partyPlayerList[i].HumanType >= 1)
+            if (partyPlayerList[i].HumanType >= defHumanType.Vampire)
             {
                 hp_per = 1f;
                 mp_per = 1f;

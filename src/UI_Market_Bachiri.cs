@@ -104,7 +104,7 @@ public class UI_Market_Bachiri : MonoBehaviour
 			return;
 		}
 		CUserRewardPacket rewardPacket = new CUserRewardPacket();
-		rewardPacket.reqType = 10;
+		rewardPacket.reqType = (int)CUserRewardPacket.TYPE.MART_BACHIRI_BUY;
 		rewardPacket.paramStr = bachiriMart.m_Data.m_aID.ToString();
 		VRewardManager.Instance.SendRequest(rewardPacket, (netPack) => {
 

@@ -180,12 +180,12 @@ public class UI_World : MonoBehaviour
 			// after it are not counted in bPartyDead.
 			for(int i=0; i<partyList.Count; ++i)
 			{
-				if(partyList[i].HumanType == 2)
+				if(partyList[i].HumanType == defHumanType.VampireMan)
 				{
 					bHasMainChar = true;
 					break;
 				}
-				if(partyList[i].HumanType < 0)
+				if(partyList[i].HumanType < defHumanType.Human)
 				{
 					bPartyDead = true;
 				}
@@ -665,7 +665,7 @@ public class UI_World : MonoBehaviour
 			else
 			{
 				// The story list length is the number of zones with _mode 4. Explore uses _mode 1.
-				maxCount = AssetManager.Instance.zoneInfo.FindAll( m => m._mode == 4 ).Count;
+				maxCount = AssetManager.Instance.zoneInfo.FindAll( m => m._mode == defGameMode.Scenario ).Count;
 				// The current index is clamped to the last item. With 5 zones and 7 cleared, it is
 				// 4.
 				curIndex = Mathf.Min(maxCount-1, CutSceneReader.Instance.GetClearedChapter);
@@ -678,7 +678,7 @@ public class UI_World : MonoBehaviour
 			bt_modeSwap.GetChild(1).GetComponent<UISprite>().spriteName = "icon_gameMode2";
 			bt_cubeReward.gameObject.SetActive(true);
 			
-			maxCount = AssetManager.Instance.zoneInfo.FindAll( m => m._mode == 1 ).Count;
+			maxCount = AssetManager.Instance.zoneInfo.FindAll( m => m._mode == defGameMode.Explore ).Count;
 			curIndex = Mathf.Min(maxCount-1, VFieldRewardManager.Instance.clearAreas);
 			
 			// 마지막 스테이지로 이동...

@@ -131,7 +131,7 @@ public class VMTrap : Singleton<VMTrap>
         {
             IntVector2 pos = _posList[i];
 
-            Transform trapTrans = this.trapRespawner.LoadTrapObj(pos, 6, 0);
+            Transform trapTrans = this.trapRespawner.LoadTrapObj(pos, defGameMode.Academy, 0);
             this.trapContainer.Add(new TrapInfo(pos, trapTrans, false, false));
         }
     }
@@ -158,7 +158,7 @@ public class VMTrap : Singleton<VMTrap>
 
     public void LoadAcademyBossTrap(IntVector2 _pos)
     {
-        Transform trapTrans = this.trapRespawner.LoadTrapObj(_pos, 6, 1);
+        Transform trapTrans = this.trapRespawner.LoadTrapObj(_pos, defGameMode.Academy, 1);
         this.trapContainer.Add(new TrapInfo(_pos, trapTrans, false, true));
     }
 
@@ -310,7 +310,7 @@ public class VMTrap : Singleton<VMTrap>
             // DisableTrap reads this index when the wave finishes, so the list must not be
             // reordered until then.
             this.selectedTrapIdx = selectedIdx;
-            if (VUserManager.Instance.GameMode == 6)
+            if (VUserManager.Instance.GameMode == defGameMode.Academy)
             {
                 Animation trapAni = trapContainer[selectedIdx].trans.GetChild(0).GetComponent<Animation>();
                 trapAni.Play();
@@ -323,7 +323,7 @@ public class VMTrap : Singleton<VMTrap>
             else
             {
                 // The wave spawns at the first ally's tile, falling back to the trap's own tile.
-                Character leader = CharacterContainer.Instance.GetAlly(0);
+                Character leader = CharacterContainer.Instance.GetAlly((int)BattleConst.Pos.Leader);
                 IntVector2 spawnPos = activeTrap.pos;
                 if (leader != null)
                 {
