@@ -300,11 +300,6 @@ public class UI_ConsumedGemRewardEvent : MonoBehaviour
 
     private void StartEventProgressCountTimer(Transform _remainTimeTrans, UILabel _descLabel, UILabel _title)
     {
-        if (mTimeCountCoroutine != null)
-        {
-            mTimeCountCoroutine = null;
-        }
-
         mTimeCountCoroutine = StartCoroutine(SetTimerForEventProgressRoutine(_remainTimeTrans, _descLabel, _title));
     }
 
@@ -366,11 +361,6 @@ public class UI_ConsumedGemRewardEvent : MonoBehaviour
 
     private void StartEventRestartCountTimer(Transform _remainTimeTrans, UILabel _descLabel, UILabel _title)
     {
-        if (mTimeCountCoroutine != null)
-        {
-            mTimeCountCoroutine = null;
-        }
-
         mTimeCountCoroutine = StartCoroutine(SetTimerForRestartEventRoutine(_remainTimeTrans, _descLabel, _title));
     }
 
