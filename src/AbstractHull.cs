@@ -7,17 +7,13 @@ using System;
 */
 public abstract class AbstractHull : MonoBehaviour, IHull
 {
-    /// <summary>
-    /// Serialized so that each instance sets its mask in the Inspector.
-    /// </summary>
     [SerializeField]
     //레이어 마스크를 선언하여 분리될 떄 커팅된 면을 특정 마테리얼로 바꿔줄 수 있는 기능
     protected int outerLayerMask;
 
     public bool IsOuterLayerMask(int target)
     {
-        // Bitwise overlap test. For example, target 0b0110 with mask 0b0100 gives 4, which is
-        // greater than 0, so the result is true.
+        // Bitwise overlap test.
         return ((target & outerLayerMask) > 0);
     }
 

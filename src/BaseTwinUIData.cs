@@ -47,7 +47,6 @@ public class BaseTwinUIData
 
     public bool IsOpen()
     {
-        // Reports only the bOpenUI flag, not the actual active state of the UI object.
         return bOpenUI;
     }
 }

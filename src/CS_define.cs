@@ -4,9 +4,6 @@ using JalbeRa;
 /// </summary>
 public enum eTutorial
 {
-    /// <summary>
-    /// Values are implicit (0, 1), so reordering members changes their numbers.
-    /// </summary>
     battle_move,         // 전투 이동 튜토리얼
     buyBerserker,        // 베르서커(약탈 영웅) 구매 튜토리얼
 }
@@ -20,7 +17,7 @@ public enum eEventType
     Connected,          // 연결되었다.
     TimeConnect,        // 연결시도 중.
     /// <summary>
-    /// MAX is 3, the count of the members before it. New event types go above it.
+    /// New event types go above it.
     /// </summary>
     MAX,
 }
@@ -39,9 +36,6 @@ public enum eGUISetID
     PartySkill,             // 파티 스킬
     Quest,                  // 퀘스트
     Element,                // 속성 설정
-    /// <summary>
-    /// Numbering restarts at 10. Element ends at 8, so no member takes 9.
-    /// </summary>
     CreatNick = 10,         // 계정 닉네임
     Popup_SkillUpgrade,     // 스킬 강화
     Popup_SkillLearn,       // 스킬 배우기
@@ -51,10 +45,6 @@ public enum eGUISetID
     PvP,                    // PvP
     PvPStatics,             // PvP 전적
     Popup_GetCharacter,     // 몽키소환
-    /// <summary>
-    /// Jumps to 21, so 19 and 20 are skipped. Inserting a member between here and Cheat shifts
-    /// every later ID, and these values serve as step IDs.
-    /// </summary>
     Option = 21,            // 옵션창, 회원정보
     TotalMap,               // 월드
     CharacterSelect,        // 성좌 교체
@@ -136,9 +126,6 @@ public enum eGUISetID
     Popup_ColosseumHistory,     // 콜로세움 PvP 기록 gui
     Shop,                       // 상인 NPC
     Popup_ColosseumBattleRecord,// 전투기록
-    /// <summary>
-    /// Pinned at 998, so Guide is 999, Quit 1000 and Continue 1001 no matter what is added above.
-    /// </summary>
     Cheat = 998,            // 치트
     Guide,                  // 가이드
     Quit,                   // 퀴트
@@ -163,19 +150,12 @@ public enum Server {
     None = -1,
     Global = 0,
     Korea = 1,
-    /// <summary>
-    /// Implicit values follow Korea: Singapore is 2 through Malaysia at 7.
-    /// </summary>
     Singapore,
     Philippines,
     Japan,
     Thai,
     Vietnam,
     Malaysia,
-    /// <summary>
-    /// Values 50, 100 and 101 stand apart from the block above. Since the enum decides server
-    /// numbers, these exact values matter.
-    /// </summary>
     Indonesia = 50,
     China = 100,
     Taiwan = 101,
@@ -186,9 +166,6 @@ public enum Server {
 /// </summary>
 public enum InvenMode
 {
-    /// <summary>
-    /// Explicit values keep the two modes fixed even if members are reordered.
-    /// </summary>
     Bag = 0,
     OutBox = 1
 }
@@ -211,14 +188,8 @@ public static class defAreaIndex
     public const int PVP = 2;           // 시합
     public const int Dark = 3;          // 다크니스
     public const int Colosseum = 4;     // 콜로세움
-    /// <summary>
-    /// GoldDungeon (99) lies outside 0..Max-1, so it cannot index an array sized by Max.
-    /// </summary>
     public const int GoldDungeon = 99;  // 골드 던전
 
-    /// <summary>
-    /// Counts indices 0 to 4. It is the same value as MAX.ZONETYPE.
-    /// </summary>
     public const int Max = 5;           // 구역 최대 개수
 };
 
@@ -228,9 +199,6 @@ public static class defAreaIndex
 /// </summary>
 public static class SCREEN
 {
-    /// <summary>
-    /// The reference resolution has a 1.6 (16:10) aspect ratio.
-    /// </summary>
     public const int WIDTH = 1280;
     public const int HEIGHT = 800;
 }
@@ -244,9 +212,6 @@ public static class Network
     /// </summary>
     public enum eConnServerType
     {
-        /// <summary>
-        /// Starts at 1, so default(eConnServerType), which is 0, is not a named server type.
-        /// </summary>
         eServerType_Dev = 1,   // 개발 서버
         eServerType_Genghis = 2,
         eServerType_Hong = 3
@@ -257,10 +222,6 @@ public static class Network
     */
     public enum eNetCodeType
     {
-        /// <summary>
-        /// OK and FAIL use the HTTP status numbers 200 and 500. INCORRECT (501) has its own meaning
-        /// here.
-        /// </summary>
         OK = 200,                    // 성공(닷넷에서 확인한 상수)	
         FAIL = 500,                  // 실패(닷넷에서 확인한 상수)
         INCORRECT = 501              // 정보 불일치(닷넷에서 확인한 상수)
@@ -302,10 +263,6 @@ public static class MAX
     public const int PLAYER_SKILL = 4;
     public const int LEAGUE = 10;
     public const int CHA_GRADE = 5;
-    /// <summary>
-    /// This is 999,999,999, below int.MaxValue (2,147,483,647). The sum of two maxima
-    /// (1,999,999,998) still fits in an int, but three would overflow.
-    /// </summary>
     public const int GOLD = 999999999;
     public const int GEM = 999999;
     public const int VAMP_COIN = 99999;
@@ -324,9 +281,6 @@ public static class MAX
     public const int STAGE_MAX = 6;
     public const int DUNGEON_TYPE = 4;
     public const int DUNGEON_STAGE = 6;
-    /// <summary>
-    /// Declared as long, so arithmetic with it is done in 64 bits.
-    /// </summary>
     public const long MISSION_REFRESH_TIME = 300000L;
     public const int MAXPRESENT = 28;
     public const int CHAPTER_REWARD_CLEARCOUNT = 5;
@@ -337,9 +291,6 @@ public static class MAX
     public const int ZONETYPE = 5;
     public const int COFFIN_SIZE = 8;
     public const int GOLDDUNGEON_LIMIT = 3;
-    /// <summary>
-    /// A rate of 1 leaves damage unchanged when used as a multiplier.
-    /// </summary>
     public const float DEFAULT_ATK_DMG_RATE = 1f;
     public const int REQUEST_LV_MAX = 10;
     public const int GAME_COLOSSEUM_CHA = 6;
@@ -366,10 +317,6 @@ public enum RenderBillBoardType
 /// </summary>
 public enum eGUILayer
 {
-    /// <summary>
-    /// Grouped by tens: 1 is fixed, 11 and 12 are main, 21 and 22 are sub. The gaps leave room to
-    /// add layers in each group.
-    /// </summary>
     None = 0,
     Fix1 = 1,
     Main1 = 11,
@@ -383,10 +330,6 @@ public enum eGUILayer
 /// </summary>
 public struct pathNode
 {
-    /// <summary>
-    /// This is a value type. A node read from a list or array is a copy, so changes must be written
-    /// back.
-    /// </summary>
     public IntVector2 _index;
     public IntVector2 _parentIndex;
     public float _distance;

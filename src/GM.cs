@@ -11,9 +11,6 @@ public static class GM
         Level4,
         Level5,
 
-        /// <summary>
-        /// Master is 100, so ordered comparisons treat it as above every numbered level.
-        /// </summary>
         Master  = 100,
     }
 
@@ -30,10 +27,6 @@ public static class GM
         Chat_Block,     // 채팅 정지
         Chat_UnBlock,   // 채팅 정지 해제
 
-        /// <summary>
-        /// Cheat commands start at 100, apart from the operator commands below 10 and the chat
-        /// commands at 10.
-        /// </summary>
         CHEAT_TodayLogin    = 100,  // 일일로그인 초기화
         CHEAT_MaxHeart,             // 하트 최대로 채우기
     }

@@ -17,8 +17,6 @@ public class GuestP : LoginMng.IPlatforms
     {
         _login = true;
 
-        // There is no null check here, so a callback must be set by init or setCallback before
-        // login.
         _callback(_login, System.String.Empty, Type);
     }
 

@@ -43,9 +43,6 @@ public static class Hash
     public static int anim_hit = Animator.StringToHash("Hit");
     public static int anim_break = Animator.StringToHash("Break1");
 
-    /// <summary>
-    /// Hashes the same string as anim_Skill, so both fields hold the same ID.
-    /// </summary>
     public static int animKey_skill = Animator.StringToHash("Skill");
     public static int animKey_emotion = Animator.StringToHash("Emotion");
 

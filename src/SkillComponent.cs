@@ -368,8 +368,7 @@ public class SkillEvaUp : SkillCompoenent
 public class SHIELD_3 : SkillCompoenent
 {
 	/// <summary>
-	/// Own ID field, set from info.ID in Setup. UpdateBuffTime below uses this field, not the base
-	/// one.
+	/// Own ID field, set from info.ID in Setup.
 	/// </summary>
 	protected int ID;
 	private int _lifeTime;
@@ -429,7 +428,6 @@ public class PROVOKE_SHIELD : SHIELD_3
 
 	public PROVOKE_SHIELD()
 	{
-		// Runs after the SHIELD_3 constructor has set forAlly to true, so this value wins.
 		this.forAlly = false;
 	}
 	
@@ -738,10 +736,6 @@ public class ABSOLUTE_EVASION : SkillCompoenent
 		this.lifeTime = (ushort)tempLifeTime;
 		forAlly = true; 
 	}
-	/// <summary>
-	/// The caster parameter hides the field: _activeSkillIndex is read from the argument, while the
-	/// buff owner is this.caster.
-	/// </summary>
 	public override int SkillActive(int _totCount, int _curCount, IntVector2 tile, Character caster, Character targetChar, UI_Stage ui, Player player, bool isDebug = false)
 	{
 		if (IsFirstHit(_totCount, _curCount))

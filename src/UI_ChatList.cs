@@ -152,7 +152,6 @@ public class UI_ChatList : MonoBehaviour
             chatList.RemoveAt(0);
         }
 
-        // The check runs before the add, so the list holds at most paragraphHistory + 1 entries.
         if (chatList.Count > paragraphHistory)
         {
             chatList.RemoveAt(0);

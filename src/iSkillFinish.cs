@@ -15,8 +15,5 @@ public interface iSkillFinish
     /// </summary>
     void SetSkillinfo(int _aID);
 
-    /// <summary>
-    /// The public setter lets callers change the id without going through SetSkillinfo.
-    /// </summary>
     int aID { get; set; }
 };

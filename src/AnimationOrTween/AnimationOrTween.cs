@@ -17,9 +17,6 @@ namespace AnimationOrTween
 	/// </summary>
 	public enum EnableCondition
 	{
-		/// <summary>
-		/// DoNothing is 0, so an unset field of this type means do nothing.
-		/// </summary>
 		DoNothing = 0,
 		EnableThenPlay = 1,
 		IgnoreDisabledState = 2,

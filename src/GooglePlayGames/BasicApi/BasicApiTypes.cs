@@ -2,9 +2,6 @@ namespace GooglePlayGames.BasicApi
 {
     public enum DataSource
     {
-        /// <summary>
-        /// ReadCacheOrNetwork is 0, the default value for this type.
-        /// </summary>
         ReadCacheOrNetwork = 0,
         ReadNetworkOnly = 1,
     }
@@ -52,10 +49,6 @@ namespace GooglePlayGames.BasicApi
 
     public enum VideoCaptureOverlayState
     {
-        /// <summary>
-        /// There is no member with value 0, so default(VideoCaptureOverlayState) is an unnamed
-        /// state distinct from Unknown.
-        /// </summary>
         Unknown = -1,
         Shown = 1,
         Started = 2,
