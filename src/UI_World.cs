@@ -71,15 +71,15 @@ public class UI_World : MonoBehaviour
 
 		for (int i = 0; i < wrapContent.transform.childCount; ++i)
 		{
-			Transform go = wrapContent.transform.GetChild(i);
-			ButtonHelper helper = go.GetComponent<ButtonHelper>();
+			Transform item = wrapContent.transform.GetChild(i);
+			ButtonHelper helper = item.GetComponent<ButtonHelper>();
 			if(helper == null)
 				continue;
 
-			wrapContent.UpdateItem(go, helper.index - 1);
+			wrapContent.UpdateItem(item, helper.index - 1);
 		}
 
-		if(VFieldRewardManager.Instance.hasCubeAreas > 0)
+		if(VFieldRewardManager.Instance.cubeAreaCount > 0)
 		{
 			bt_cubeReward.GetChild(0).GetChild(0).gameObject.SetActive(true);
 			if(GameHelper.Instance.JudgeShowHelper(GameHelper.eHelpType.cubeReward) == true)
@@ -173,19 +173,19 @@ public class UI_World : MonoBehaviour
 			VPlayerDeck playerDeck = VPlayerManager.Instance.GetDeck();
 			List<VPlayerUnit> partyList = playerDeck.RtnUnitList();
 
-			bool bMainCharDead = false;
+			bool bHasMainChar = false;
 			bool bPartyDead = false;
-			// bMainCharDead becomes true when a HumanType 2 unit is in the party, and the story
+			// bHasMainChar becomes true when a HumanType 2 unit is in the party, and the story
 			// check requires that. The loop stops at that unit, so negative HumanType entries
 			// after it are not counted in bPartyDead.
 			for(int i=0; i<partyList.Count; ++i)
 			{
-				if(partyList[i].HumanType == 2)
+				if(partyList[i].HumanType == defHumanType.VampireMan)
 				{
-					bMainCharDead = true;
+					bHasMainChar = true;
 					break;
 				}
-				if(partyList[i].HumanType < 0)
+				if(partyList[i].HumanType < defHumanType.Human)
 				{
 					bPartyDead = true;
 				}
@@ -203,7 +203,7 @@ public class UI_World : MonoBehaviour
 					                                       , UI_Control.Instance.UIOn_Breed, null, string.Empty, Localization.Get("go_to_level_up"), string.Empty, string.Empty );
 					return;
 				}
-				else if(VAccountManager.Instance.IsLoadCharacter() == true && bMainCharDead == false)	// 메인 캐릭 편성되었는지 확인
+				else if(VAccountManager.Instance.IsLoadCharacter() == true && bHasMainChar == false)	// 메인 캐릭 편성되었는지 확인
 				{
 					CommonPopupManager.Instance.SimpleError("warnig_MainCharacter");
 					return;
@@ -234,8 +234,7 @@ public class UI_World : MonoBehaviour
 				if (info.IsValidData () == true 
 				    && VFieldManager.Instance.IsStoryMode(info.CurrentFieldAID) == false)
 				{
-					string strInfo = Localization.Get ("RemovePortal");
-					CommonPopupManager.Instance.StartPopup( CommonPopupManager.ePopupType.YESNO, strInfo
+					CommonPopupManager.Instance.StartPopup( CommonPopupManager.ePopupType.YESNO, Localization.Get ("RemovePortal")
 					                                       , ()=>{
 						// With fewer than 4 party members the newbie guide is shown. Both branches
 						// end in NetStageStart.
@@ -368,8 +367,7 @@ public class UI_World : MonoBehaviour
 					shortBlock.gameObject.SetActive(false);
 				}	
 					
-				string strChapter = string.Format( Localization.Get("chapter"), zoneIndex );
-				grade.text = strChapter;
+				grade.text = string.Format( Localization.Get("chapter"), zoneIndex );
 				
 
 				_go.GetComponent<ButtonHelper>().index = storyZoneIndex;
@@ -452,7 +450,7 @@ public class UI_World : MonoBehaviour
 			return;
 		}
 
-		Transform scrollView = wrapContent.transform;
+		Transform wrapTrans = wrapContent.transform;
 		
 		centerTrans = centeredObject.transform;
 		
@@ -462,9 +460,9 @@ public class UI_World : MonoBehaviour
 		selectIndex = helper.index;
 		
 		
-		for(int i = 0; i < scrollView.childCount; ++i)
+		for(int i = 0; i < wrapTrans.childCount; ++i)
 		{
-			Transform child = scrollView.GetChild(i);
+			Transform child = wrapTrans.GetChild(i);
 			
 			if(child == centerTrans)
 			{
@@ -667,7 +665,7 @@ public class UI_World : MonoBehaviour
 			else
 			{
 				// The story list length is the number of zones with _mode 4. Explore uses _mode 1.
-				maxCount = AssetManager.Instance.zoneInfo.FindAll( m => m._mode == 4 ).Count;
+				maxCount = AssetManager.Instance.zoneInfo.FindAll( m => m._mode == defGameMode.Scenario ).Count;
 				// The current index is clamped to the last item. With 5 zones and 7 cleared, it is
 				// 4.
 				curIndex = Mathf.Min(maxCount-1, CutSceneReader.Instance.GetClearedChapter);
@@ -680,7 +678,7 @@ public class UI_World : MonoBehaviour
 			bt_modeSwap.GetChild(1).GetComponent<UISprite>().spriteName = "icon_gameMode2";
 			bt_cubeReward.gameObject.SetActive(true);
 			
-			maxCount = AssetManager.Instance.zoneInfo.FindAll( m => m._mode == 1 ).Count;
+			maxCount = AssetManager.Instance.zoneInfo.FindAll( m => m._mode == defGameMode.Explore ).Count;
 			curIndex = Mathf.Min(maxCount-1, VFieldRewardManager.Instance.clearAreas);
 			
 			// 마지막 스테이지로 이동...
