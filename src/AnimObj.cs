@@ -82,8 +82,8 @@ public class AnimObj {
 	/// </summary>
 	public void SetAnimator(string weaponType) {
 		_anim = _trans.GetChild(0).GetComponent<Animator>();
-		RuntimeAnimatorController _prefab =  Resources.Load ("Animator/"+weaponType) as RuntimeAnimatorController;
-		_overrideAnim = new AnimatorOverrideController (_prefab);
+		RuntimeAnimatorController _controller =  Resources.Load ("Animator/"+weaponType) as RuntimeAnimatorController;
+		_overrideAnim = new AnimatorOverrideController (_controller);
 		_anim.runtimeAnimatorController = _overrideAnim;
 	}
 
@@ -220,12 +220,12 @@ public class AnimObj {
 	}
 
 	/// <summary>
-	/// With an override controller, clip _a is swapped for _b before the state plays, so the state
-	/// shows _b. Without one, an empty clip name plays nothing.
+	/// With an override controller, clip _originalClip is swapped for _overrideClip before the state
+	/// plays, so the state shows _overrideClip. Without one, an empty clip name plays nothing.
 	/// </summary>
-	public void HitMotion(AnimationClip _a, AnimationClip _b, int _hash, string _clipName) {
+	public void HitMotion(AnimationClip _originalClip, AnimationClip _overrideClip, int _hash, string _clipName) {
 		if (_overrideAnim != null) {
-			_overrideAnim [_a] = _b;
+			_overrideAnim [_originalClip] = _overrideClip;
 			_anim.Play (_hash);
 		} else {
 			if (!string.IsNullOrEmpty (_clipName)) {
@@ -237,9 +237,9 @@ public class AnimObj {
 	}
 
 	// Local Animator, Animation 참조하는 버전
-	public void PlayOverrideMotion(AnimationClip _a, AnimationClip _b, int _hash, string _clipName) {
+	public void PlayOverrideMotion(AnimationClip _originalClip, AnimationClip _overrideClip, int _hash, string _clipName) {
 		if (_overrideAnim != null) {
-			_overrideAnim [_a] = _b;
+			_overrideAnim [_originalClip] = _overrideClip;
 			_anim.Play (_hash);
 		} else {
 			if (!string.IsNullOrEmpty (_clipName)) {

@@ -19,26 +19,26 @@ public class ChatMsgStore : Singleton<ChatMsgStore>
     /// For System1-3, msg is a numeric id used as the localization key "&lt;id&gt;_name", e.g.
     /// "1001" becomes "1001_name". For System4, msg is JSON with assetID and upgradeCnt.
     /// </summary>
-    public void RecvSysMsg(string param1, string msg, JalbeRa.eChatType chaType)
+    public void RecvSysMsg(string nickname, string msg, JalbeRa.eChatType chaType)
     {
         switch (chaType)
         {
             case JalbeRa.eChatType.System1:
                 int id = msg.ToInt();
                 string key = id + "_name";
-                msg = string.Format(Localization.Get("chat_get_character"), param1, Localization.Get(key));
+                msg = string.Format(Localization.Get("chat_get_character"), nickname, Localization.Get(key));
                 msgQueue.Enqueue(msg);
                 break;
             case JalbeRa.eChatType.System2:
                 int id1 = msg.ToInt();
                 string key1 = id1 + "_name";
-                msg = string.Format(Localization.Get("chat_awakening_character"), param1, Localization.Get(key1));
+                msg = string.Format(Localization.Get("chat_awakening_character"), nickname, Localization.Get(key1));
                 msgQueue.Enqueue(msg);
                 break;
             case JalbeRa.eChatType.System3:
                 int id2 = msg.ToInt();
                 string key2 = id2 + "_name";
-                msg = string.Format(Localization.Get("chat_get_equip"), param1, Localization.Get(key2));
+                msg = string.Format(Localization.Get("chat_get_equip"), nickname, Localization.Get(key2));
                 msgQueue.Enqueue(msg);
                 break;
             case JalbeRa.eChatType.System4:
@@ -58,7 +58,7 @@ public class ChatMsgStore : Singleton<ChatMsgStore>
                     case 5: grade = "SS"; break;
                 }
 
-                msg = string.Format(Localization.Get("chat_upgrade_equip"), param1, name, grade, upgrade.upgradeCnt);
+                msg = string.Format(Localization.Get("chat_upgrade_equip"), nickname, name, grade, upgrade.upgradeCnt);
                 msgQueue.Enqueue(msg);
                 break;
         }
@@ -91,8 +91,8 @@ public class ChatMsgStore : Singleton<ChatMsgStore>
 
     public void RecvChangeChannel(int chNo)
     {
-        GetCurrentRoomNo = chNo;
-        msgQueue.Enqueue(string.Format(Localization.Get("move_channel"), GetCurrentRoomNo));
+        CurrentRoomNo = chNo;
+        msgQueue.Enqueue(string.Format(Localization.Get("move_channel"), CurrentRoomNo));
 
         if (OnRefresh != null)
         {
@@ -105,5 +105,5 @@ public class ChatMsgStore : Singleton<ChatMsgStore>
         }
     }
 
-    public int GetCurrentRoomNo { get; set; }
+    public int CurrentRoomNo { get; set; }
 }

@@ -93,15 +93,15 @@ public class Respawn : MonoBehaviour, iTrapRespawn
 	}
 
 	/// <summary>
-	/// Up to sendArg1 of the field's monsters join the battle, one on each free tile of the area
-	/// sendArg2 around the tile.
+	/// Up to _monsterCount of the field's monsters join the battle, one on each free tile of the
+	/// area _areaRange around the tile.
 	/// </summary>
-	public void RespawnWave(IntVector2 _spawnCenterTile, Action _delayedAction, int sendArg1, int sendArg2)
+	public void RespawnWave(IntVector2 _spawnCenterTile, Action _delayedAction, int _monsterCount, int _areaRange)
 	{
 		Player player = GameObject.FindWithTag("Player").GetComponent<Player>();
-		List<VMonsterUnit> wave = GetMonsters(GetFieldAsset()._monster_box_ID, sendArg1);
+		List<VMonsterUnit> wave = GetMonsters(GetFieldAsset()._monster_box_ID, _monsterCount);
 		int count = 0;
-		foreach (IntVector2 tile in Singleton<VSkillManager>.Instance.GetAttackArea(sendArg2, _spawnCenterTile))
+		foreach (IntVector2 tile in Singleton<VSkillManager>.Instance.GetAttackArea(_areaRange, _spawnCenterTile))
 		{
 			if (count < wave.Count && player.IsEmptyTile(tile))
 			{

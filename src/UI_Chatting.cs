@@ -93,7 +93,7 @@ public class UI_Chatting : MonoBehaviour
 
     public void ChangeChannelLabel()
     {
-        channelLabel.text = Localization.Get("Channel") + " " + ChatMsgStore.Instance.GetCurrentRoomNo.ToString();
+        channelLabel.text = Localization.Get("Channel") + " " + ChatMsgStore.Instance.CurrentRoomNo.ToString();
     }
 
     /// <summary>

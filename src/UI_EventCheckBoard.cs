@@ -290,10 +290,10 @@ public class UI_EventCheckBoard : MonoBehaviour
     }
 
     //텍스쳐 이펙트 출력
-    IEnumerator CoGetDailyCheckItem(int value)
+    IEnumerator CoGetDailyCheckItem(int slotIndex)
     {
         //텍스쳐 완료로 변경
-        Transform item = set_dailyList.GetChild(0).GetChild(0).GetChild(value);
+        Transform item = set_dailyList.GetChild(0).GetChild(0).GetChild(slotIndex);
         Transform doneMark = item.Find("txt_done");
 
         //설정
@@ -528,8 +528,8 @@ public class UI_EventCheckBoard : MonoBehaviour
             }
 
             //받았음을 표시
-            int bitIndex = i + 1;
-            if (currentOpen >= bitIndex)
+            int day = i + 1;
+            if (currentOpen >= day)
             {
                 slc.Find("txt_done").gameObject.SetActive(true);
             }
@@ -539,9 +539,9 @@ public class UI_EventCheckBoard : MonoBehaviour
             }
 
             //이름보여줌
-            int type2 = defRewardType.GetType(eveInfo.RewardType);
+            int rewardType = defRewardType.GetType(eveInfo.RewardType);
             // The item name label is shown only for reward categories 1 to 7 and 40 to 41.
-            if ((type2 >= 1 && type2 <= 7) || (type2 >= 40 && type2 <= 41))
+            if ((rewardType >= 1 && rewardType <= 7) || (rewardType >= 40 && rewardType <= 41))
             {
                 txtItemName.gameObject.SetActive(true);
             }

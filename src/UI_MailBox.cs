@@ -70,9 +70,9 @@ public class UI_MailBox : MonoBehaviour
 
 
 
-		// isDirty starts false and is cleared only when a Robo..Pacthin reward is claimed. So
+		// isListBuilt starts false and is cleared only when a Robo..Pacthin reward is claimed. So
 		// after the first open, the list is rebuilt here only after such a claim.
-		if (!isDirty)
+		if (!isListBuilt)
 			SetDirty();
 	}
 
@@ -391,9 +391,9 @@ public class UI_MailBox : MonoBehaviour
 			return false;
 		}
 
-        // Clearing isDirty makes the next OnStartUI rebuild the list.
+        // Clearing isListBuilt makes the next OnStartUI rebuild the list.
         if (defRewardType.GetType(_mailInfo.ItemType) >= defRewardType.Robo && defRewardType.GetType(_mailInfo.ItemType) <= defRewardType.Pacthin)
-			isDirty = false;
+			isListBuilt = false;
 
 		VMailManager.Instance.SendReceiveMail(_mailInfo.uID);
 		return true;
@@ -407,26 +407,26 @@ public class UI_MailBox : MonoBehaviour
 	public void OnClick_Receive()
 	{
 		var target = UIButton.current.transform;
-		var checkerID = target.parent.GetComponent<ButtonHelper_Long>().index;
-		var mail = mailList.Find((m) => { return m.uID == checkerID; });
+		var mailID = target.parent.GetComponent<ButtonHelper_Long>().index;
+		var mail = mailList.Find((m) => { return m.uID == mailID; });
 
 		SendReceiveMail(mail);
 	}
 
-	bool isDirty = false;
+	bool isListBuilt = false;
 	/// <summary>
-	/// Rebuilds mailList for the current tab. isOtherWorldMail records that the other tab has mail.
+	/// Rebuilds mailList for the current tab. hasOtherTabMail records that the other tab has mail.
 	/// </summary>
 	public void SetDirty()
 	{
-		isDirty = true;
+		isListBuilt = true;
 
 		this.set_list.gameObject.SetActive(true);
 		mailList.Clear();
 
 		int totalMailCount = VMailManager.Instance.m_mailList.Count;
 		string emptyMsg = Localization.Get("emptyMail");
-		bool isOtherWorldMail = false;
+		bool hasOtherTabMail = false;
 		switch (tabIndex)
 		{
 			case 0:
@@ -444,7 +444,7 @@ public class UI_MailBox : MonoBehaviour
 						}
 						else
 						{
-							isOtherWorldMail = true;
+							hasOtherTabMail = true;
 						}
 					}
 				}
@@ -459,7 +459,7 @@ public class UI_MailBox : MonoBehaviour
 					}
 					else
 					{
-						isOtherWorldMail = true;
+						hasOtherTabMail = true;
 					}
 				}
 				break;
@@ -506,23 +506,23 @@ public class UI_MailBox : MonoBehaviour
 		}
 
 		// With two tabs, (tabIndex + 1) % 2 is the other tab: 0 gives 1 and 1 gives 0.
-		tabs.GetChild((tabIndex + 1) % 2).Find("icon_new").gameObject.SetActive(isOtherWorldMail);
+		tabs.GetChild((tabIndex + 1) % 2).Find("icon_new").gameObject.SetActive(hasOtherTabMail);
 	}
 
 	void RefreshDone()
 	{
-		int curMailCount = 0;
+		int skippedMailCount = 0;
 		int recvMailCount = 0;
 
         for (int i = 0; i < mailList.Count; ++i)
         {
             if (defRewardType.GetType(mailList[i].ItemType) >= defRewardType.Robo && defRewardType.GetType(mailList[i].ItemType) <= defRewardType.Pacthin)
             {
-                curMailCount++;
+                skippedMailCount++;
             }
             else if (defRewardType.GetType(mailList[i].ItemType) >= defRewardType.FieldKey && defRewardType.GetType(mailList[i].ItemType) <= defRewardType.CashKey)
             {
-                curMailCount++;
+                skippedMailCount++;
             }
         }
         var trans = wrapContent.transform;
@@ -535,7 +535,7 @@ public class UI_MailBox : MonoBehaviour
         // True at guide step 3 once every listed mail is Robo..Pacthin or FieldKey..CashKey, which
         // is what receive-all leaves behind. The list is never empty here, because this is hooked
         // only when mails are shown.
-        if (mailList.Count == curMailCount && curMailCount == mailList.Count && guideIndex == 3)
+        if (mailList.Count == skippedMailCount && skippedMailCount == mailList.Count && guideIndex == 3)
         {
             if (defRewardType.GetType(mailList[0].ItemType) >= defRewardType.Robo && defRewardType.GetType(mailList[0].ItemType) <= defRewardType.Pacthin)
                 GuideProcess();

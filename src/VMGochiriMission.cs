@@ -29,8 +29,8 @@ public class VMGochiriMission : Singleton<VMGochiriMission>
 	{
 		// The config flag defaults to 1, so a missing entry leaves the mission on. Only the value
 		// 0 turns it off.
-		int a = ObjectExtend.ToInt(Singleton<VGConfig>.Instance.Get("GochiriMisionOn", 1));
-		if (a == 0) { return false; }
+		int missionOn = ObjectExtend.ToInt(Singleton<VGConfig>.Instance.Get("GochiriMisionOn", 1));
+		if (missionOn == 0) { return false; }
 
 		if (gochiriMissionPacket == null) { return false; }
 		// A level above the table count means the chain is finished. A level equal to the count

@@ -23,5 +23,5 @@ public interface iTrapRespawn
     /**
      * @brief 트랩이 소환해야 할 시트를 모델로 소환
      */
-    void RespawnWave(IntVector2 _spawnCenterTile, Action _delayedAction, int sendArg1, int sendArg2);
+    void RespawnWave(IntVector2 _spawnCenterTile, Action _delayedAction, int _monsterCount, int _areaRange);
 };
