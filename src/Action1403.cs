@@ -11,7 +11,7 @@ public class Action1403 : GameAction
 	/// <summary>
 	/// Action id 1403; decoded replies are handed to VRecvUser.ResColosseumUser.
 	/// </summary>
-	public Action1403() : base(1403, (Action<eNetReceiveType, GameAction>)VRecvUser.ResColosseumUser) {}
+	public Action1403() : base(1403, VRecvUser.ResColosseumUser) {}
 
 	protected override void SendParameter (NetWriter writer, ActionParam actionParam)
 	{
@@ -45,12 +45,9 @@ public class Action1403 : GameAction
 		packet.Intimacy = reader.getInt();
 		// Units, equipment and options arrive as strings and are converted by VMColosseum; defence
 		// setup and skins stay as raw strings.
-		string unitID = reader.readString();
-		packet.UnitList = Singleton<VMColosseum>.Instance.GetConvertUnitPacket(unitID);
-		string equipID = reader.readString();
-		packet.EquipList = Singleton<VMColosseum>.Instance.GetConvertEquipPacket(equipID);
-		string optionID = reader.readString();
-		packet.OptionList = Singleton<VMColosseum>.Instance.GetConvertOptionPacket(optionID);
+		packet.UnitList = Singleton<VMColosseum>.Instance.GetConvertUnitPacket(reader.readString());
+		packet.EquipList = Singleton<VMColosseum>.Instance.GetConvertEquipPacket(reader.readString());
+		packet.OptionList = Singleton<VMColosseum>.Instance.GetConvertOptionPacket(reader.readString());
 		packet.DefenceInfo = reader.readString();
 		packet.SkinList = reader.readString();
 		actionResult["ColosseumUserData"] = packet;

@@ -67,8 +67,7 @@ public class AnimObj {
 		AnimObj _this = new AnimObj();
 
 		_this._trans = _trans;
-		Transform _temp = _trans.GetChild (0).Find ("body");
-		_this._meshRenderer = _temp.GetComponent<SkinnedMeshRenderer> ();
+		_this._meshRenderer = _trans.GetChild (0).Find ("body").GetComponent<SkinnedMeshRenderer> ();
 		_this._anim = _anim;
 		_this._overrideAnim = new AnimatorOverrideController (_anim.runtimeAnimatorController);
 

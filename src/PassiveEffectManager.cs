@@ -79,7 +79,7 @@ public class PassiveEffectManager : MonoBehaviour
             if (null == effectTf && null != listTransform[0])
             {
                 // 이펙트 갯수 부족으로 인스턴스 하나 더 생성하여 리스트에 추가
-                effectTf = Instantiate(listTransform[0]) as Transform;
+                effectTf = Instantiate(listTransform[0]);
                 listTransform.Add(effectTf);
             }
         }
@@ -89,7 +89,7 @@ public class PassiveEffectManager : MonoBehaviour
             if (null != effectPrefab)
             {
                 List<Transform> listParticle = new List<Transform>();
-                effectTf = Instantiate(effectPrefab.transform) as Transform;
+                effectTf = Instantiate(effectPrefab.transform);
                 
                 // Only the first instance gets FollowTarget here; clones inherit it.
                 effectTf.gameObject.AddComponent<FollowTarget>();

@@ -438,10 +438,7 @@ public abstract class SkillCompoenent : iSkillActComponent
     /// </summary>
     public virtual bool IsActiveAvail(Character target) 
     {
-        bool canUse = false;
-
-        canUse = (target != null);
-        return canUse;
+        return target != null;
     }
 
     /// <summary>

@@ -103,8 +103,7 @@ namespace JalbeRa
 			{
 				jsonList.Add(item.m_Data);
 			}
-			string jsonOut = MathUtils.ToJson(jsonList);
-			return jsonOut;
+			return MathUtils.ToJson(jsonList);
 		}
 
 		public bool SetLoadData(VPacketFMartInfo _martInfo, int _martLevel)

@@ -321,8 +321,7 @@ namespace JalbeRa
 
 		public string GetVersionName()
 		{
-			int versiontype = GetVersionType();
-			return defVersionType.GetStrName(versiontype);
+			return defVersionType.GetStrName(GetVersionType());
 		}
 		
 		public void SetVersionType(int _type)
