@@ -245,9 +245,9 @@ public class UI_EventCheckBoard : MonoBehaviour
 
         CUserRewardPacket packet = new CUserRewardPacket();
         //출석체크 요청
-        if (currentShowTab == 0) packet.reqType = 54;
+        if (currentShowTab == 0) packet.reqType = (int)CUserRewardPacket.TYPE.DAILY_CHECK;
         //이벤트 체크 요청
-        else if (currentShowTab == 1) packet.reqType = 55;
+        else if (currentShowTab == 1) packet.reqType = (int)CUserRewardPacket.TYPE.EVENT_CHECK;
         else return;
 
         Singleton<VRewardManager>.Instance.SendRequest(packet, (_netPackage) =>
@@ -541,7 +541,7 @@ public class UI_EventCheckBoard : MonoBehaviour
             //이름보여줌
             int rewardType = defRewardType.GetType(eveInfo.RewardType);
             // The item name label is shown only for reward categories 1 to 7 and 40 to 41.
-            if ((rewardType >= 1 && rewardType <= 7) || (rewardType >= 40 && rewardType <= 41))
+            if ((rewardType >= 1 && rewardType <= 7) || (rewardType >= defRewardType.FieldKey && rewardType <= defRewardType.CashKey))
             {
                 txtItemName.gameObject.SetActive(true);
             }
@@ -793,9 +793,9 @@ public class UI_EventCheckBoard : MonoBehaviour
 
         CUserRewardPacket packet = new CUserRewardPacket();
         //일일임무받기
-        if (currentShowTab == 2) packet.reqType = 53;
+        if (currentShowTab == 2) packet.reqType = (int)CUserRewardPacket.TYPE.REQUEST_DAILY_MISSION_REWARD;
         //도전과제받기
-        else if (currentShowTab == 3) packet.reqType = 52;
+        else if (currentShowTab == 3) packet.reqType = (int)CUserRewardPacket.TYPE.REQUEST_ACHIEVE_REWARD;
         else return;
 
         // The achievement is identified to the server by its AssetID as text.

@@ -56,7 +56,7 @@ public class VMGochiriMission : Singleton<VMGochiriMission>
 		ActionParam param = new ActionParam();
 		// Request 1230 is sent with an empty param. The packet is not replaced here, so the new
 		// state has to arrive through ChangePacketData.
-		SendAction.SendTcp(1230, param, true, (net) =>
+		SendAction.SendTcp(defActionType.Load_GochiriMission, param, true, (net) =>
 		{
 			if (successCallBack != null)
 				successCallBack();

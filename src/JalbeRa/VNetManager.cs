@@ -123,7 +123,7 @@ namespace JalbeRa
 			m_LastLoginDate			= DateTime.MinValue;
 			m_ProcessStartDate		= DateTime.MinValue;
 			m_LoginCompletedDate	= DateTime.MinValue;
-			SetVersionType(1);
+			SetVersionType(defVersionType.Dev1);
 			m_GmLv = GM.GMLv.None;
             m_NationCode = 1;
 		}
@@ -239,7 +239,7 @@ namespace JalbeRa
 			{
 				return false;
 			}
-			if (VAccountManager.Instance.m_Local.m_AccountType == 100)
+			if (VAccountManager.Instance.m_Local.m_AccountType == defAccountType.Offline)
 			{
 				return false;
 			}
@@ -353,8 +353,8 @@ namespace JalbeRa
 		{
 			switch(GetVersionType())
 			{
-				case 501:
-				case 502:
+				case defVersionType.Real1:
+				case defVersionType.Real2:
 					return true;
 			}
 			return false;
@@ -590,7 +590,7 @@ namespace JalbeRa
 				break;
 				case defVLoginProcess.Try_AccountAuth:
 				{
-					if (VAccountManager.Instance.GetAccountType() == 0)	// 대기한다.(아직 인증정보 불확실)
+					if (VAccountManager.Instance.GetAccountType() == defAccountType.None)	// 대기한다.(아직 인증정보 불확실)
 					{
 					}
 					else
@@ -738,7 +738,7 @@ namespace JalbeRa
 
 			// Actions below 1100 skip every check below. Loading packages are queued before the
 			// checks, so a refused send can still be resent after login.
-			if( _actionId >= 1100 )
+			if( _actionId >= defActionType.UserDefinePacket )
 			{
 				if (_hasLoading)
 				{
@@ -751,7 +751,7 @@ namespace JalbeRa
 				}
 
 				// Before a user serial exists, only 1101 and 1105 may be sent.
-				if (VAccountManager.Instance.GetUserSerial() == 0 && _actionId != 1101 && _actionId != 1105)
+				if (VAccountManager.Instance.GetUserSerial() == 0 && _actionId != defActionType.CreateGameUser && _actionId != defActionType.Game_Ping)
 				{
 					return false;
 				}

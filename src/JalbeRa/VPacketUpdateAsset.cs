@@ -26,8 +26,8 @@ namespace JalbeRa
 		{
 			switch( _strType )
 			{
-			case "ALL": return 1;
-			case "AssetID": return 2;
+			case "ALL": return ALL;
+			case "AssetID": return AssetID;
 			}
 
 			return None;
