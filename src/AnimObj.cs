@@ -87,7 +87,7 @@ public class AnimObj {
 	}
 
 	public void SetAnimation(Transform trans) {
-		_animation = trans.GetComponent<Animation>();;
+		_animation = trans.GetComponent<Animation>();
 	}
 
 	public void SetChangeAnimation(Animation _anim) {

@@ -21,7 +21,6 @@ public class DAMAGE_MAGIC_ACC_DOWN : SkillDealDamage {
     public override void Setup(T_Skill_Info info, Character _caster) {
         base.Setup(info, _caster);
 
-        caster = _caster;
         m_info = info;
 
         int val2;

@@ -18,7 +18,6 @@ public class DAMAGE_MAGIC_COST_HP : SkillDealDamage {
     public override void Setup(T_Skill_Info info, Character _caster) {
         base.Setup(info, _caster);
 
-        caster = _caster;
         m_info = info;
         int val2;
         Singleton<SkillComponentFactory>.Instance.SetFactorValue(info, _caster, out val2, out val);

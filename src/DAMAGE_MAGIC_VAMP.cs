@@ -19,7 +19,6 @@ public class DAMAGE_MAGIC_VAMP : SkillDealDamage {
     public override void Setup(T_Skill_Info info, Character _caster) {
         base.Setup(info, _caster);
 
-        caster = _caster;
         m_info = info;
 
         int val2;

@@ -423,7 +423,7 @@ public class UI_EventCheckBoard : MonoBehaviour
             {
                 idx = 2;
                 timeLabel.gameObject.SetActive(true);
-                span = span = Singleton<VUserManager>.Instance.NextDateGap();
+                span = Singleton<VUserManager>.Instance.NextDateGap();
                 timeLabel.text = string.Format(Localization.Get("timeCount3"), span.Hours, span.Minutes);
             }
             //그외탭
@@ -667,8 +667,7 @@ public class UI_EventCheckBoard : MonoBehaviour
             }
             else if (defaultAchiveDesc.Contains("{league_name}"))
             {
-                string achiveDesc = Localization.Get(achieves[_realIndex].AssetID + "_achive_desc");
-                string[] splitedAchiveDesc = achiveDesc.Split(new string[] { "{league_name}" }, StringSplitOptions.None);
+                string[] splitedAchiveDesc = defaultAchiveDesc.Split(new string[] { "{league_name}" }, StringSplitOptions.None);
 
                 string reqDesc = Localization.Get(achieves[_realIndex].AssetID + "_require_desc");
                 // Here Require selects the league name key rather than being shown as a number.

@@ -224,7 +224,6 @@ public class UI_MailBox : MonoBehaviour
 			var duration = go.transform.GetChild(3).GetComponent<UILabel>();
 
 			var recvButton = go.transform.GetChild(5).GetComponent<UIButton>();
-			EventDelegate.Add(recvButton.onClick, OnClick_Receive);
 			var helper_long = go.transform.GetComponent<ButtonHelper_Long>();
 			if (helper_long != null)
 			{
@@ -535,7 +534,7 @@ public class UI_MailBox : MonoBehaviour
         // True at guide step 3 once every listed mail is Robo..Pacthin or FieldKey..CashKey, which
         // is what receive-all leaves behind. The list is never empty here, because this is hooked
         // only when mails are shown.
-        if (mailList.Count == skippedMailCount && skippedMailCount == mailList.Count && guideIndex == 3)
+        if (mailList.Count == skippedMailCount && guideIndex == 3)
         {
             if (defRewardType.GetType(mailList[0].ItemType) >= defRewardType.Robo && defRewardType.GetType(mailList[0].ItemType) <= defRewardType.Pacthin)
                 GuideProcess();
