@@ -245,9 +245,9 @@ public class UI_EventCheckBoard : MonoBehaviour
 
         CUserRewardPacket packet = new CUserRewardPacket();
         //출석체크 요청
-        if (currentShowTab == 0) packet.reqType = 54;
+        if (currentShowTab == 0) packet.reqType = (int)CUserRewardPacket.TYPE.DAILY_CHECK;
         //이벤트 체크 요청
-        else if (currentShowTab == 1) packet.reqType = 55;
+        else if (currentShowTab == 1) packet.reqType = (int)CUserRewardPacket.TYPE.EVENT_CHECK;
         else return;
 
         Singleton<VRewardManager>.Instance.SendRequest(packet, (_netPackage) =>
@@ -290,10 +290,10 @@ public class UI_EventCheckBoard : MonoBehaviour
     }
 
     //텍스쳐 이펙트 출력
-    IEnumerator CoGetDailyCheckItem(int value)
+    IEnumerator CoGetDailyCheckItem(int slotIndex)
     {
         //텍스쳐 완료로 변경
-        Transform item = set_dailyList.GetChild(0).GetChild(0).GetChild(value);
+        Transform item = set_dailyList.GetChild(0).GetChild(0).GetChild(slotIndex);
         Transform doneMark = item.Find("txt_done");
 
         //설정
@@ -423,7 +423,7 @@ public class UI_EventCheckBoard : MonoBehaviour
             {
                 idx = 2;
                 timeLabel.gameObject.SetActive(true);
-                span = span = Singleton<VUserManager>.Instance.NextDateGap();
+                span = Singleton<VUserManager>.Instance.NextDateGap();
                 timeLabel.text = string.Format(Localization.Get("timeCount3"), span.Hours, span.Minutes);
             }
             //그외탭
@@ -528,8 +528,8 @@ public class UI_EventCheckBoard : MonoBehaviour
             }
 
             //받았음을 표시
-            int bitIndex = i + 1;
-            if (currentOpen >= bitIndex)
+            int day = i + 1;
+            if (currentOpen >= day)
             {
                 slc.Find("txt_done").gameObject.SetActive(true);
             }
@@ -539,9 +539,9 @@ public class UI_EventCheckBoard : MonoBehaviour
             }
 
             //이름보여줌
-            int type2 = defRewardType.GetType(eveInfo.RewardType);
+            int rewardType = defRewardType.GetType(eveInfo.RewardType);
             // The item name label is shown only for reward categories 1 to 7 and 40 to 41.
-            if ((type2 >= 1 && type2 <= 7) || (type2 >= 40 && type2 <= 41))
+            if ((rewardType >= 1 && rewardType <= 7) || (rewardType >= defRewardType.FieldKey && rewardType <= defRewardType.CashKey))
             {
                 txtItemName.gameObject.SetActive(true);
             }
@@ -667,8 +667,7 @@ public class UI_EventCheckBoard : MonoBehaviour
             }
             else if (defaultAchiveDesc.Contains("{league_name}"))
             {
-                string achiveDesc = Localization.Get(achieves[_realIndex].AssetID + "_achive_desc");
-                string[] splitedAchiveDesc = achiveDesc.Split(new string[] { "{league_name}" }, StringSplitOptions.None);
+                string[] splitedAchiveDesc = defaultAchiveDesc.Split(new string[] { "{league_name}" }, StringSplitOptions.None);
 
                 string reqDesc = Localization.Get(achieves[_realIndex].AssetID + "_require_desc");
                 // Here Require selects the league name key rather than being shown as a number.
@@ -793,9 +792,9 @@ public class UI_EventCheckBoard : MonoBehaviour
 
         CUserRewardPacket packet = new CUserRewardPacket();
         //일일임무받기
-        if (currentShowTab == 2) packet.reqType = 53;
+        if (currentShowTab == 2) packet.reqType = (int)CUserRewardPacket.TYPE.REQUEST_DAILY_MISSION_REWARD;
         //도전과제받기
-        else if (currentShowTab == 3) packet.reqType = 52;
+        else if (currentShowTab == 3) packet.reqType = (int)CUserRewardPacket.TYPE.REQUEST_ACHIEVE_REWARD;
         else return;
 
         // The achievement is identified to the server by its AssetID as text.

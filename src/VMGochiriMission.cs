@@ -29,8 +29,8 @@ public class VMGochiriMission : Singleton<VMGochiriMission>
 	{
 		// The config flag defaults to 1, so a missing entry leaves the mission on. Only the value
 		// 0 turns it off.
-		int a = ObjectExtend.ToInt(Singleton<VGConfig>.Instance.Get("GochiriMisionOn", 1));
-		if (a == 0) { return false; }
+		int missionOn = ObjectExtend.ToInt(Singleton<VGConfig>.Instance.Get("GochiriMisionOn", 1));
+		if (missionOn == 0) { return false; }
 
 		if (gochiriMissionPacket == null) { return false; }
 		// A level above the table count means the chain is finished. A level equal to the count
@@ -56,7 +56,7 @@ public class VMGochiriMission : Singleton<VMGochiriMission>
 		ActionParam param = new ActionParam();
 		// Request 1230 is sent with an empty param. The packet is not replaced here, so the new
 		// state has to arrive through ChangePacketData.
-		SendAction.SendTcp(1230, param, true, (net) =>
+		SendAction.SendTcp(defActionType.Load_GochiriMission, param, true, (net) =>
 		{
 			if (successCallBack != null)
 				successCallBack();
