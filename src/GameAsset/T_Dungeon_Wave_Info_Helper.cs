@@ -21,12 +21,12 @@ namespace GameAsset
 			// Arguments are positional, and neighbours share a type: the two counts are Int32, and
 			// the box IDs, class and map are String. Swapping two of them still compiles. The
 			// order here has to match the constructor's parameter order exactly.
-			T_Dungeon_Wave_Info cl = new T_Dungeon_Wave_Info(ID, _index, _strID, _academy_grade, _academy_type, _wave_number, _monster_box_ID, _monster_count, _boss_box_ID, _boss_count, _map_res_name);
+			T_Dungeon_Wave_Info asset = new T_Dungeon_Wave_Info(ID, _index, _strID, _academy_grade, _academy_type, _wave_number, _monster_box_ID, _monster_count, _boss_box_ID, _boss_count, _map_res_name);
 			// This method does not check its arguments. Values reach the constructor and Add
 			// exactly as given, and the result of Add is returned unchanged. ID and _index are
 			// both handed to Add, so the rule ID = 600000 + _index only holds if every caller
 			// keeps it.
-			return Add(ID, 0, _index, cl);
+			return Add(ID, 0, _index, asset);
 		}
 
 		/// <summary>

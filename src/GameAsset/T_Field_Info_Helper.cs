@@ -31,13 +31,13 @@ namespace GameAsset
             // RegistryDefaultData must change together. The constructor does not check how values
             // are paired, so a shifted argument gives a row with wrong counts rather than an
             // error.
-            T_Field_Info _middle_data = new T_Field_Info(ID, _index, _stage_box_ID, _map_object_box_ID, _map_object_min, _map_object_max, _monster_box_ID, _boss_box_ID, _boss_pct, _monster_min, _monster_max, _mart_appearance_pct, _mart_str_ID, _zone, _stage_number, _tomb_str_ID, _tomb_count, _sc_reward_type_1, _sc_reward_strID_1, _sc_reward_value_1, _sc_reward_type_2, _sc_reward_strID_2, _sc_reward_value_2, _sc_reward_type_3, _sc_reward_strID_3, _sc_reward_value_3, _trap_str_ID, _trap_count_min, _trap_count_max);
+            T_Field_Info asset = new T_Field_Info(ID, _index, _stage_box_ID, _map_object_box_ID, _map_object_min, _map_object_max, _monster_box_ID, _boss_box_ID, _boss_pct, _monster_min, _monster_max, _mart_appearance_pct, _mart_str_ID, _zone, _stage_number, _tomb_str_ID, _tomb_count, _sc_reward_type_1, _sc_reward_strID_1, _sc_reward_value_1, _sc_reward_type_2, _sc_reward_strID_2, _sc_reward_value_2, _sc_reward_type_3, _sc_reward_strID_3, _sc_reward_value_3, _trap_str_ID, _trap_count_min, _trap_count_max);
 
             // ID is the store key, the second argument is 0 for every row this helper adds, and
             // _index goes third. Every built-in row keeps ID equal to 400000 plus _index (400073
             // pairs with 73, 400650 with 650), so edit both numbers together. The result of Add is
             // returned as it stands, and RegistryDefaultData does not read it.
-            return base.Add(ID, 0, _index, _middle_data);
+            return base.Add(ID, 0, _index, asset);
         }
 
         /// <summary>

@@ -27,14 +27,14 @@ namespace GameAsset
 		{
 			// The row object is built before Add runs, so it exists even when Add reports false
 			// for a repeated ID.
-			T_Field_Map_Object_Box _t = new T_Field_Map_Object_Box(ID, _index, _str_ID,
+			T_Field_Map_Object_Box asset = new T_Field_Map_Object_Box(ID, _index, _str_ID,
 				_pdf,
 				_map_object_ID
 			);
 			// ID and _index go to Add directly as well as into the row object. Because both come
 			// from the same arguments, the key Add receives cannot differ from the values stored
 			// in the row. In the default table, _index is always ID − 404000.
-			return Add(ID, 0, _index, _t);
+			return Add(ID, 0, _index, asset);
 		}
 
 		/// <summary>

@@ -27,7 +27,7 @@ namespace GameAsset
 			int    _item_ID
 		)
 		{
-			T_Item_Box temp = new T_Item_Box
+			T_Item_Box asset = new T_Item_Box
 			(
 				ID,
 				_index,
@@ -37,7 +37,7 @@ namespace GameAsset
 			);
 			
 			// The second argument to Add is 0 for every row this class registers.
-			return base.Add(ID, 0, _index, temp);
+			return base.Add(ID, 0, _index, asset);
 		}	
 		
 		/// <summary>

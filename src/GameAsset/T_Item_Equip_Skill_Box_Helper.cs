@@ -24,11 +24,11 @@ namespace GameAsset
 			// The constructor takes the six values in the same order as this method's parameters.
 			// _skill_ID, _skill_level and _pdf are all int, so swapping two of them at a call site
 			// still compiles. Argument order is the only thing keeping a row's columns apart.
-			T_Item_Equip_Skill_Box _instance = new T_Item_Equip_Skill_Box(ID, _index, _strID, _skill_ID, _skill_level, _pdf);	
+			T_Item_Equip_Skill_Box asset = new T_Item_Equip_Skill_Box(ID, _index, _strID, _skill_ID, _skill_level, _pdf);	
 			// Every row is added with 0 as the second argument and its _index as the third. The
 			// bool from Add is returned unchanged, and RegistryDefaultData reads none of these
 			// results, so nothing in the table-filling sequence depends on them.
-			return Add(ID, 0, _index, _instance);
+			return Add(ID, 0, _index, asset);
 		}
 
 		/// <summary>

@@ -16,8 +16,8 @@ namespace GameAsset {
 		/// passes it with an f suffix.
 		/// </summary>
 		public bool RegistData(int ID, int _index, int _equip_lv, string _strID, int _atk_on, int _def_on, int _str_on, int _agi_on, int _int_on, int _value_1, int _value_2, int _value_3, int _value_4, int _value_5, int _value_6, int _value_7, int _value_8, int _value_9, float _value_10) {
-			T_Item_Equip_Upgrade t = new T_Item_Equip_Upgrade ( ID,  _index,  _equip_lv,  _strID,  _atk_on,  _def_on,  _str_on,  _agi_on,  _int_on,  _value_1,  _value_2,  _value_3,  _value_4,  _value_5,  _value_6,  _value_7,  _value_8,  _value_9,  _value_10);
-			return Add(ID, 0, _index, t);
+			T_Item_Equip_Upgrade asset = new T_Item_Equip_Upgrade ( ID,  _index,  _equip_lv,  _strID,  _atk_on,  _def_on,  _str_on,  _agi_on,  _int_on,  _value_1,  _value_2,  _value_3,  _value_4,  _value_5,  _value_6,  _value_7,  _value_8,  _value_9,  _value_10);
+			return Add(ID, 0, _index, asset);
 		}
 
 		/// <summary>

@@ -62,8 +62,8 @@ namespace GameAsset
 		/// </summary>
 		public bool RegistData(int ID, int _index, string _equip_type, int _attack_range, string _parts_type)
 		{
-			T_Item_Equip_Type addivtem = new T_Item_Equip_Type(ID, _index, _equip_type, _attack_range, _parts_type);
-			return base.Add(ID, 0, _index, addivtem);
+			T_Item_Equip_Type asset = new T_Item_Equip_Type(ID, _index, _equip_type, _attack_range, _parts_type);
+			return base.Add(ID, 0, _index, asset);
 		}
 
 		/// <summary>
