@@ -34,8 +34,7 @@ namespace GameAsset
         {
             T_Character_Skin_Info asset = new T_Character_Skin_Info(ID,_index,_strID,_skin_type,_skin_index,_res_name,_link_character_strID,_price_KRW,_option_type,_target_type,_target_ID,_option_value,_gender,_voice_type);
             // Code is passed as 0 for every skin row.
-            bool result = base.Add(ID, 0, _index, asset);
-            return result;
+            return base.Add(ID, 0, _index, asset);
         }
 
         public override void RegistryDefaultData()

@@ -18,8 +18,7 @@ namespace GameAsset
             )
         {
             T_Character_Thirst_Common asset = new T_Character_Thirst_Common(ID,_index,_strID,_value);
-            bool result = base.Add(ID, 0, _index, asset);
-            return result;
+            return base.Add(ID, 0, _index, asset);
         }
 
         public override void RegistryDefaultData()

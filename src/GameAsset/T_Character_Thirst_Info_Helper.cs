@@ -15,8 +15,7 @@ namespace GameAsset
             )
         {
             T_Character_Thirst_Info asset = new T_Character_Thirst_Info(ID,_index,_thirst_min,_thirst_max,_decrease_stat_value);
-            bool result = base.Add(ID, 0, _index, asset);
-            return result;
+            return base.Add(ID, 0, _index, asset);
         }
 
         public override void RegistryDefaultData()

@@ -22,8 +22,7 @@ namespace GameAsset
         {
             T_Character_Unsealing asset = new T_Character_Unsealing(ID,_index,_strID,_character_grade,_need_gold,_need_type,_need_strID,_need_value);
             // Code is passed as 0, the same value T_Character_Unsealing.GetCode returns.
-            bool result = base.Add(ID, 0, _index, asset);
-            return result;
+            return base.Add(ID, 0, _index, asset);
         }
 
         public override void RegistryDefaultData()

@@ -23,8 +23,7 @@ namespace GameAsset
             )
         {
             T_Dungeon_Creation asset = new T_Dungeon_Creation(ID,_index,_strID,_need_material_strID,_need_material_value,_duration,_commission_pct,_my_chance,_friend_chance);
-            bool result = base.Add(ID, 0, _index, asset);
-            return result;
+            return base.Add(ID, 0, _index, asset);
         }
 
         public override void RegistryDefaultData()
