@@ -19,8 +19,7 @@ namespace GameAsset
         string GetJsonList();
         bool SetJsonData(string jsonData);
         /// <summary>
-        /// Returns an int rather than SetJsonData's bool, so loading a list reports a number, not
-        /// just success or failure.
+        /// Returns how many rows were loaded.
         /// </summary>
         int SetJsonList(string jsonListData);
     }

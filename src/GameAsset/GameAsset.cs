@@ -12,9 +12,7 @@ namespace GameAsset
         }
 
         /// <summary>
-        /// Parameters are passed to the T_Party_Research_Info constructor in the same order. A
-        /// swapped pair of same-typed values, such as _max_lv and _effect_base or two cost strings,
-        /// still compiles and registers silently.
+        /// Parameters are passed to the T_Party_Research_Info constructor in the same order.
         /// </summary>
         public bool RegistData(int ID, string _strID, int _index, int _need_character_lv, string _option_type, string _target_type, string _target_ID, int _max_lv, int _effect_base, int _effect_factor, string _lv_up_cost_type, string _lv_up_cost_strID, int _lv_up_cost_value_base, int _lv_up_cost_value_factor, string _open_cost_type, string _open_cost_strID, int _open_cost_value, int _sub_index, string _res_name)
         {
@@ -119,8 +117,6 @@ namespace GameAsset
 
         /// <summary>
         /// The explicit IAssetHelper members forward to the inherited members of the same name.
-        /// This does not recurse, because an explicit interface member cannot be called by its
-        /// simple name inside the class.
         /// </summary>
         string IAssetHelper.GetJsonData(int assetID)
         {

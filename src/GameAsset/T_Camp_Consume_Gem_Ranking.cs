@@ -135,9 +135,6 @@ namespace GameAsset {
 		/// Reward Value 3(보상 값 3)
 		/// </param>
 		public T_Camp_Consume_Gem_Ranking(int ID, int _index, string _strID, int _rank_min, int _rank_max, string _reward_type_1, string _reward_strID_1, int _reward_value_1, string _reward_type_2, string _reward_strID_2, int _reward_value_2, string _reward_type_3, string _reward_strID_3, int _reward_value_3) {
-			// Values are stored as given, with no check that _rank_min is at most _rank_max. Each
-			// slot's type and string ID are both strings, so swapping those two arguments still
-			// compiles.
 			this.ID = ID;
 			this._index = _index;
 			this._strID = _strID;

@@ -63,8 +63,6 @@ namespace GameAsset {
 		/// </param>
 		public bool RegistData(int ID, int _index, string _strID, int _rank_min, int _rank_max, string _reward_type_1, string _reward_strID_1, int _reward_value_1, string _reward_type_2, string _reward_strID_2, int _reward_value_2, string _reward_type_3, string _reward_strID_3, int _reward_value_3) {
 			T_Camp_Consume_Gem_Ranking asset = new T_Camp_Consume_Gem_Ranking(ID, _index, _strID, _rank_min, _rank_max, _reward_type_1, _reward_strID_1, _reward_value_1, _reward_type_2, _reward_strID_2, _reward_value_2, _reward_type_3, _reward_strID_3, _reward_value_3);
-			// Registered under ID with code 0 and _index. Add's result is returned to the caller
-			// unchanged.
 			return Add (ID, 0, _index, asset);
 		}
 

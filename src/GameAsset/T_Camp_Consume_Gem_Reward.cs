@@ -76,8 +76,7 @@ namespace GameAsset {
 		/// Reward Value(보상 값)
 		/// </param>
 		public T_Camp_Consume_Gem_Reward(int ID, int _index, string _strID, int _need_value, string _reward_type, string _reward_strID, int _reward_value) {
-			// Values are stored as given. The three string arguments can be swapped with no
-			// compile error, so keep them in declared order.
+			// Values are stored as given.
 			this.ID = ID;
 			this._index = _index;
 			this._strID = _strID;

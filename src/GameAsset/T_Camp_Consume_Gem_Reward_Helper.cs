@@ -42,7 +42,6 @@ namespace GameAsset {
 		/// </param>
 		public bool RegistData(int ID, int _index, string _strID, int _need_value, string _reward_type, string _reward_strID, int _reward_value) {
 			T_Camp_Consume_Gem_Reward asset = new T_Camp_Consume_Gem_Reward(ID, _index, _strID, _need_value, _reward_type, _reward_strID, _reward_value);
-			// Registered under ID with code 0 and _index. Add's result is returned unchanged.
 			return Add (ID, 0, _index, asset);
 		}
 

@@ -93,9 +93,8 @@ namespace GameAsset {
 		/// result Value(결과 수)
 		/// </param>
 		public T_Camp_Craft_Item(int ID, int _index, string _type, string _strID, int _need_value, int _need_gold, string _result_type, string _result_strID, int _result_value) {
-			// Values are stored as given, and zero counts are allowed. The default data uses 0 for
-			// need, gold and result value, with "0" as result type and ID, on the last tier of
-			// each chain.
+			// Zero counts are allowed. The default data uses 0 for need, gold and result value, with
+			// "0" as result type and ID, on the last tier of each chain.
 			this.ID = ID;
 			this._index = _index;
 			this._type = _type;

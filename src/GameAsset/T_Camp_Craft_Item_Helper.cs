@@ -48,8 +48,7 @@ namespace GameAsset {
 		/// </param>
 		public bool RegistData(int ID, int _index, string _type, string _strID, int _need_value, int _need_gold, string _result_type, string _result_strID, int _result_value) {
 			T_Camp_Craft_Item asset = new T_Camp_Craft_Item(ID, _index, _type, _strID, _need_value, _need_gold, _result_type, _result_strID, _result_value);
-			// Registered under ID with code 0 and _index. Add's result is returned unchanged. IDs
-			// 605001 to 605033 are also used by the chest opening price table, which has its own
+			// IDs 605001 to 605033 are also used by the chest opening price table, which has its own
 			// helper.
 			return Add (ID, 0, _index, asset);
 		}

@@ -44,7 +44,6 @@ namespace GameAsset {
 		/// Need Gem(필요 티라이트)
 		/// </param>
 		public T_Camp_Darkness_Chest_Open(int ID, int _index, int _need_gem) {
-			// Values are stored as given, with no check that _need_gem is positive.
 			this.ID = ID;
 			this._index = _index;
 			this._need_gem = _need_gem;

@@ -29,10 +29,7 @@ namespace GameAsset {
 		/// Need Gem(필요 티라이트)
 		/// </param>
 		public bool RegistData(int ID, int _index, int _need_gem) {
-			// There is no check that prices rise with Index; the order comes only from the default
-			// rows below.
 			T_Camp_Darkness_Chest_Open asset = new T_Camp_Darkness_Chest_Open(ID, _index, _need_gem);
-			// Registered under ID with code 0 and _index. Add's result is returned unchanged.
 			return Add (ID, 0, _index, asset);
 		}
 

@@ -68,8 +68,6 @@ namespace GameAsset {
 		/// PDF FOR 10000(보상 확률(10000분위))
 		/// </param>
 		public T_Camp_Darkness_Chest_Reward(int ID, int _index, string _reward_type, string _reward_strID, int _reward_value, int _pdf) {
-			// Values are stored as given, with no check that _pdf lies in 0 to 10000 or that the
-			// table still totals 10000.
 			this.ID = ID;
 			this._index = _index;
 			this._reward_type = _reward_type;

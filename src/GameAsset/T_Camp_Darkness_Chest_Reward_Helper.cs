@@ -39,7 +39,6 @@ namespace GameAsset {
 		/// </param>
 		public bool RegistData(int ID, int _index, string _reward_type, string _reward_strID, int _reward_value, int _pdf) {
 			T_Camp_Darkness_Chest_Reward asset = new T_Camp_Darkness_Chest_Reward(ID, _index, _reward_type, _reward_strID, _reward_value, _pdf);
-			// Registered under ID with code 0 and _index. Add's result is returned unchanged.
 			return Add (ID, 0, _index, asset);
 		}
 

@@ -76,8 +76,7 @@ namespace GameAsset {
 		/// 옵션 수치
 		/// </param>
 		public T_Camp_Dino(int ID, int _index, string _strID, int _dino_lv, int _need_dino_bead, int _max_stamina, int _option_value) {
-			// Values are stored as given. All parameters after _strID are ints, so swapping two of
-			// them still compiles.
+			// Values are stored as given.
 			this.ID = ID;
 			this._index = _index;
 			this._strID = _strID;

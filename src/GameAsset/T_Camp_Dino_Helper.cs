@@ -41,7 +41,6 @@ namespace GameAsset {
 		/// </param>
 		public bool RegistData(int ID, int _index, string _strID, int _dino_lv, int _need_dino_bead, int _max_stamina, int _option_value) {
 			T_Camp_Dino asset = new T_Camp_Dino(ID, _index, _strID, _dino_lv, _need_dino_bead, _max_stamina, _option_value);
-			// Registered under ID with code 0 and _index. Add's result is returned unchanged.
 			return Add (ID, 0, _index, asset);
 		}
 

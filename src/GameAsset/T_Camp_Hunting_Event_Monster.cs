@@ -210,8 +210,6 @@ namespace GameAsset {
 			this._def = 0;
 			this._accuracy = 0;
 			this._evasion = 0;
-			// The constant 0 converts to short implicitly, but a non-constant int would need a
-			// cast here.
 			this._critical = 0;
 			this._magicdef = 0;
 			this._critical_damage = 0;
@@ -378,9 +376,7 @@ namespace GameAsset {
 		/// </param>
 		public T_Camp_Hunting_Event_Monster(int ID, int _index, int _is_boss, int _attack_range, int _encounter_range, int _help_range, int _lv, int _movement_index, int _hp, int _mp, int _str, int _agi, int _int, int _atk, int _def, int _accuracy, int _evasion, short _critical, int _magicdef, int _critical_damage, int _skill1_ID, int _skill1_lv, int _skill2_ID, int _skill2_lv, int _skill3_ID, int _skill3_lv, int _acq_exp, int _reward1_drop_permil, string _reward1_type, string _reward1_strID, int _reward1_value, int _reward2_drop_permil, string _reward2_type, string _reward2_strID, int _reward2_value, int _reward3_drop_permil, string _reward3_type, string _reward3_strID, int _reward3_value, int _ok_reward_drop_permil, string _ok_reward_type, string _ok_reward_strID, int _ok_reward_value, string _res_name) {
 			// Values are stored as given, with no range checks on stats, chances or skill levels.
-			// The constructor takes 44 positional arguments, and many neighbouring ones share a
-			// type, such as the int stats and each reward's type and string ID, so a swap still
-			// compiles. Pass them in the declared order.
+			// Pass them in the declared order.
 			this.ID = ID;
 			this._index = _index;
 			this._is_boss = _is_boss;
@@ -398,8 +394,6 @@ namespace GameAsset {
 			this._def = _def;
 			this._accuracy = _accuracy;
 			this._evasion = _evasion;
-			// _critical is the only short field. A caller passing an int must cast it, and in an
-			// unchecked context a value outside −32768 to 32767 wraps instead of failing.
 			this._critical = _critical;
 			this._magicdef = _magicdef;
 			this._critical_damage = _critical_damage;
@@ -412,8 +406,7 @@ namespace GameAsset {
 			this._skill3_ID = _skill3_ID;
 			this._skill3_lv = _skill3_lv;
 			this._acq_exp = _acq_exp;
-			// Each reward slot is a chance, a type, a string ID and a count, in that order. The
-			// type and string ID are both strings, so swapping them compiles.
+			// Each reward slot is a chance, a type, a string ID and a count, in that order.
 			this._reward1_drop_permil = _reward1_drop_permil;
 			this._reward1_type = _reward1_type;
 			this._reward1_strID = _reward1_strID;

@@ -15,20 +15,13 @@ namespace GameAsset
         }
 
         /// <summary>
-        /// The 44 arguments are positional and must match the constructor's order. Most are int, so
-        /// swapping two neighbouring numeric columns still compiles and quietly puts a stat into
-        /// the wrong field. _critical alone is short. An integer literal converts to it only if it
-        /// lies within -32768..32767, so a larger critical value in a row fails to compile instead
-        /// of wrapping.
+        /// The 44 arguments are positional and must match the constructor's order. _critical alone
+        /// is short. An integer literal converts to it only if it lies within -32768..32767, so a
+        /// larger critical value in a row fails to compile instead of wrapping.
         /// </summary>
         public bool RegistData(int ID, int _index, int _is_boss, int _attack_range, int _encounter_range, int _help_range, int _lv, int _movement_index, int _hp, int _mp, int _str, int _agi, int _int, int _atk, int _def, int _accuracy, int _evasion, short _critical, int _magicdef, int _critical_damage, int _skill1_ID, int _skill1_lv, int _skill2_ID, int _skill2_lv, int _skill3_ID, int _skill3_lv, int _acq_exp, int _reward1_drop_permil, string _reward1_type, string _reward1_strID, int _reward1_value, int _reward2_drop_permil, string _reward2_type, string _reward2_strID, int _reward2_value, int _reward3_drop_permil, string _reward3_type, string _reward3_strID, int _reward3_value, int _ok_reward_drop_permil, string _ok_reward_type, string _ok_reward_strID, int _ok_reward_value, string _res_name)
         {
-            // Every argument goes to the constructor in the order received, with no range check or
-            // default applied here. Whatever a row holds is passed on as written, including the 0
-            // skill IDs and the "0" reward string IDs.
             T_Camp_Hunting_Event_Monster newAsset = new T_Camp_Hunting_Event_Monster(ID, _index, _is_boss, _attack_range, _encounter_range, _help_range, _lv, _movement_index, _hp, _mp, _str, _agi, _int, _atk, _def, _accuracy, _evasion, _critical, _magicdef, _critical_damage, _skill1_ID, _skill1_lv, _skill2_ID, _skill2_lv, _skill3_ID, _skill3_lv, _acq_exp, _reward1_drop_permil, _reward1_type, _reward1_strID, _reward1_value, _reward2_drop_permil, _reward2_type, _reward2_strID, _reward2_value, _reward3_drop_permil, _reward3_type, _reward3_strID, _reward3_value, _ok_reward_drop_permil, _ok_reward_type, _ok_reward_strID, _ok_reward_value, _res_name);
-            // The ID and _index are both handed to Add, and the second argument is the constant 0
-            // for every row. Add's bool result is returned to the caller unchanged.
             return base.Add(ID, 0, _index, newAsset);
         }
 #region Regist functions
@@ -148,39 +141,21 @@ namespace GameAsset
         
         #region IAssetHelper Members
 
-        /// <summary>
-        /// Explicit interface implementation, so this member is reached only through an
-        /// IAssetHelper reference. It forwards to the base class method of the same name and
-        /// returns the same result for the same assetID.
-        /// </summary>
         string IAssetHelper.GetJsonData(int assetID)
         {
             return base.GetJsonData(assetID);
         }
 
-        /// <summary>
-        /// Explicit implementation that returns the base class's JSON list of the registered rows,
-        /// reached only through IAssetHelper.
-        /// </summary>
         string IAssetHelper.GetJsonList()
         {
             return base.GetJsonList();
         }
 
-        /// <summary>
-        /// Explicit implementation that hands the JSON text to the base class as is. This helper
-        /// does no parsing or checking of its own, and the base's bool result is returned
-        /// unchanged.
-        /// </summary>
         bool IAssetHelper.SetJsonData(string jsonData)
         {
             return base.SetJsonData(jsonData);
         }
 
-        /// <summary>
-        /// Explicit implementation that forwards the JSON list text to the base class and returns
-        /// its int result unchanged.
-        /// </summary>
         int IAssetHelper.SetJsonList(string jsonListData)
         {
             return base.SetJsonList(jsonListData);

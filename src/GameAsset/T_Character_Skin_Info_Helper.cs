@@ -11,10 +11,6 @@ namespace GameAsset
         {
 		}
 
-        /// <summary>
-        /// Arguments are positional and many share a type, so swapping two strings or two ints
-        /// still compiles; keep the order the same as the constructor's.
-        /// </summary>
         public bool RegistData(
               int ID
             , int _index

@@ -22,8 +22,7 @@ namespace GameAsset
         }
 
 		/// <summary>
-		/// Parameters follow the field order. Min and max are both ints, so swapping them still
-		/// compiles.
+		/// Parameters follow the field order.
 		/// </summary>
 		public T_Character_Thirst_Info(int ID, int _index, int _thirst_min, int _thirst_max, int _decrease_stat_value)
         {

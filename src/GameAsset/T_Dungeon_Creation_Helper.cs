@@ -6,10 +6,6 @@ namespace GameAsset
         {
 		}
 
-        /// <summary>
-        /// _duration, _commission_pct and both chances are adjacent int parameters, so a call with
-        /// them out of order still compiles.
-        /// </summary>
         public bool RegistData(
               int ID
             , int _index

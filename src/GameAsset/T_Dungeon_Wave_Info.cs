@@ -37,10 +37,6 @@ namespace GameAsset
             _map_res_name = string.Empty ;
         }
 
-        /// <summary>
-        /// Eleven positional parameters, with several adjacent strings and ints. Keep call sites in
-        /// the declared order, since a swap still compiles.
-        /// </summary>
         public T_Dungeon_Wave_Info(int ID, int _index, string _strID, int _academy_grade, string _academy_type, int _wave_number, string _monster_box_ID, int _monster_count, string _boss_box_ID, int _boss_count, string _map_res_name)
         {
             this.ID = ID                        ;

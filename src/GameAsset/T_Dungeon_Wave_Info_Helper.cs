@@ -12,20 +12,14 @@ namespace GameAsset
         public T_Dungeon_Wave_Info_Helper() { }
 
 		/// <summary>
-		/// Builds one wave row from its fields and registers it. The box IDs and map name are
-		/// passed as plain strings, so a misspelt name is stored as it is, and nothing here finds
-		/// it.
+		/// Builds one wave row from its fields and registers it.
 		/// </summary>
 		public Boolean RegistData(Int32 ID, Int32 _index, String _strID, Int32 _academy_grade, String _academy_type, Int32 _wave_number, String _monster_box_ID, Int32 _monster_count, String _boss_box_ID, Int32 _boss_count, String _map_res_name)
 		{
-			// Arguments are positional, and neighbours share a type: the two counts are Int32, and
-			// the box IDs, class and map are String. Swapping two of them still compiles. The
-			// order here has to match the constructor's parameter order exactly.
+			// The order here has to match the constructor's parameter order exactly.
 			T_Dungeon_Wave_Info asset = new T_Dungeon_Wave_Info(ID, _index, _strID, _academy_grade, _academy_type, _wave_number, _monster_box_ID, _monster_count, _boss_box_ID, _boss_count, _map_res_name);
-			// This method does not check its arguments. Values reach the constructor and Add
-			// exactly as given, and the result of Add is returned unchanged. ID and _index are
-			// both handed to Add, so the rule ID = 600000 + _index only holds if every caller
-			// keeps it.
+			// ID and _index are both handed to Add, so the rule ID = 600000 + _index only holds if
+			// every caller keeps it.
 			return Add(ID, 0, _index, asset);
 		}
 
@@ -409,10 +403,7 @@ namespace GameAsset
 			RegistData(600342, 342, "AC_SNIPER_5_5", 5, "AC_SNIPER", 5, "AC_MON_250", 6, "BOSS_GOLD_SNIPER_250", 1, "gold3");
 		}
 		/// <summary>
-		/// These members are explicit interface implementations, so they can only be called through
-		/// an IAssetHelper reference, not on a T_Dungeon_Wave_Info_Helper variable. Each one
-		/// forwards to the inherited method of the same name. The JSON format, and how a missing
-		/// assetID is handled, are set entirely by the base.
+		/// Each one forwards to the inherited method of the same name.
 		/// </summary>
 		String IAssetHelper.GetJsonData(Int32 assetID)
         {
@@ -422,18 +413,10 @@ namespace GameAsset
         {
             return GetJsonList();
         }
-        /// <summary>
-        /// Returns the base's Boolean result unchanged, so this layer adds no handling of its own
-        /// for bad JSON.
-        /// </summary>
         Boolean IAssetHelper.SetJsonData(String jsonData)
         {
             return SetJsonData(jsonData);
         }
-        /// <summary>
-        /// Returns the base's Int32 result unchanged; this layer neither reads nor changes that
-        /// number.
-        /// </summary>
         Int32 IAssetHelper.SetJsonList(String jsonListData)
         {
             return SetJsonList(jsonListData);

@@ -18,8 +18,6 @@ namespace GameAsset
 		{
 			T_Field_Cube_Reward asset = new T_Field_Cube_Reward(ID,_index ,_str_ID ,_pdf ,_max_count ,_reward_type ,_reward_strID ,_reward_value);
 
-			// Add's result is returned unchanged. RegistryDefaultData ignores it, so a false
-			// result for any row goes unnoticed there.
 			return Add(ID, 0, _index, asset);
 		}
 
@@ -354,11 +352,6 @@ namespace GameAsset
 			RegistData	(455288	,288	,"CUBE_20"	,750	,3	,"MATERIAL"	,"HOOCHIRI_FOOD_1"	,4);
 		}
 
-		/// <summary>
-		/// This call reaches the inherited GetJsonData rather than recursing, because an explicit
-		/// interface member cannot be called by its simple name. The same holds for the three
-		/// members below.
-		/// </summary>
 		string IAssetHelper.GetJsonData(int assetID)
 		{
 			return GetJsonData(assetID);

@@ -16,8 +16,7 @@ namespace GameAsset
         public T_Field_Info_Helper() { }
 
         /// <summary>
-        /// The 29 values are positional, and several neighbouring ints share a type, so a swap
-        /// still compiles. The order runs: ID and index; stage box; map object box with its min and
+        /// The order runs: ID and index; stage box; map object box with its min and
         /// max; monster box; boss box; boss chance; monster min and max; shop chance; shop ID;
         /// zone; stage number; grave box and grave count; three reward groups of type, string ID
         /// and value; trap box with trap min and max. Monster min and max come after the boss
@@ -608,32 +607,18 @@ namespace GameAsset
             RegistData(401001, 1001, "STORY_STAGE_1", "FIELD_MAP_OBJECT_SMALL", 2, 3, "FIELD_MONSTER_1", "FIELD_BOSS_1", 0, 3, 4, 0, "MART_001", 1001, 1, "TOMB_001", 4, "", "", 1, "", "", 1, "", "", 1, "TRAP_001", 0, 0);
             RegistData(401002, 1002, "STORY_STAGE_2", "FIELD_MAP_OBJECT_SMALL", 2, 3, "FIELD_MONSTER_1", "FIELD_BOSS_1", 0, 5, 6, 0, "MART_002", 1002, 1, "TOMB_001", 4, "", "", 1, "", "", 1, "", "", 1, "TRAP_001", 0, 0);
         }
-        /// <summary>
-        /// This is an explicit interface member, so it can only be reached through an IAssetHelper
-        /// reference. It returns the base result unchanged.
-        /// </summary>
         string IAssetHelper.GetJsonData(int assetID)
         {
             return base.GetJsonData(assetID);
         }
-        /// <summary>
-        /// This is also reached only through IAssetHelper. It returns the JSON list built by the
-        /// base store.
-        /// </summary>
         string IAssetHelper.GetJsonList()
         {
             return base.GetJsonList();
         }
-        /// <summary>
-        /// This forwards to the base and passes its success flag back unchanged.
-        /// </summary>
         bool IAssetHelper.SetJsonData(string jsonData)
         {
             return base.SetJsonData(jsonData);
         }
-        /// <summary>
-        /// This forwards to the base and returns its int result as given.
-        /// </summary>
         int IAssetHelper.SetJsonList(string jsonListData)
         {
             return base.SetJsonList(jsonListData);

@@ -25,15 +25,11 @@ namespace GameAsset
 			int _map_object_ID
 		)
 		{
-			// The row object is built before Add runs, so it exists even when Add reports false
-			// for a repeated ID.
 			T_Field_Map_Object_Box asset = new T_Field_Map_Object_Box(ID, _index, _str_ID,
 				_pdf,
 				_map_object_ID
 			);
-			// ID and _index go to Add directly as well as into the row object. Because both come
-			// from the same arguments, the key Add receives cannot differ from the values stored
-			// in the row. In the default table, _index is always ID − 404000.
+			// In the default table, _index is always ID − 404000.
 			return Add(ID, 0, _index, asset);
 		}
 
@@ -946,10 +942,6 @@ namespace GameAsset
 		/// <returns>Json文字列</returns>
 		string IAssetHelper.GetJsonData(int assetID)
 		{
-			// This method is an explicit interface implementation, so it can only be reached
-			// through an IAssetHelper reference. An unqualified call never finds an explicit
-			// implementation by simple name. The call here therefore binds to the inherited
-			// GetJsonData and does not recurse into itself.
 			return GetJsonData(assetID);
 		}
 
@@ -959,9 +951,6 @@ namespace GameAsset
 		/// <returns>jsonリスト文字列</returns>
 		string IAssetHelper.GetJsonList()
 		{
-			// Like the method above, this explicit implementation passes the call on to the
-			// inherited GetJsonList. That call does not recurse, because the simple name cannot
-			// resolve to the explicit interface member.
 			return GetJsonList();
 		}
 
@@ -971,8 +960,6 @@ namespace GameAsset
 		/// <param name="jsonData">jsonデータ</param>
 		bool IAssetHelper.SetJsonData(string jsonData)
 		{
-			// The single string is passed through unchanged. The bool comes straight from the
-			// inherited SetJsonData, so the meaning of true or false is set there and not here.
 			return SetJsonData(jsonData);
 		}
 
@@ -983,8 +970,6 @@ namespace GameAsset
 		/// <returns>成功した件数</returns>
 		int IAssetHelper.SetJsonList(string jsonListData)
 		{
-			// The count returned is the inherited SetJsonList's result, passed through as is. No
-			// rows are counted or filtered in this class.
 			return SetJsonList(jsonListData);
 		}
 	}

@@ -156,7 +156,6 @@ namespace GameAsset
 		
 		/// <summary>
 		/// These explicit IAssetHelper members hand off to the inherited methods of the same name.
-		/// An explicit implementation can't be reached through this, so the calls don't recurse.
 		/// </summary>
 		string IAssetHelper.GetJsonData(int assetID)
 		{

@@ -77,8 +77,7 @@ namespace GameAsset
 		}
 		
 		/// <summary>
-		/// The explicit members forward to the inherited methods. They don't call themselves,
-		/// because this can't reach an explicit implementation.
+		/// The explicit members forward to the inherited methods.
 		/// </summary>
 		string IAssetHelper.GetJsonData(int assetID)
 		{

@@ -13,11 +13,6 @@ namespace GameAsset
 			
 		}
 		
-		/// <summary>
-		/// Builds one row and stores it through base.Add, and returns Add's result. ID and _index
-		/// go both into the row and to Add, so the row's own fields always match the values it is
-		/// stored under.
-		/// </summary>
 		public bool RegistData
 		(
 			int    ID,
@@ -1207,28 +1202,21 @@ namespace GameAsset
 
 		string IAssetHelper.GetJsonData(int assetID)
 		{
-			// Explicit interface members can't be called by simple name inside the class. This
-			// call therefore binds to the GetJsonData inherited from AssetHelper and does not call
-			// itself.
 			return GetJsonData(assetID);
 		}
 
 		string IAssetHelper.GetJsonList()
 		{
-			// As above, this binds to the inherited GetJsonList, not to this interface member.
 			return GetJsonList();
 		}
 
 		bool IAssetHelper.SetJsonData (string jsonData)
 		{
-			// Passes the JSON text on unchanged; the bool comes from the inherited SetJsonData.
 			return SetJsonData(jsonData);
 		}
 
 		int IAssetHelper.SetJsonList (string jsonListData)
 		{
-			// Passes the JSON text on unchanged and returns the inherited SetJsonList's int as it
-			// is.
 			return SetJsonList(jsonListData);
 		}
 		

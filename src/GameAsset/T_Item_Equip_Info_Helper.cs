@@ -18,8 +18,6 @@ namespace GameAsset
 			T_Item_Equip_Info data;
 			data = new T_Item_Equip_Info(ID, _index, _strID, _equip_type_strID, _equip_grade, _is_unique, _need_level, _ATK_min, _ATK_max, _DEF_min, _DEF_max, _STR_min, _STR_max, _AGI_min, _AGI_max, _INT_min, _INT_max, _selling_price, _skillbox_strID_1, _skillbox_strID_2, _skillbox_strID_3, _res_name, _upgrade_type);
 
-			// The second argument is fixed at 0 for every equipment entry, and Add's result is
-			// returned unchanged.
 			return Add(ID, 0, _index, data);
 		}
 

@@ -22,12 +22,7 @@ namespace GameAsset
 		public bool RegistData(int ID, int _index, string _strID, int _skill_ID, int _skill_level, int _pdf)
 		{
 			// The constructor takes the six values in the same order as this method's parameters.
-			// _skill_ID, _skill_level and _pdf are all int, so swapping two of them at a call site
-			// still compiles. Argument order is the only thing keeping a row's columns apart.
 			T_Item_Equip_Skill_Box asset = new T_Item_Equip_Skill_Box(ID, _index, _strID, _skill_ID, _skill_level, _pdf);	
-			// Every row is added with 0 as the second argument and its _index as the third. The
-			// bool from Add is returned unchanged, and RegistryDefaultData reads none of these
-			// results, so nothing in the table-filling sequence depends on them.
 			return Add(ID, 0, _index, asset);
 		}
 
@@ -2019,32 +2014,15 @@ namespace GameAsset
 
 		}
 
-		/// <summary>
-		/// Explicit interface members are reachable only through an IAssetHelper reference. The
-		/// unqualified call inside binds to the inherited AssetHelper member, not back to this one,
-		/// because simple name lookup never finds an explicit implementation. That is why this body
-		/// does not recurse.
-		/// </summary>
 		string IAssetHelper.GetJsonData(int assetID) {
 			return GetJsonData(assetID);
 		}
-		/// <summary>
-		/// Forwards to the inherited GetJsonList, with the same binding as above.
-		/// </summary>
 		string IAssetHelper.GetJsonList() {
 			return GetJsonList();
 		}
-		/// <summary>
-		/// The bool from the inherited SetJsonData passes back unchanged, so its meaning is decided
-		/// there.
-		/// </summary>
 		bool IAssetHelper.SetJsonData(string jsonData) {
 			return SetJsonData(jsonData);
 		}
-		/// <summary>
-		/// Returns the inherited SetJsonList's int as is; this method neither checks nor adjusts
-		/// it.
-		/// </summary>
 		int IAssetHelper.SetJsonList(string jsonListData) {
 			return SetJsonList(jsonListData);
 		}

@@ -203,11 +203,6 @@ namespace GameAsset {
 			RegistData (240153, 153, 200, "UPGRADE_ARMOR_200", 0, 1, 1, 1, 1, 1, 12, 23, 44, 65, 96, 127, 168, 209, 260f);
 			RegistData (240154, 154, 200, "UPGRADE_BOOTS_200", 0, 1, 0, 1, 0, 1, 12, 23, 44, 65, 96, 127, 168, 209, 260f);
 		}
-		/// <summary>
-		/// The unqualified call binds to the inherited AssetHelper member, not back to this method,
-		/// because an explicit interface member cannot be called by its simple name. That rules out
-		/// recursion here and in the three methods below.
-		/// </summary>
 		string IAssetHelper.GetJsonData(int assetID) { 
 			return GetJsonData (assetID);
 		}
@@ -216,17 +211,10 @@ namespace GameAsset {
 			return GetJsonList ();
 		}
 
-		/// <summary>
-		/// Returns the inherited import result unchanged. Success, failure and the handling of a
-		/// malformed string are all decided there.
-		/// </summary>
 		bool IAssetHelper.SetJsonData(string jsonData) {
 			return SetJsonData (jsonData);
 		}
 
-		/// <summary>
-		/// Returns the inherited int result unchanged. Nothing is checked or counted at this level.
-		/// </summary>
 		int IAssetHelper.SetJsonList(string jsonListData) {
 			return SetJsonList (jsonListData);
 		}

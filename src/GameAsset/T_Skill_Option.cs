@@ -35,8 +35,7 @@ namespace GameAsset
         }
 
         /// <summary>
-        /// Six slot arguments are all strings, so a swapped order still compiles. Nulls passed here
-        /// stay null, unlike the default constructor's empty strings.
+        /// Nulls passed here stay null, unlike the default constructor's empty strings.
         /// </summary>
         public T_Skill_Option(  int ID, int _index, string _asset_type, int _asset_id, string _option_type_1, string _target_type_1, string _target_ID_1, string _option_type_2, string _target_type_2, string _target_ID_2){
           this.ID = ID;

@@ -6,16 +6,13 @@ namespace GameAsset
 
         /// <summary>
         /// Registers one step. All values are positional: six ints, then nine strings, then the
-        /// font size. A value shifted by one column inside either run still compiles without
-        /// complaint, because its neighbours share its type.
+        /// font size.
         /// </summary>
         public bool RegistData(int ID, int _index, int _chapter_index, int _sub_index, int _next_index, int _delay_time, string _scene_condition, string _action_type, string _bg_res_name, string _res_name, string _param_1, string _param_2, string _scene_effect, string _bg_effect, string _ui_control, int _font_size)
         {
-            // Arguments reach the row constructor in the same order they arrive here.
             var asset = new T_Story_Trigger_Table(ID, _index, _chapter_index, _sub_index, _next_index, _delay_time , _scene_condition, _action_type, _bg_res_name, _res_name, _param_1, _param_2, _scene_effect, _bg_effect, _ui_control, _font_size);
-            // Both the ID and the _index go to Add, with a fixed 0 between them, and Add's result
-            // is returned unchanged. Every row below keeps ID equal to 611000 plus _index (611178
-            // has index 178), so keeping that pattern means advancing both together.
+            // Every row below keeps ID equal to 611000 plus _index (611178 has index 178), so
+            // keeping that pattern means advancing both together.
             return Add(ID, 0, _index, asset);
         }
 
@@ -31,7 +28,6 @@ namespace GameAsset
             // with CENTER in _scene_effect.
             RegistData(611001, 1, 1, 1, 2, 50, @"CAMP", @"MONOLOGUE", @"Bg_Black", @"", @"", @"", @"CENTER", @"", @"CreatNick", 22);
             RegistData(611002, 2, 1, 2, 3, 50, @"CAMP", @"MONOLOGUE", @"Bg_Black", @"", @"", @"", @"CENTER", @"", @"CreatNick", 22);
-            // bg_res_name is written "" rather than @"". In C# both give the same empty string.
             // CHOICE_MAIN_FAKE appears only at this step.
             RegistData(611003, 3, 1, 3, 4, 50, @"CAMP", @"CHOICE_MAIN_FAKE", "", @"", @"", @"", @"", @"", @"CreatNick", 22);
             RegistData(611004, 4, 1, 4, 5, 50, @"CAMP", @"MONOLOGUE", @"Bg_Black", @"", @"", @"", @"CENTER", @"", @"CreatNick", 22);
