@@ -4,12 +4,12 @@ using UnityEngine;
 namespace GameAsset
 {
 	// data
+	/// <summary>
+	/// One event exchange row: up to two material costs (_need_*_1 and _need_*_2) for one
+	/// reward of _reward_type/_reward_strID, _reward_value units of it.
+	/// </summary>
 	public class T_Camp_Hunting_Event_Reward : IAssetData
 	{
-		/// <summary>
-		/// One event exchange row: up to two material costs (_need_*_1 and _need_*_2) for one
-		/// reward of _reward_type/_reward_strID, _reward_value units of it.
-		/// </summary>
 		public int ID;
 		public string _strID;
 		public int _max_count;

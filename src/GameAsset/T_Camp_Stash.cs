@@ -4,12 +4,12 @@ using UnityEngine;
 namespace GameAsset
 {
 	// data
+	/// <summary>
+	/// One storage expansion step: the equipment and item slot caps at this _index, and the
+	/// cost of each.
+	/// </summary>
 	public class T_Camp_Stash : IAssetData
 	{
-		/// <summary>
-		/// One storage expansion step: the equipment and item slot caps at this _index, and the
-		/// cost of each.
-		/// </summary>
 		public int ID;
 		public int _index;
 		public int _max_slot_equip;

@@ -4,12 +4,12 @@ using UnityEngine;
 namespace GameAsset
 {
 	// data
+	/// <summary>
+	/// Weekly ban row for survival battle: up to three job IDs, plus _is_ban_M and _is_ban_F
+	/// kept as 0/1 ints.
+	/// </summary>
 	public class T_Camp_Survival_Battle_Ban : IAssetData
 	{
-		/// <summary>
-		/// Weekly ban row for survival battle: up to three job IDs, plus _is_ban_M and _is_ban_F
-		/// kept as 0/1 ints.
-		/// </summary>
 		public int ID;
 		public int _index;
 		public string _strID;

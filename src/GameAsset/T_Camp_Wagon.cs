@@ -4,11 +4,11 @@ using UnityEngine;
 namespace GameAsset
 {
 	// data
+	/// <summary>
+	/// One wagon level: the paradise needed to reach it, its stamina cap and an option value.
+	/// </summary>
 	public class T_Camp_Wagon : IAssetData
 	{
-		/// <summary>
-		/// One wagon level: the paradise needed to reach it, its stamina cap and an option value.
-		/// </summary>
 		public int ID;
 		public int _index;
 		public string _strID;

@@ -4,12 +4,12 @@ using UnityEngine;
 namespace GameAsset
 {
 	// data
+	/// <summary>
+	/// Experience row for one level _lv, with one value for each grade from _grade_1 to
+	/// _grade_5. GetIndex returns _index and GetCode always returns 0.
+	/// </summary>
 	public class T_Character_Acq_Exp : IAssetData
 	{
-		/// <summary>
-		/// Experience row for one level _lv, with one value for each grade from _grade_1 to
-		/// _grade_5. GetIndex returns _index and GetCode always returns 0.
-		/// </summary>
 		public int ID;
 		public int _index;
 		public int _lv;

@@ -125,11 +125,11 @@ namespace GameAsset
 
 	///////////////////////////////////////////////////////////////////////////////
 
+	/// <summary>
+	/// One row of per-level upgrade values. _value_10 is the only float column.
+	/// </summary>
 	public class T_Item_Equip_Upgrade : IAssetData
 	{
-		/// <summary>
-		/// One row of per-level upgrade values. _value_10 is the only float column.
-		/// </summary>
 		public int     ID;
 		public int     _index;
 		public int     _equip_lv;
