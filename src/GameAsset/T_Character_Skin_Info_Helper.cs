@@ -11,10 +11,6 @@ namespace GameAsset
         {
 		}
 
-        /// <summary>
-        /// Arguments are positional and many share a type, so swapping two strings or two ints
-        /// still compiles; keep the order the same as the constructor's.
-        /// </summary>
         public bool RegistData(
               int ID
             , int _index
@@ -34,8 +30,7 @@ namespace GameAsset
         {
             T_Character_Skin_Info asset = new T_Character_Skin_Info(ID,_index,_strID,_skin_type,_skin_index,_res_name,_link_character_strID,_price_KRW,_option_type,_target_type,_target_ID,_option_value,_gender,_voice_type);
             // Code is passed as 0 for every skin row.
-            bool result = base.Add(ID, 0, _index, asset);
-            return result;
+            return base.Add(ID, 0, _index, asset);
         }
 
         public override void RegistryDefaultData()

@@ -16,8 +16,7 @@ namespace GameAsset
         public T_Field_Info_Helper() { }
 
         /// <summary>
-        /// The 29 values are positional, and several neighbouring ints share a type, so a swap
-        /// still compiles. The order runs: ID and index; stage box; map object box with its min and
+        /// The order runs: ID and index; stage box; map object box with its min and
         /// max; monster box; boss box; boss chance; monster min and max; shop chance; shop ID;
         /// zone; stage number; grave box and grave count; three reward groups of type, string ID
         /// and value; trap box with trap min and max. Monster min and max come after the boss
@@ -31,13 +30,13 @@ namespace GameAsset
             // RegistryDefaultData must change together. The constructor does not check how values
             // are paired, so a shifted argument gives a row with wrong counts rather than an
             // error.
-            T_Field_Info _middle_data = new T_Field_Info(ID, _index, _stage_box_ID, _map_object_box_ID, _map_object_min, _map_object_max, _monster_box_ID, _boss_box_ID, _boss_pct, _monster_min, _monster_max, _mart_appearance_pct, _mart_str_ID, _zone, _stage_number, _tomb_str_ID, _tomb_count, _sc_reward_type_1, _sc_reward_strID_1, _sc_reward_value_1, _sc_reward_type_2, _sc_reward_strID_2, _sc_reward_value_2, _sc_reward_type_3, _sc_reward_strID_3, _sc_reward_value_3, _trap_str_ID, _trap_count_min, _trap_count_max);
+            T_Field_Info asset = new T_Field_Info(ID, _index, _stage_box_ID, _map_object_box_ID, _map_object_min, _map_object_max, _monster_box_ID, _boss_box_ID, _boss_pct, _monster_min, _monster_max, _mart_appearance_pct, _mart_str_ID, _zone, _stage_number, _tomb_str_ID, _tomb_count, _sc_reward_type_1, _sc_reward_strID_1, _sc_reward_value_1, _sc_reward_type_2, _sc_reward_strID_2, _sc_reward_value_2, _sc_reward_type_3, _sc_reward_strID_3, _sc_reward_value_3, _trap_str_ID, _trap_count_min, _trap_count_max);
 
             // ID is the store key, the second argument is 0 for every row this helper adds, and
             // _index goes third. Every built-in row keeps ID equal to 400000 plus _index (400073
             // pairs with 73, 400650 with 650), so edit both numbers together. The result of Add is
             // returned as it stands, and RegistryDefaultData does not read it.
-            return base.Add(ID, 0, _index, _middle_data);
+            return base.Add(ID, 0, _index, asset);
         }
 
         /// <summary>
@@ -608,32 +607,18 @@ namespace GameAsset
             RegistData(401001, 1001, "STORY_STAGE_1", "FIELD_MAP_OBJECT_SMALL", 2, 3, "FIELD_MONSTER_1", "FIELD_BOSS_1", 0, 3, 4, 0, "MART_001", 1001, 1, "TOMB_001", 4, "", "", 1, "", "", 1, "", "", 1, "TRAP_001", 0, 0);
             RegistData(401002, 1002, "STORY_STAGE_2", "FIELD_MAP_OBJECT_SMALL", 2, 3, "FIELD_MONSTER_1", "FIELD_BOSS_1", 0, 5, 6, 0, "MART_002", 1002, 1, "TOMB_001", 4, "", "", 1, "", "", 1, "", "", 1, "TRAP_001", 0, 0);
         }
-        /// <summary>
-        /// This is an explicit interface member, so it can only be reached through an IAssetHelper
-        /// reference. It returns the base result unchanged.
-        /// </summary>
         string IAssetHelper.GetJsonData(int assetID)
         {
             return base.GetJsonData(assetID);
         }
-        /// <summary>
-        /// This is also reached only through IAssetHelper. It returns the JSON list built by the
-        /// base store.
-        /// </summary>
         string IAssetHelper.GetJsonList()
         {
             return base.GetJsonList();
         }
-        /// <summary>
-        /// This forwards to the base and passes its success flag back unchanged.
-        /// </summary>
         bool IAssetHelper.SetJsonData(string jsonData)
         {
             return base.SetJsonData(jsonData);
         }
-        /// <summary>
-        /// This forwards to the base and returns its int result as given.
-        /// </summary>
         int IAssetHelper.SetJsonList(string jsonListData)
         {
             return base.SetJsonList(jsonListData);

@@ -16,8 +16,8 @@ namespace GameAsset {
 		/// passes it with an f suffix.
 		/// </summary>
 		public bool RegistData(int ID, int _index, int _equip_lv, string _strID, int _atk_on, int _def_on, int _str_on, int _agi_on, int _int_on, int _value_1, int _value_2, int _value_3, int _value_4, int _value_5, int _value_6, int _value_7, int _value_8, int _value_9, float _value_10) {
-			T_Item_Equip_Upgrade t = new T_Item_Equip_Upgrade ( ID,  _index,  _equip_lv,  _strID,  _atk_on,  _def_on,  _str_on,  _agi_on,  _int_on,  _value_1,  _value_2,  _value_3,  _value_4,  _value_5,  _value_6,  _value_7,  _value_8,  _value_9,  _value_10);
-			return Add(ID, 0, _index, t);
+			T_Item_Equip_Upgrade asset = new T_Item_Equip_Upgrade ( ID,  _index,  _equip_lv,  _strID,  _atk_on,  _def_on,  _str_on,  _agi_on,  _int_on,  _value_1,  _value_2,  _value_3,  _value_4,  _value_5,  _value_6,  _value_7,  _value_8,  _value_9,  _value_10);
+			return Add(ID, 0, _index, asset);
 		}
 
 		/// <summary>
@@ -203,11 +203,6 @@ namespace GameAsset {
 			RegistData (240153, 153, 200, "UPGRADE_ARMOR_200", 0, 1, 1, 1, 1, 1, 12, 23, 44, 65, 96, 127, 168, 209, 260f);
 			RegistData (240154, 154, 200, "UPGRADE_BOOTS_200", 0, 1, 0, 1, 0, 1, 12, 23, 44, 65, 96, 127, 168, 209, 260f);
 		}
-		/// <summary>
-		/// The unqualified call binds to the inherited AssetHelper member, not back to this method,
-		/// because an explicit interface member cannot be called by its simple name. That rules out
-		/// recursion here and in the three methods below.
-		/// </summary>
 		string IAssetHelper.GetJsonData(int assetID) { 
 			return GetJsonData (assetID);
 		}
@@ -216,17 +211,10 @@ namespace GameAsset {
 			return GetJsonList ();
 		}
 
-		/// <summary>
-		/// Returns the inherited import result unchanged. Success, failure and the handling of a
-		/// malformed string are all decided there.
-		/// </summary>
 		bool IAssetHelper.SetJsonData(string jsonData) {
 			return SetJsonData (jsonData);
 		}
 
-		/// <summary>
-		/// Returns the inherited int result unchanged. Nothing is checked or counted at this level.
-		/// </summary>
 		int IAssetHelper.SetJsonList(string jsonListData) {
 			return SetJsonList (jsonListData);
 		}

@@ -62,8 +62,8 @@ namespace GameAsset
 		/// </summary>
 		public bool RegistData(int ID, int _index, string _equip_type, int _attack_range, string _parts_type)
 		{
-			T_Item_Equip_Type addivtem = new T_Item_Equip_Type(ID, _index, _equip_type, _attack_range, _parts_type);
-			return base.Add(ID, 0, _index, addivtem);
+			T_Item_Equip_Type asset = new T_Item_Equip_Type(ID, _index, _equip_type, _attack_range, _parts_type);
+			return base.Add(ID, 0, _index, asset);
 		}
 
 		/// <summary>
@@ -125,11 +125,11 @@ namespace GameAsset
 
 	///////////////////////////////////////////////////////////////////////////////
 
+	/// <summary>
+	/// One row of per-level upgrade values. _value_10 is the only float column.
+	/// </summary>
 	public class T_Item_Equip_Upgrade : IAssetData
 	{
-		/// <summary>
-		/// One row of per-level upgrade values. _value_10 is the only float column.
-		/// </summary>
 		public int     ID;
 		public int     _index;
 		public int     _equip_lv;
