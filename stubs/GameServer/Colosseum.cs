@@ -214,13 +214,13 @@ namespace GameServer
 			{
 				return ErrorBadRequest;
 			}
-			int today = DefenceRewardsToday(_user);
-			if (today >= Singleton<VGConfig>.Instance.GetInt("COLOSSEUM_DEFENSE_DAILY_LIMIT", 0))
+			int claimedToday = DefenceRewardsToday(_user);
+			if (claimedToday >= Singleton<VGConfig>.Instance.GetInt("COLOSSEUM_DEFENSE_DAILY_LIMIT", 0))
 			{
 				return ErrorDefenceRewardLimit;
 			}
 			_user.DefenceRewardDay = NetDateTime.Now.Date;
-			_user.DefenceRewardCount = today + 1;
+			_user.DefenceRewardCount = claimedToday + 1;
 			_user.Gold += record.Gold;
 			record.RewardType = 0;
 			_packet.resultStr1 = _user.DefenceRewardCount.ToString();

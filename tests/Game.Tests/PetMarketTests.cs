@@ -89,10 +89,10 @@ public class PetMarketTests
 		StartNewUser();
 		MemberInfo info = new GameObject("MemberInfo").AddComponent<MemberInfo>();
 		UI_Control.Instance.AddUI(eGUISetID.MemberInfo, info.transform);
-		Vector3 camera = Camera.main.transform.position;
+		Vector3 cameraPosition = Camera.main.transform.position;
 
 		UI_Control.Instance.OpenUI(eGUISetID.Market_Character);
-		Assert.NotEqual(camera, Camera.main.transform.position);
+		Assert.NotEqual(cameraPosition, Camera.main.transform.position);
 		Transform goods = EngineHost.FindPath("UIRoot/Market_Character/set_goods").transform;
 		VMart_Slot1 mart = VFieldManager.Instance.GetMartSlot1();
 		Assert.Equal(mart.m_itemList.Count, goods.childCount);
@@ -108,6 +108,6 @@ public class PetMarketTests
 		Assert.True(UI_Control.Instance.IsOpenUI(eGUISetID.MemberInfo));
 		Assert.Equal(VPlayerManager.Instance.FindIndex(defInvenType.TempBox, 0).GetUniqID(), info.uID);
 		UI_Control.Instance.CloseUI(eGUISetID.Market_Character);
-		Assert.Equal(camera, Camera.main.transform.position);
+		Assert.Equal(cameraPosition, Camera.main.transform.position);
 	}
 }

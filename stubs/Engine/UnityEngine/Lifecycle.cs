@@ -10,15 +10,15 @@ namespace UnityEngine
         /// <summary>Applies activation changes to go and its children: Awake/OnEnable, or OnDisable with coroutines stopped.</summary>
         internal static void Refresh(GameObject go)
         {
-            bool now = go.IsLive;
-            if (now != go.live)
+            bool isLive = go.IsLive;
+            if (isLive != go.live)
             {
-                go.live = now;
-                if (!now) StopRoutines(c => c.owner.go == go);
+                go.live = isLive;
+                if (!isLive) StopRoutines(c => c.owner.go == go);
                 foreach (Component c in go.components.ToArray())
                     if (c is MonoBehaviour mb)
                     {
-                        if (now) Activate(mb);
+                        if (isLive) Activate(mb);
                         else Deactivate(mb);
                     }
             }
@@ -84,16 +84,16 @@ namespace UnityEngine
         /// <summary>An instance method of any visibility, declared here or in a base: one taking value, else none.</summary>
         internal static MethodInfo FindMessage(Type type, string name, object value)
         {
-            MethodInfo none = null;
+            MethodInfo parameterless = null;
             for (Type t = type; t != null && !IsEngineBase(t); t = t.BaseType)
                 foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
                     if (m.Name != name) continue;
                     ParameterInfo[] ps = m.GetParameters();
-                    if (ps.Length == 0) none = none ?? m;
+                    if (ps.Length == 0) parameterless = parameterless ?? m;
                     else if (ps.Length == 1 && value != null && ps[0].ParameterType.IsInstanceOfType(value)) return m;
                 }
-            return none;
+            return parameterless;
         }
 
         internal static bool IsEngineBase(Type t)
