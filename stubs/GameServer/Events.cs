@@ -74,9 +74,9 @@ namespace GameServer
 			}
 			foreach (VPacketAchieveInfo info in list)
 			{
-				if (info.RewardType != 2)
+				if (info.RewardType != defAchieveRewardType.Completed)
 				{
-					info.RewardType = info.Achieve >= info.Require ? 1 : 0;
+					info.RewardType = info.Achieve >= info.Require ? defAchieveRewardType.Reward : defAchieveRewardType.None;
 				}
 			}
 			return list;
@@ -174,15 +174,15 @@ namespace GameServer
 				{
 					int type = _packet.reqType == (int)CUserRewardPacket.TYPE.REQUEST_ACHIEVE_REWARD ? 1 : 2;
 					VPacketAchieveInfo info = AchieveList(_user, type).Find(m => m.AssetID == _packet.paramStr.ToInt());
-					if (info == null || info.RewardType == 0)
+					if (info == null || info.RewardType == defAchieveRewardType.None)
 					{
 						return ErrorBadRequest;
 					}
-					if (info.RewardType == 2)
+					if (info.RewardType == defAchieveRewardType.Completed)
 					{
 						return ErrorAlreadyReceived;
 					}
-					info.RewardType = 2;
+					info.RewardType = defAchieveRewardType.Completed;
 					GiveReward(_user, info.rType, info.rID, info.rValue);
 					return 0;
 				}

@@ -1,6 +1,7 @@
 // Stand-in for the game server's roster rules: the party decks saved (1305), the main hero's bite
 // (1304 BiteHuman), dismissal for sealed stones and the paid unit slots (1400).
 using System.Collections.Generic;
+using CharacterClass;
 using GameAsset;
 using HFramework;
 using HFramework.Net;
@@ -42,7 +43,7 @@ namespace GameServer
 			List<long> ids = MathUtils.ParseJson<List<long>>(_idJson) ?? new List<long>();
 			List<VDataPlayerUnit> units = _user.Units.FindAll(m => ids.Contains(m.m_uniqID));
 			bool valid = ids.Count > 0 && units.Count == new HashSet<long>(ids).Count;
-			return valid && units.TrueForAll(m => m.m_lockType == 0 && m.m_workType == 0 && _canGo(m)) ? units : null;
+			return valid && units.TrueForAll(m => m.m_lockType == (int)NCharacter.eLockType.E_NCharacter_UnLock && m.m_workType == defCampRequestState.None && _canGo(m)) ? units : null;
 		}
 
 		/// <summary>The units leave the user: out of the decks, their equipment to the bag.</summary>

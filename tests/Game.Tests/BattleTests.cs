@@ -19,9 +19,9 @@ public class BattleTests
 	{
 		EngineHost.Reset();
 		Host.Scenes.Register();
-		VFieldManager.Instance.SetCreateLocalField(0, 0);
+		VFieldManager.Instance.SetCreateLocalField(0, defGameMode.None);
 		SceneManager.LoadScene("Stage");
-		VPlayerManager.Instance.SetLoadData(_chars.Select((c, i) => VPlayerUnit.Create(i + 1, c, 0, 1, 1).m_Data).ToList());
+		VPlayerManager.Instance.SetLoadData(_chars.Select((c, i) => VPlayerUnit.Create(i + 1, c, (int)VPlayerManager.PlayerType.USER, 1, 1).m_Data).ToList());
 		Player player = GameObject.FindWithTag("Player").GetComponent<Player>();
 		player.StartBattle(VPlayerManager.Instance.GetList(), _monsters.Select(m => new VMonsterUnit(AssetManager.Instance.field_Monster.FindID(m))).ToList());
 		return player;
@@ -277,7 +277,7 @@ public class BattleTests
 	{
 		EngineHost.Reset();
 		Host.Scenes.Register();
-		VPlayerManager.Instance.SetLoadData(new[] { 100001, 100002 }.Select((c, i) => VPlayerUnit.Create(i + 1, c, 0, 1, 1).m_Data).ToList());
+		VPlayerManager.Instance.SetLoadData(new[] { 100001, 100002 }.Select((c, i) => VPlayerUnit.Create(i + 1, c, (int)VPlayerManager.PlayerType.USER, 1, 1).m_Data).ToList());
 		VPlayerManager.Instance.SetDeckData(new List<VPlayerDeck> { new VPlayerDeck { m_deckType = defPartyDeckType.Explore, m_idList = { 1, 2 } } });
 		VFieldManager.Instance.SetCreateLocalField(102, defGameMode.Explore);
 		T_Field_Trap_Box summon = AssetManager.Instance.trap_box.FindID(406002);

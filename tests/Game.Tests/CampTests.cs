@@ -153,7 +153,7 @@ public class CampTests
 		RunUntil(Settled);
 		Assert.Equal(gem + 20, user.GetGem());
 		Assert.Equal(Localization.Get("verror_10035"), Text("CommonPopup/lbl_msg"));
-		Assert.Equal(2, user.GetAcheiveInfoList(1)[0].RewardType);
+		Assert.Equal(defAchieveRewardType.Completed, user.GetAcheiveInfoList(1)[0].RewardType);
 		Assert.Null(EngineHost.FindPath(Board + "set_mission/scroll/grid/bt_mission_0/bt"));
 
 		// The next start loads today's check as received: the board, opened again, claims nothing.

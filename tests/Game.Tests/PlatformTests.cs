@@ -25,7 +25,7 @@ public class PlatformTests
         login.googleLogin();
 
         VAccountManager account = VAccountManager.Instance;
-        Assert.Equal((2, SignInSettings.PlayerId), (account.GetAccountType(), account.GetPlatformID()));
+        Assert.Equal((defAccountType.Google, SignInSettings.PlayerId), (account.GetAccountType(), account.GetPlatformID()));
         Assert.Equal((int)LoginMng.eType.Google, PlayerPrefs.GetInt("keyLoginType"));
         Assert.Equal(SignInSettings.PlayerId, PlayerPrefs.GetString("keyLoginID"));
 
@@ -35,7 +35,7 @@ public class PlatformTests
         try
         {
             login.googleLogin();
-            Assert.Equal((2, SignInSettings.PlayerId), (account.GetAccountType(), account.GetPlatformID()));
+            Assert.Equal((defAccountType.Google, SignInSettings.PlayerId), (account.GetAccountType(), account.GetPlatformID()));
         }
         finally
         {

@@ -26,7 +26,7 @@ public class StartTests
 		Assert.True(VNetManager.Instance.IsLoginComplete());
 		long serial = VAccountManager.Instance.GetUserSerial();
 		Assert.NotEqual(0, serial);
-		Assert.Equal(1, PlayerPrefs.GetInt("keyLoginType"));
+		Assert.Equal((int)LoginMng.eType.Guest, PlayerPrefs.GetInt("keyLoginType"));
 		Assert.Equal(VAccountManager.Instance.GetPlatformID(), PlayerPrefs.GetString("keyLoginID"));
 		Firebase.Analytics.FirebaseAnalytics.LoggedEvent login = Firebase.Analytics.FirebaseAnalytics.Events.Last();
 		Assert.Equal(("login", serial.ToString()), (login.Name, login.UserId));
