@@ -7,7 +7,7 @@ using static TestStart;
 
 /// <summary>
 /// The player's data as the program loads it after the login (a new guest of the servers'
-/// stand-in, Files/newuser.json), and the jobs run on it.
+/// stand-in, Files/newuser.json), and its shops, equipment, coffins and Gochiri mission are used.
 /// </summary>
 public class PlayerDataTests
 {
