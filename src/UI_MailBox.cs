@@ -223,7 +223,6 @@ public class UI_MailBox : MonoBehaviour
 
 			var duration = go.transform.GetChild(3).GetComponent<UILabel>();
 
-			var recvButton = go.transform.GetChild(5).GetComponent<UIButton>();
 			var helper_long = go.transform.GetComponent<ButtonHelper_Long>();
 			if (helper_long != null)
 			{
