@@ -2461,7 +2461,6 @@ public class UI_CharSelectList : MonoBehaviour
 
     public void OnClick_VampUnit()
     {
-        Transform tr_tempTrans = UIButton.current.transform;
         long uID = set_subMenu.GetComponent<ButtonHelper_Long>().index;
 
         DoRecover(uID);
