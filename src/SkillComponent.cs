@@ -368,7 +368,8 @@ public class SkillEvaUp : SkillCompoenent
 public class SHIELD_3 : SkillCompoenent
 {
 	/// <summary>
-	/// Own ID field, set from info.ID in Setup.
+	/// Own ID field, set from info.ID in Setup. UpdateBuffTime below uses this field, not the base
+	/// one.
 	/// </summary>
 	protected int ID;
 	private int _lifeTime;
@@ -736,6 +737,10 @@ public class ABSOLUTE_EVASION : SkillCompoenent
 		this.lifeTime = (ushort)tempLifeTime;
 		forAlly = true; 
 	}
+	/// <summary>
+	/// The caster parameter hides the field: _activeSkillIndex is read from the argument, while the
+	/// buff owner is this.caster.
+	/// </summary>
 	public override int SkillActive(int _totCount, int _curCount, IntVector2 tile, Character caster, Character targetChar, UI_Stage ui, Player player, bool isDebug = false)
 	{
 		if (IsFirstHit(_totCount, _curCount))
