@@ -218,11 +218,11 @@ public class LoginMng
     {
         const LoginMng.eType google = LoginMng.eType.Google;
 
-        // The stored id decides the path. With none, a full platform sign-in runs; with one, the
-        // id is reused at once.
+        // The stored id decides the path. With none, or one saved by another platform, a full
+        // platform sign-in runs; with Google's own, the id is reused at once.
         loginInfoLoad();
 
-        if (String.IsNullOrEmpty(_load_Id))
+        if (String.IsNullOrEmpty(_load_Id) || _load_loginType != google)
         {
             login(google, CallbackGoogleLogin);
         }
@@ -249,7 +249,7 @@ public class LoginMng
         loginInfoLoad();
         const LoginMng.eType facebook = LoginMng.eType.FaceBook;
 
-        if (string.IsNullOrEmpty(_load_Id))
+        if (string.IsNullOrEmpty(_load_Id) || _load_loginType != facebook)
         {
             login(facebook, CallbackFacebookLogin);
         }
@@ -272,14 +272,14 @@ public class LoginMng
         loginInfoLoad();
         const LoginMng.eType apple = LoginMng.eType.AppleGameCenter;
 
-        if (string.IsNullOrEmpty(_load_Id))
+        if (string.IsNullOrEmpty(_load_Id) || _load_loginType != apple)
         {
             login(apple, CallbackAppleLogin);
         }
         else
         {
             LoginMng.IPlatforms platform = createPlatform(apple);
-            if (platform != null)
+            if (platform != null && !_platforms.ContainsKey(apple))
             {
                 _platforms.Add(apple, platform);
             }

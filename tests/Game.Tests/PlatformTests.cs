@@ -42,6 +42,12 @@ public class PlatformTests
             SignInSettings.Refuse = false;
         }
 
+        // A Facebook player's saved sign-in is not taken as the Google id: Google signs in itself.
+        PlayerPrefs.SetInt("keyLoginType", (int)LoginMng.eType.FaceBook);
+        PlayerPrefs.SetString("keyLoginID", "fb-7");
+        login.googleLogin();
+        Assert.Equal(SignInSettings.PlayerId, account.GetPlatformID());
+
         bool accepted = false;
         login.googleReportProgress(GPGSIds.achievement_kings_way_1, 100f, ok => accepted = ok);
         login.googleReportProgress(GPGSIds.achievement_kings_way_2, 3, ok => accepted &= ok);
