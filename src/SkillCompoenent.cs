@@ -144,6 +144,7 @@ public abstract class SkillCompoenent : iSkillActComponent
     {
         ID = info.ID;
         caster = _caster;
+        casterTile = _caster._tileIndex;
         List<Character> Allies = Singleton<CharacterContainer>.Instance.GetAllies(_caster);
         List<Character> Enemies = Singleton<CharacterContainer>.Instance.GetBattleEnemies(_caster);
 

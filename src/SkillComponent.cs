@@ -447,6 +447,7 @@ public class PROVOKE_SHIELD : SHIELD_3
 
 		for(int i = 0; i < enemys.Count; i++)
 		{
+			if(this.targetList.Contains(enemys[i])) continue;
 			if(this.skillArea.Contains(enemys[i]._tileIndex) && !enemys[i].bFlagHide)
 			{
 				this.targetList.Add(enemys[i]);
@@ -492,6 +493,7 @@ public class PROVOKE_SHIELD_1 : SHIELD_3
 		
 		for(int i = 0; i < enemys.Count; i++)
 		{
+			if(this.targetList.Contains(enemys[i])) continue;
 			if(this.skillArea.Contains(enemys[i]._tileIndex) && !enemys[i].bFlagHide)
 			{
 				this.targetList.Add(enemys[i]);
