@@ -217,7 +217,7 @@ namespace JalbeRa
         // 글로벌 REAL URL
         public const string AccountUrl_Real                     = "http://live-server.example:31001";
         public const string GameUrl_Real                        = "live-server.example:31101";
-        public const string ChatUrl_Real                        = "ws://live-server.example:21501";
+        public const string ChatUrl_Real                        = "ws://live-server.example:31501";
 
         // REAL_TEST URL
         public const string AccountUrl_RealTest                 = "http://live-server.example:31002";
